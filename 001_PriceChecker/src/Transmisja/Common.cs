@@ -232,7 +232,7 @@ SELECT 03,'Dyskont Cena',
             try
             {
                 com.CommandText = @"select ean as [EAN],itm8 as [ITM8],nazwa as [Nazwa],marka as [Marka],round(rotacja,2) as [Rotacja],csprzedazy as [Cena sprzedaży],stan as [Stan],round((rotacja*csprzedazy),2) as [Potencjalna sprzedaż]   FROM towary where wplanogramie=1 AND stan=0 AND aktywny='Tak' AND priorytet=1 ORDER BY (rotacja*csprzedazy) DESC LIMIT 10";
-                datatable = FillDataTableSQL(com);
+                datatable = new Jalvezo.JalvezoSQLite().FillDataTableSQL(com);
             }
             catch
             {

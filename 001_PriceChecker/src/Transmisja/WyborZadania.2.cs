@@ -10,7 +10,6 @@ using System.Drawing.Imaging;
 using System.Data.OleDb;
 using Microsoft.Win32;
 using System.Resources;
-using Launcher;
 
 namespace Transmisja
 {

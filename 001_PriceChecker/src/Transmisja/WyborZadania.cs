@@ -8,11 +8,9 @@ using System.Drawing;
 using System.Text;
 using System.Net;
 using System.Collections.Specialized;
-using PriceChecker.Helper;
-using PriceChecker.Message;
 using Transmisja;
-using PriceChecker.History;
 using System.Collections.Generic;
+using PriceChecker;
 using PriceChecker.Okna.API;
 
 namespace Transmisja
@@ -110,7 +108,6 @@ namespace Transmisja
 
 
         #region NAGLOWEK
-        private Label labelTerminWyslaniaMea;
 
         private void GetActivationCode()
         {
@@ -706,5 +703,299 @@ namespace Transmisja
                 return Environment.GetEnvironmentVariable("ProgramFiles(x86)") != null;
             }
         }
+    
+        #region START
+        private System.ComponentModel.IContainer components = null;
+        private Timer timerAnalizaCen;
+        private System.ComponentModel.BackgroundWorker backgroundWorker;
+
+        public WyborZadania()
+        {
+            InitializeComponent();
+            timerAnalizaCen = new Timer(components);
+            timerAnalizaCen.Interval = 3600000;
+            timerAnalizaCen.Tick += new EventHandler(timerAnalizaCen_Tick);
+            backgroundWorker = new System.ComponentModel.BackgroundWorker();
+            backgroundWorker.DoWork += (s, e) => MonitorZmian.Uruchom(Program.DataPath + "\\traceart");
+            backgroundWorker.RunWorkerCompleted += (s, e) => UstawStatusMonitoraZmian();
+            MonitorZmian.wykrytoNowyTraceArt += (s, e) => BeginInvoke(new EventHandler(MonitorZmian_wykrytoNowyTraceArt), s, e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void WyborZadania_Load(object sender, EventArgs e)
+        {
+            labelVersion.Text = "Wersja: " + Application.ProductVersion;
+            labelDostepnaNowaWersja.Visible = false;
+            labelNoweMEA.Visible = false;
+            labelTerminWyslaniaMea.Visible = false;
+            labelDemo.Visible = Program.DemoZamawiacz;
+            Text = Text + " " + Parametry.FirmaNazwa;
+            if (Parametry.Brico)
+            {
+                toolStripStatusLabelTryb.BackgroundImage = global::PriceChecker.Properties.Resources.logo;
+                pictureBoxTrybPracy.Image = global::PriceChecker.Properties.Resources.logo;
+                buttonWarzywa.Visible = false;
+                buttonZALVERO.Visible = false;
+            }
+            if (Program.StacjaPaliw)
+                buttonZamowienia.Text = "Zamówienia, inwentura i PZ dla stacji paliw";
+            toolStripDropDownButtonUpload.Visible = Parametry.RepozytoriumOnline;
+            timerAnalizaCen.Enabled = Parametry.UseAutoHistoriaDostaw;
+            linkLabelTopTenBrakDostepnosci.Visible = !Parametry.Brico && Program.JestCADENCIER;
+            CheckInstance();
+            if (Parametry.DziennaAktualizacjaCen)
+                backgroundWorker.RunWorkerAsync();
+            UstawStatusMonitoraZmian();
+        }
+
+        private void WyborZadania_Shown(object sender, EventArgs e)
+        {
+            UstawStatusMonitoraAktualnosci();
+            new System.Threading.Thread(() =>
+            {
+                Poinformuj();
+                if (Program.DemoZamawiacz)
+                    GetLicence();
+                CheckNoweMEA();
+            }) { IsBackground = true }.Start();
+        }
+
+        private void WyborZadania_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            MonitorZmian.Aktywny = false;
+            if (MonitorZmian.watcher != null)
+                MonitorZmian.watcher.EnableRaisingEvents = false;
+            notifyIcon2.Visible = false;
+            Parametry.SaveParameters();
+        }
+
+        /// <summary>
+        /// Numer stanowiska z kodu licencji (0-4, -1 bez kodu), pokazany na pasku stanu.
+        /// </summary>
+        private int CheckInstance()
+        {
+            int nr = new Common().CheckInstance();
+            toolStripStatusLabelTryb.Text = nr == -1 ? "" : "ST" + nr;
+            return nr;
+        }
+
+        private bool IsOSx64()
+        {
+            return Environment.Is64BitOperatingSystem;
+        }
+
+        /// <summary>
+        /// Licencja dla bieżącego identyfikatora: prośba o kod aktywacyjny (tylko w trybie demo) i
+        /// informacja dla serwera.
+        /// </summary>
+        private void GetLicence()
+        {
+            if (Program.DemoZamawiacz && Program.FirmaIdentyfikator != "")
+                GetActivationCode();
+            Poinformuj();
+        }
+
+        /// <summary>
+        /// Nowe gazetki MEA do pobrania (z listy API, których nie ma w bazie mea.db) i termin wysłania
+        /// na dziś.
+        /// </summary>
+        private void CheckNoweMEA()
+        {
+            bool nowe = false;
+            try
+            {
+                ClassApiToken api = new ClassApiToken();
+                api.Load();
+                if (!api.Authorized && Parametry.APIKey != "" && Parametry.APISKey != "")
+                    api.Connect();
+                if (api.Authorized)
+                {
+                    ClassApiListaMEA api_lista = GetLista(14, api.token, api.PDV);
+                    if (api_lista.Powodzenie)
+                    {
+                        List<string> wBazie = new Jalvezo.JalvezoSQLite().FillListOfString(Program.SqlConnMEA, "SELECT numer FROM gazetki", 0, false);
+                        foreach (DataRow dr in api_lista.TabelaMozliweDoRezerwacji.Rows)
+                        {
+                            if (wBazie.IndexOf(dr["numer"].ToString()) == -1 && Convert.ToDateTime(dr["rezerwacja_do"]) >= DateTime.Today)
+                                nowe = true;
+                        }
+                    }
+                }
+            }
+            catch { }
+            try
+            {
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    labelNoweMEA.Visible = nowe;
+                    timer2.Enabled = nowe;
+                }));
+            }
+            catch { }
+            CheckNoweMEADzisiaj();
+        }
+
+        private void notifyIcon2_Click(object sender, EventArgs e)
+        {
+            Parametry.DismissMeaAlert = DateTime.Today.Date;
+            Parametry.SaveParameters();
+            notifyIcon2.Visible = false;
+        }
+
+        private void notifyIcon_BalloonTipShown2(object sender, EventArgs e)
+        {
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            labelDostepnaNowaWersja.ForeColor = labelDostepnaNowaWersja.ForeColor == Color.Red ? Color.Black : Color.Red;
+        }
+
+        private void timer2_Tick(object sender, EventArgs e)
+        {
+            labelNoweMEA.ForeColor = labelNoweMEA.ForeColor == Color.Red ? Color.White : Color.Red;
+        }
+
+        private void timer3_Tick(object sender, EventArgs e)
+        {
+            labelTerminWyslaniaMea.ForeColor = labelTerminWyslaniaMea.ForeColor == Color.Red ? Color.White : Color.Red;
+        }
+
+        private void timerAnalizaCen_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void StatystykiCadencierTest()
+        {
+            DataTable dt = new Common().StatystykiCadencierDataTable();
+            string tekst = "";
+            foreach (DataRow dr in dt.Rows)
+                tekst += string.Join("  ", dr.ItemArray) + "\n";
+            MessageBox2.Show(tekst == "" ? "Brak danych" : tekst, "Statystyka CADENCIER");
+        }
+        #endregion
+
+        #region MENU
+        private void NieWTymProgramie()
+        {
+            MessageBox2.Show("Ten moduł nie jest częścią tego programu.", "Informacja");
+        }
+
+        private void link_MouseHover(object sender, EventArgs e)
+        {
+            Cursor = Cursors.Hand;
+        }
+
+        private void link_MouseLeave(object sender, EventArgs e)
+        {
+            Cursor = Cursors.Default;
+        }
+
+        private void buttonExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void buttonZamowienia_Click(object sender, EventArgs e) { }
+        private void button1_Click(object sender, EventArgs e) { }
+        private void buttonREAPRO_Click(object sender, EventArgs e) { }
+        private void buttonOkresy_Click(object sender, EventArgs e) { }
+        private void buttonWyszukiwarka_Click(object sender, EventArgs e) { }
+        private void buttonZALVERO_Click(object sender, EventArgs e) { }
+
+        private void buttonTransmisja_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void buttonBazaDoKolektora_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void buttonInstall_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void buttonTest_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void buttonEtykiety_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void buttonKompletacja_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void buttonHistoriaCenZakupu_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void buttonSprawdzanieDLV_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void buttonWarzywa_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void buttonListaIncydentow_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void buttonPlanogram_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void buttonNotatki_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void buttonWykonajKopie_Click(object sender, EventArgs e) { }
+        private void buttonProdukty_Click(object sender, EventArgs e) { }
+        private void button2_Click_3(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void pictureBoxMailing_Click(object sender, EventArgs e) { }
+        private void pictureBoxFB_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabel1_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabel2Nowy_Click(object sender, EventArgs e) { }
+        private void linkLabel4_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabel6_Click(object sender, EventArgs e)
+        {
+            try { System.Diagnostics.Process.Start("mailto:info@exampleware.example"); }
+            catch { }
+        }
+        private void linkLabel7_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabel8_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabel9_Click(object sender, EventArgs e) { }
+        private void linkLabel10_Click(object sender, EventArgs e)
+        {
+            try { System.Diagnostics.Process.Start("http://exampleware.example"); }
+            catch { }
+        }
+        private void linkLabel11_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabel12_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabel13_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabelMSdriver_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabelZmianyPDF_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabelTopTenBrakDostepnosci_Click(object sender, EventArgs e) { }
+        private void linkLabelInstrukcjaKalibracji_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabelSpecjalny_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabelStatystykaCadencier_Click(object sender, EventArgs e) { }
+        private void linkLabelAktualizacjaAndroid_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabelForum_Click(object sender, EventArgs e) { NieWTymProgramie(); }
+        private void linkLabelAnyDesk_Click(object sender, EventArgs e) { }
+        private void toolStripDropDownButtonUpload_Click(object sender, EventArgs e) { }
+        private void toolStripDropDownButton1_Click(object sender, EventArgs e) { }
+
+        private void toolStripStatusMonitorZmian_Click(object sender, EventArgs e)
+        {
+            UstawStatusMonitoraZmian();
+        }
+
+        private void toolStripStatusMonitorZmian_DoubleClick(object sender, EventArgs e)
+        {
+            MonitorZmian.Sprawdz();
+            UstawStatusMonitoraZmian();
+        }
+
+        private void toolStripStatusMonitorZmian_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                toolStripMenuItemMsOnOff.Text = MonitorZmian.Aktywny ? "Wyłącz monitor zmian cen" : "Włącz monitor zmian cen";
+                contextMenuStripMonitorZmian.Show(Cursor.Position);
+            }
+        }
+
+        private void toolStripMenuItemMsOnOff_Click(object sender, EventArgs e)
+        {
+            if (MonitorZmian.watcher == null)
+                backgroundWorker.RunWorkerAsync();
+            else
+            {
+                MonitorZmian.Aktywny = !MonitorZmian.Aktywny;
+                MonitorZmian.Sprawdz();
+            }
+            UstawStatusMonitoraZmian();
+        }
+
+        private void toolStripStatusMonitorAktualnosci_DoubleClick(object sender, EventArgs e)
+        {
+            Program.AlertNieaktualnosciWyswietlono = false;
+            UstawStatusMonitoraAktualnosci();
+        }
+        #endregion
     }
 }

@@ -525,7 +525,7 @@ namespace Transmisja
             }
 
 
-            if (tryb == enumTrybTransmisji.Bezposrednio)
+            if (tryb == enumTrybTransmisji.ActiveSync)
             {
                 var dd2 = new Dlookup("Pobieranie dokumentu");
                 dd2.StartPosition = FormStartPosition.CenterScreen;
@@ -830,7 +830,7 @@ namespace Transmisja
             }
 
 
-            if (tryb == enumTrybTransmisji.Bezposrednio)
+            if (tryb == enumTrybTransmisji.ActiveSync)
             {
                 var dd2 = new Dlookup("Pobieranie dokumentu");
                 dd2.StartPosition = FormStartPosition.CenterScreen;

@@ -28,7 +28,7 @@ namespace Transmisja
                 tryb = okno.tryb;
                 if (tryb == enumTrybTransmisji.Undefined) return;
             }
-            if (tryb == enumTrybTransmisji.Serial)
+            if (tryb == enumTrybTransmisji.ActiveSync)
             {
                 var lookup = new Dlookup("Zbiorcze pobieranie dokumentów");
                 lookup.StartPosition = FormStartPosition.CenterScreen;
@@ -288,7 +288,7 @@ namespace Transmisja
                 tryb = okno.tryb;
                 if (tryb == enumTrybTransmisji.Undefined) return;
             }
-            if (tryb == enumTrybTransmisji.Serial)
+            if (tryb == enumTrybTransmisji.ActiveSync)
             {
 
                 if (checkBoxWiecejKolektorow.Checked)

@@ -8,8 +8,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
-using mea;
-using www;
 
 namespace PriceChecker.Okna
 {

@@ -358,7 +358,7 @@ namespace PriceChecker.Okna
 
 			// Exactly one radio button is checked only for the four enum values tested here; any
 			// other mode leaves all four unchecked.
-			if (Parametry.TrybTransmisji == enumTrybTransmisji.Host)
+			if (Parametry.TrybTransmisji == enumTrybTransmisji.ActiveSync)
 			{
 				radioButtonTryb01.Checked = true;
 			}

@@ -1,0 +1,15 @@
+CREATE TABLE dokumenty (IdDok integer PRIMARY KEY AUTOINCREMENT,opis nvarchar(40),flaga int,typ int,data_start date,data_end date,nrmea nvarchar(30));
+CREATE INDEX MyIndex4 ON dokumenty (data_end);
+CREATE TABLE pozycje (Id integer PRIMARY KEY AUTOINCREMENT,IdDok int,ean nvarchar(20),nazwa nvarchar(80),ilosc money,ilecoli int,ilewcoli int,minilosc decimal,itmdostawy nvarchar(40),cn money,cb money,dvl int,infod nvarchar(100));
+CREATE INDEX MyIndex3 ON pozycje (ean);
+CREATE INDEX MyIndex5 ON pozycje (IdDok);
+CREATE TABLE dodatkowe (Id integer PRIMARY KEY AUTOINCREMENT,ean nvarchar(20),ilosc_min money,ilosc_max money,ilosc_opt money,opis nvarchar(10),kolor integer,nazwa nvarchar(80));
+CREATE TABLE dokumentyinw (IdDok integer PRIMARY KEY AUTOINCREMENT,opis nvarchar(40),flaga int,typ int,data_start date,data_end date);
+CREATE TABLE pozycjeinw (Id integer PRIMARY KEY AUTOINCREMENT,IdDok int,ean nvarchar(20),nazwa nvarchar(80),ilosc money,ilecoli int,ilewcoli int,minilosc decimal,itmdostawy nvarchar(40),cn money,cb money,dvl int,infod nvarchar(100));
+CREATE INDEX MyIndex6 ON pozycjeinw (IdDok);
+CREATE TABLE dokumentysp (IdDok integer PRIMARY KEY AUTOINCREMENT,opis nvarchar(40),flaga int,typ int,data_start date,data_end date);
+CREATE TABLE pozycjesp (Id integer PRIMARY KEY AUTOINCREMENT,IdDok int,ean nvarchar(20),nazwa nvarchar(80),ilosc money,ilecoli int,ilewcoli int,minilosc decimal,itmdostawy nvarchar(40),cn money,cb money,dvl int,infod nvarchar(100),vat int,stanstacja money,cenaorg money);
+CREATE TABLE przeceny (Id integer PRIMARY KEY AUTOINCREMENT,IdDok int,ean nvarchar(20),nazwa nvarchar(80),ilosc money,cenas money,cenasprz money,stan money,operator nvarchar(30),marka nvarchar(40),data datetime,data_waznosci datetime,itm8 nvarchar(20),przyczyna nvarchar(40));
+CREATE TABLE dokumenty_detal (IdDok integer PRIMARY KEY AUTOINCREMENT,opis nvarchar(40),flaga int,typ int,data_start date,data_end date);
+CREATE TABLE pozycje_detal (Id integer PRIMARY KEY AUTOINCREMENT,IdDok int,ean nvarchar(13),itm8 nvarchar(8),nazwa nvarchar(80),ilosc money,cb money);
+CREATE TABLE uzupelnienie (Id integer PRIMARY KEY AUTOINCREMENT,IdDok int,ean nvarchar(20),nazwa nvarchar(80),ilosc money,ilecoli int,ilewcoli int,minilosc decimal,itmdostawy nvarchar(40),cenas money,rodzaj nvarchar(30));

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Specialized;
+using System.Net;
+using Newtonsoft.Json.Linq;
+using Transmisja;
+
+namespace PriceChecker.Okna.API
+{
+    /// <summary>
+    /// The MEA API's access token, asked for with the shop's API keys (Parametry.APIKey, APISKey) and
+    /// kept for the rest of the session; PDV is the shop number the token was given for.
+    /// </summary>
+    public class ClassApiToken
+    {
+        static string OstatniToken = "";
+        static string OstatniPDV = "";
+
+        public string token = "";
+        public string PDV = "";
+        public bool Authorized { get { return token != ""; } }
+
+        public void Load()
+        {
+            token = OstatniToken;
+            PDV = OstatniPDV != "" ? OstatniPDV : Parametry.APISPDV;
+        }
+
+        public void Connect()
+        {
+            try
+            {
+                NameValueCollection formData = new NameValueCollection();
+                formData["key"] = Parametry.APIKey;
+                formData["secret"] = Parametry.APISKey;
+                WebClient webClient = new WebClient();
+                JObject odpowiedz = JObject.Parse(System.Text.Encoding.UTF8.GetString(webClient.UploadValues("https://www.mea-service.example/api/token/", "POST", formData)));
+                OstatniToken = token = odpowiedz["token"].ToString();
+                OstatniPDV = PDV = odpowiedz["pdv"].ToString();
+            }
+            catch (Exception ex)
+            {
+                Program.WriteLog("ClassApiToken.Connect", ex.Message, ex.StackTrace != null ? ex.StackTrace : "");
+            }
+        }
+    }
+}

@@ -1,0 +1,106 @@
+using System;
+using System.Data.SQLite;
+using System.Globalization;
+using System.IO;
+
+namespace Transmisja
+{
+    /// <summary>
+    /// Monitor zmian cen: pilnuje katalogu plików TraceArt (zmiany cen z dnia) i każdy nowy plik
+    /// wczytuje do tabel traceart / pozycje_traceart bazy towarów. Plik: wiersz na towar
+    /// "ean;cena przekreślona;cena promocyjna;data od;data do" (daty yyyy-MM-dd). Wczytany plik
+    /// dostaje końcówkę ".ok". Przebieg zapisuje do mz.txt, gdy Parametry.MZLog.
+    /// </summary>
+    static class MonitorZmian
+    {
+        public static bool Aktywny = false;
+        public static FileSystemWatcher watcher = null;
+        public static string watcherError = "";
+        public static string Katalog = "";
+        public static DateTime OstatniaAktualizacjaZmianyCen = DateTime.Parse("0001-01-01");
+        public static DateTime OstatniaAktualizacjaMultikody = DateTime.Parse("0001-01-01");
+        public static int LicznikPlikow = 0;
+        public static event EventHandler wykrytoNowyTraceArt;
+
+        /// <summary>
+        /// Zakłada obserwację katalogu; błąd zostaje w watcherError.
+        /// </summary>
+        public static void Uruchom(string katalog)
+        {
+            try
+            {
+                Katalog = katalog;
+                watcher = new FileSystemWatcher(katalog, "*.txt");
+                watcher.Created += (s, e) => Sprawdz();
+                watcher.EnableRaisingEvents = true;
+                watcherError = "";
+                Aktywny = true;
+                Sprawdz();
+            }
+            catch (Exception ex)
+            {
+                watcher = null;
+                watcherError = ex.Message;
+                Aktywny = false;
+            }
+        }
+
+        public static void Sprawdz()
+        {
+            if (!Aktywny || watcher == null)
+                return;
+            lock (watcher)
+            {
+                foreach (string plik in Directory.GetFiles(Katalog, "*.txt"))
+                {
+                    try
+                    {
+                        Wczytaj(plik);
+                        File.Move(plik, plik + ".ok");
+                        LicznikPlikow++;
+                        OstatniaAktualizacjaZmianyCen = DateTime.Now;
+                        Log("Wczytano " + Path.GetFileName(plik));
+                    }
+                    catch (Exception ex)
+                    {
+                        Log("Błąd " + Path.GetFileName(plik) + ": " + ex.Message);
+                    }
+                }
+            }
+            wykrytoNowyTraceArt?.Invoke(null, EventArgs.Empty);
+        }
+
+        static void Wczytaj(string plik)
+        {
+            string[] linie = File.ReadAllLines(plik);
+            SQLiteTransaction tr = Program.SqlConnTowary.BeginTransaction();
+            SQLiteCommand cmd = new SQLiteCommand("INSERT INTO traceart (creationtime) VALUES (@data)", Program.SqlConnTowary, tr);
+            cmd.Parameters.AddWithValue("@data", File.GetLastWriteTime(plik));
+            cmd.ExecuteNonQuery();
+            long id = Program.SqlConnTowary.LastInsertRowId;
+            cmd.CommandText = "INSERT INTO pozycje_traceart (IdTraceart, ean, c_przekreslona, c_promocyjna, data_start, data_end) VALUES (@id, @ean, @cp, @cpr, @ds, @de)";
+            foreach (string linia in linie)
+            {
+                string[] p = linia.Split(';');
+                if (p.Length < 5)
+                    continue;
+                cmd.Parameters.Clear();
+                cmd.Parameters.AddWithValue("@id", id);
+                cmd.Parameters.AddWithValue("@ean", p[0].Trim());
+                cmd.Parameters.AddWithValue("@cp", decimal.Parse(p[1].Replace(',', '.'), CultureInfo.InvariantCulture));
+                cmd.Parameters.AddWithValue("@cpr", decimal.Parse(p[2].Replace(',', '.'), CultureInfo.InvariantCulture));
+                cmd.Parameters.AddWithValue("@ds", DateTime.ParseExact(p[3].Trim(), "yyyy-MM-dd", null));
+                cmd.Parameters.AddWithValue("@de", DateTime.ParseExact(p[4].Trim(), "yyyy-MM-dd", null));
+                cmd.ExecuteNonQuery();
+            }
+            tr.Commit();
+            cmd.Dispose();
+        }
+
+        static void Log(string tekst)
+        {
+            if (Parametry.MZLog)
+                File.AppendAllText(Program.StartupPath + "\\mz.txt", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + tekst + "\r\n");
+        }
+    }
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+
+namespace telnoRen.Tests
+{
+    /// <summary>
+    /// Starts the built telnoRen.exe under Mono in a folder of its own (the program keeps its
+    /// settings and databases beside the exe) on the X display the tests run in, and reads its
+    /// windows with xwininfo: Mono gives every control an X window named by its text.
+    /// </summary>
+    static class Start
+    {
+        public static string NowyFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "telnoRen_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string wzor in new[] { "telnoRen.exe*", "*.dll", "*.dll.config", "dbCEinit*.sql" })
+                foreach (string plik in Directory.GetFiles(bin, wzor))
+                    File.Copy(plik, Path.Combine(folder, Path.GetFileName(plik)));
+            return folder;
+        }
+
+        /// <summary>
+        /// Runs telnoRen until its main menu (window "E-MEA ...") shows, or the time runs out, and
+        /// returns which of the named windows are shown then; the program is ended afterwards.
+        /// </summary>
+        public static List<string> Uruchom(string folder, params string[] nazwy)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "telnoRen.exe");
+            psi.WorkingDirectory = folder;
+            psi.UseShellExecute = false;
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Process p = Process.Start(psi);
+            string okna = "";
+            try
+            {
+                for (int i = 0; i < 180 && !p.HasExited; i++)
+                {
+                    Thread.Sleep(500);
+                    okna = Xwininfo("-root -tree");
+                    if (okna.Contains("\"E-MEA"))
+                    {
+                        Thread.Sleep(3000);
+                        okna = Xwininfo("-root -tree");
+                        break;
+                    }
+                }
+                return nazwy.Where(n => Widoczne(okna, n)).ToList();
+            }
+            finally
+            {
+                if (!p.HasExited)
+                    p.Kill();
+                p.WaitForExit();
+            }
+        }
+
+        /// <summary>True when a window named exactly so is shown on screen.</summary>
+        static bool Widoczne(string okna, string nazwa)
+        {
+            foreach (string linia in okna.Split('\n'))
+            {
+                string l = linia.Trim();
+                if (l.Contains(" \"" + nazwa + "\":") && Xwininfo("-id " + l.Split(' ')[0]).Contains("IsViewable"))
+                    return true;
+            }
+            return false;
+        }
+
+        static string Xwininfo(string argumenty)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("xwininfo", argumenty);
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            using (Process p = Process.Start(psi))
+            {
+                string wynik = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return wynik;
+            }
+        }
+    }
+}
