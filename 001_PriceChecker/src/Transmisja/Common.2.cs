@@ -1,9 +1,12 @@
 using System;
+using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using Jalvezo;
+using OfficeOpenXml;
 
 namespace Transmisja
 {
@@ -123,6 +126,53 @@ namespace Transmisja
             if (data == DateTime.Parse("0001-01-01"))
                 return "Baza towarów: brak aktualizacji";
             return "Baza towarów: " + data.ToString("yyyy-MM-dd HH:mm");
+        }
+
+        /// <summary>
+        /// Zapisuje tabelę do pliku Excel (xlsx); pusta nazwa pliku - okno wyboru pliku. Gdy otworz, plik
+        /// jest otwierany po zapisaniu.
+        /// </summary>
+        public void ZapiszTabeleDoExcel(DataTable dt, string plik, string arkusz, bool otworz)
+        {
+            if (plik == "")
+            {
+                SaveFileDialog dlg = new SaveFileDialog();
+                dlg.Filter = "Excel (*.xlsx)|*.xlsx";
+                if (dlg.ShowDialog() != DialogResult.OK)
+                    return;
+                plik = dlg.FileName;
+            }
+            using (ExcelPackage pck = new ExcelPackage())
+            {
+                pck.Workbook.Worksheets.Add(arkusz == "" ? "Arkusz1" : arkusz).Cells["A1"].LoadFromDataTable(dt, true);
+                File.WriteAllBytes(plik, pck.GetAsByteArray());
+            }
+            if (otworz)
+            {
+                try { System.Diagnostics.Process.Start(plik); }
+                catch { }
+            }
+        }
+
+        /// <summary>
+        /// Zapisuje widoczne kolumny tabeli (bez kolumn z obrazkami) do pliku Excel.
+        /// </summary>
+        public void ZapiszTabeleDoExcel(DataGridView dgv, string plik, string arkusz, bool otworz)
+        {
+            DataTable dt = new DataTable();
+            foreach (DataGridViewColumn c in dgv.Columns)
+                if (c.Visible && c.ValueType != typeof(Bitmap) && c.ValueType != typeof(Image) && !(c is DataGridViewImageColumn))
+                    dt.Columns.Add(c.HeaderText == "" ? c.Name : c.HeaderText).ExtendedProperties["kolumna"] = c.Index;
+            foreach (DataGridViewRow r in dgv.Rows)
+            {
+                if (r.IsNewRow)
+                    continue;
+                DataRow dr = dt.NewRow();
+                foreach (DataColumn c in dt.Columns)
+                    dr[c] = Convert.ToString(r.Cells[(int)c.ExtendedProperties["kolumna"]].Value);
+                dt.Rows.Add(dr);
+            }
+            ZapiszTabeleDoExcel(dt, plik, arkusz, otworz);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Transmisja
         public static string APISKey = "";
         public static string APISPDV = "";
         public static bool AlertNieaktualnosciWyswietl = false;
-        public static string AppWWW = "";
+        public static string AppWWW = "https://ixmetix.pl";
         public static bool AutomatyczneAktualizowanieHistoriiPromocji = false;
         public static int AutomatyzacjaNrStacji = -1;
         public static bool Brico = false;
@@ -120,9 +120,16 @@ namespace Transmisja
         public static bool ZamowienieEanShow = false;
         public static Point dlgFotoDlgStartPos = new Point(-1, -1);
         public static string ftpPasswordMS = "";
-        public static string ftpUrlMS = "";
+        public static string ftpUrlMS = "ixmetix.pl";
         public static string ftpUserMS = "";
         public static string stawkiVAT = "0:23|1:8|2:5|3:0";
+        // Adresy serwerów, z którymi łączy się program.
+        public static string UpdatesWWW = "https://updates.example";
+        public static string DownloadsWWW = "https://downloads.example";
+        public static string FilesWWW = "https://files.example";
+        public static string FilesFTP = "ftp://ftp.files.example";
+        public static string AnyDeskWWW = "https://download.anydesk.com";
+        public static string MeaApiWWW = "https://www.mea-service.example/api";
 
         static string PlikParametrow { get { return Program.StartupPath + "\\telnoRen.cfg"; } }
 

@@ -421,8 +421,6 @@ namespace Transmisja
               catch { }
               }
 
-              Parametry.ftpUrlMS = "ixmetix.pl";
-              Parametry.AppWWW = "https://ixmetix.pl";
               Parametry.Repozytorium7zip = false;
 
               // Derives the server name from the first segment of a UNC path. For example,

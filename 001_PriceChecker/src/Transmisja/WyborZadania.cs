@@ -186,7 +186,7 @@ namespace Transmisja
             formData["day"] = ile_dni.ToString();
             formData["token"] = token;
             webClient.Encoding = System.Text.Encoding.UTF8;
-            string URL = "https://www.mea-service.example/api/mea/";
+            string URL = Parametry.MeaApiWWW + "/mea/";
 
             string backnarazieshortcode = "";
             string blad = "";

@@ -598,7 +598,7 @@ namespace Transmisja
 			Thread.Sleep(500);
 			try
 			{
-				webClient.DownloadFile("https://downloads.example/pricechecker/history_sample.zip", Program.StartupPath + "\\history_sample.zip");
+				webClient.DownloadFile(Parametry.DownloadsWWW + "/pricechecker/history_sample.zip", Program.StartupPath + "\\history_sample.zip");
 			}
 			catch (Exception)
 			{

@@ -144,7 +144,7 @@ namespace PriceChecker.Okna
             client.Credentials = nc;
             client.DownloadProgressChanged += Client_DownloadProgressChanged;
             client.DownloadFileCompleted += Client_DownloadFileCompleted;
-            client.DownloadFileAsync(new Uri("https://updates.example/pricechecker/telnoren.zip"), Program.StartupPath + "\\telnoren_update.zip");
+            client.DownloadFileAsync(new Uri(Parametry.UpdatesWWW + "/pricechecker/telnoren.zip"), Program.StartupPath + "\\telnoren_update.zip");
             label25.Visible = label24.Visible = progressBar1.Visible = true;
             label24.Text = label25.Text = "";
             progressBar1.Minimum = 0;
@@ -435,7 +435,7 @@ namespace PriceChecker.Okna
             {
             }
 
-            downloadLink = @"https://download.anydesk.com/AnyDesk.exe";
+            downloadLink = Parametry.AnyDeskWWW + "/AnyDesk.exe";
             filePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + Program.RDPName;
 
             try
@@ -464,7 +464,7 @@ namespace PriceChecker.Okna
                         System.Diagnostics.FileVersionInfo fv = System.Diagnostics.FileVersionInfo.GetVersionInfo(filePath);
 
                         WebClient wc = new WebClient();
-                        string s0 = wc.DownloadString("https://download.anydesk.com/changelog.txt");
+                        string s0 = wc.DownloadString(Parametry.AnyDeskWWW + "/changelog.txt");
                         string[] ss = s0.Split(new char[] { '\n' });
                         foreach (string s1 in ss)
                         {

@@ -33,7 +33,7 @@ namespace PriceChecker.Okna.API
                 formData["key"] = Parametry.APIKey;
                 formData["secret"] = Parametry.APISKey;
                 WebClient webClient = new WebClient();
-                JObject odpowiedz = JObject.Parse(System.Text.Encoding.UTF8.GetString(webClient.UploadValues("https://www.mea-service.example/api/token/", "POST", formData)));
+                JObject odpowiedz = JObject.Parse(System.Text.Encoding.UTF8.GetString(webClient.UploadValues(Parametry.MeaApiWWW + "/token/", "POST", formData)));
                 OstatniToken = token = odpowiedz["token"].ToString();
                 OstatniPDV = PDV = odpowiedz["pdv"].ToString();
             }

@@ -227,11 +227,11 @@ namespace PriceChecker.Okna.EksportImport
             wc.DownloadFileCompleted += Client_DownloadFileCompleted;
             if (Transmisja.Program.UploadOnlinePHP)
             {
-                wc.DownloadFileAsync(new Uri("https://files.example/storage/telnoren_ftp/"+PDV+"/"+nazwa), LocalFile);
+                wc.DownloadFileAsync(new Uri(Parametry.FilesWWW + "/storage/telnoren_ftp/"+PDV+"/"+nazwa), LocalFile);
             }
             else
             {
-                wc.DownloadFileAsync(new Uri("ftp://ftp.files.example/"+PDV+"/"+nazwa), LocalFile);
+                wc.DownloadFileAsync(new Uri(Parametry.FilesFTP + "/"+PDV+"/"+nazwa), LocalFile);
             }
             return result;
         }
