@@ -761,9 +761,7 @@ namespace Transmisja
             UstawStatusMonitoraAktualnosci();
             new System.Threading.Thread(() =>
             {
-                Poinformuj();
-                if (Program.DemoZamawiacz)
-                    GetLicence();
+                GetLicence();
                 CheckNoweMEA();
             }) { IsBackground = true }.Start();
         }

@@ -177,7 +177,7 @@ namespace PriceChecker.Okna
                 label25.Visible = label24.Visible = progressBar1.Visible = false;
                 label24.Text = label25.Text = "";
 
-                System.Diagnostics.Process.Start(Program.StartupPath + "\\TelnoRenUpdater.exe", Parametr);
+                System.Diagnostics.Process.Start(Path.Combine(Program.StartupPath, "TelnoRenUpdater.exe"), Parametr);
                 System.Windows.Forms.Application.Exit();
             });
         }
