@@ -1335,6 +1335,7 @@ namespace PriceChecker.Okna
             // radioButtonWszystkie
             // 
             this.radioButtonWszystkie.AutoSize = true;
+            this.radioButtonWszystkie.Checked = true;
             this.radioButtonWszystkie.Location = new Point(12, 2);
             this.radioButtonWszystkie.Name = "radioButtonWszystkie";
             this.radioButtonWszystkie.Size = new Size(73, 17);

@@ -160,8 +160,8 @@ namespace PriceChecker.Okna.EksportImport
             {
                 DataGridViewLinkColumn linkColumn = new DataGridViewLinkColumn();
                 linkColumn.Name = "komenda";
-                linkColumn.Text = "Pobierz";
                 dg.Columns.Add(linkColumn);
+                linkColumn.Text = "Pobierz";
                 linkColumn.UseColumnTextForLinkValue = true;
                 linkColumn.LinkBehavior = LinkBehavior.NeverUnderline;
 

@@ -1,0 +1,396 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using PriceChecker;
+using PriceChecker.Okna;
+using PriceChecker.Okna.EksportImport;
+using PriceChecker.UserControls;
+using Transmisja;
+using Xunit;
+using ZXing;
+
+namespace telnoRen.Tests
+{
+    [Collection("Program")]
+    public class OnlineCennikiStacjaTests
+    {
+        // ---------- OnlineDownload ----------
+
+        [Fact]
+        public void ListaOnlinePokazujePlikiRepozytorium_PobranyPlikJestCaly()
+        {
+            string dane = NowyKatalog();
+            File.WriteAllText(Path.Combine(dane, "klienci.txt"), "SN-TEST-1;12345\n");
+            string repo = Directory.CreateDirectory(Path.Combine(dane, "storage", "telnoren_ftp", "12345")).FullName;
+            byte[] tresc = new byte[300000];
+            new Random(7).NextBytes(tresc);
+            File.WriteAllBytes(Path.Combine(repo, "doc_zam_T1.txt"), tresc);
+            File.WriteAllText(Path.Combine(repo, "doc_zam_T2.txt"), "dokument");
+            File.WriteAllText(Path.Combine(repo, "doc_inw_T1.txt"), "inwentura");
+            string lokalny = Path.Combine(dane, "kolektor.txt");
+
+            using (StandIn serwer = new StandIn(dane, "SN-TEST-1"))
+            using (OnlineDownload okno = new OnlineDownload(lokalny, "", "doc_zam", "Pobieranie dokumentu"))
+            {
+                okno.Show();
+                ((Button)okno.Controls["buttonGetFilesList"]).PerformClick();
+                DataGridView grid = (DataGridView)okno.Controls["dataGridViewPliki"];
+                Assert.Equal(new[] { "T1", "T2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["alias"].Value.ToString()).OrderBy(a => a));
+                Assert.Equal("Pobierz", ((DataGridViewLinkColumn)grid.Columns["komenda"]).Text);
+
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["alias"].Value.ToString() == "T1").Cells["alias"];
+                ((Button)okno.Controls["buttonPobierz"]).PerformClick();
+                Czekaj(() => okno.DialogResult == DialogResult.OK);
+                Assert.Equal(tresc, File.ReadAllBytes(lokalny));
+            }
+        }
+
+        [Fact]
+        public void UrzadzenieSpozaRepozytoriumDostajeKomunikat_BezPdvListaNieJestPobierana()
+        {
+            string dane = NowyKatalog();
+            File.WriteAllText(Path.Combine(dane, "klienci.txt"), "SN-INNY;12345\n");
+
+            using (StandIn serwer = new StandIn(dane, "SN-TEST-2"))
+            using (Dialogi dialogi = new Dialogi())
+            using (OnlineDownload okno = new OnlineDownload(Path.Combine(dane, "kolektor.txt"), "", "doc_inw", "Pobieranie inwentury"))
+            {
+                okno.Show();
+                ((Button)okno.Controls["buttonGetFilesList"]).PerformClick();
+                Assert.Contains("niedostępna dla tego urządzenia", dialogi.Komunikaty.Single());
+                Assert.Equal(0, ((DataGridView)okno.Controls["dataGridViewPliki"]).Rows.Count);
+
+                Parametry.APISPDV = "";
+                int zapytania = File.ReadAllLines(Path.Combine(dane, "requests.log")).Length;
+                ((Button)okno.Controls["buttonGetFilesList"]).PerformClick();
+                Assert.Equal(zapytania, File.ReadAllLines(Path.Combine(dane, "requests.log")).Length);
+                Assert.Single(dialogi.Komunikaty);
+            }
+        }
+
+        // ---------- Cenniki ----------
+
+        [Fact]
+        public void CennikJestDodawanyZapisywanyIUsuwany()
+        {
+            OtworzBazeTowarow();
+            using (Cenniki okno = new Cenniki())
+            {
+                okno.Show();
+                Wywolaj(okno, "pictureBoxAdd_Click");
+                ucCennik uc = Wiersze(okno).Single();
+                uc.textBoxNazwa.Text = "Cennik dostawcy";
+                uc.textBoxEAN.Text = "A";
+                uc.textBoxCENA.Text = "D";
+                Wywolaj(okno, "pictureBoxExit_Click");
+            }
+            Assert.Equal(new[] { "1|Cennik dostawcy|A|D" }, CennikiWBazie());
+
+            using (Cenniki okno = new Cenniki())
+            {
+                okno.Show();
+                ucCennik uc = Wiersze(okno).Single();
+                Assert.Equal("Cennik dostawcy", uc.textBoxNazwa.Text);
+                ((Button)uc.Controls["buttonUsun"]).PerformClick();
+                Assert.Empty(Wiersze(okno));
+                Wywolaj(okno, "pictureBoxExit_Click");
+            }
+            Assert.Empty(CennikiWBazie());
+        }
+
+        [Fact]
+        public void NiepoprawnyCennikNieJestZapisywany_UsuniecieNumerujePozostale()
+        {
+            OtworzBazeTowarow();
+            using (Dialogi dialogi = new Dialogi())
+            using (Cenniki okno = new Cenniki())
+            {
+                okno.Show();
+                Wywolaj(okno, "pictureBoxAdd_Click");
+                Wypelnij(Wiersze(okno)[0], "", "A", "B");
+                Wywolaj(okno, "pictureBoxAdd_Click");
+                Wypelnij(Wiersze(okno)[0], "Cennik 1", "1", "B");
+                Wywolaj(okno, "pictureBoxExit_Click");
+                Assert.Equal(new[] { "Wpisz nazwę cennika", "Kolumna EAN cennika Cennik 1 musi być literą kolumny (np. A)" }, dialogi.Komunikaty);
+                Assert.Single(Wiersze(okno));
+                Assert.Empty(CennikiWBazie());
+
+                Wypelnij(Wiersze(okno)[0], "Cennik 1", "A", "B");
+                Wywolaj(okno, "pictureBoxAdd_Click");
+                Wypelnij(Wiersze(okno)[1], "Cennik 2", "B", "C");
+                Wywolaj(okno, "pictureBoxAdd_Click");
+                Wypelnij(Wiersze(okno)[2], "Cennik 3", "AB", "AC");
+                Wywolaj(okno, "pictureBoxExit_Click");
+                ((Button)Wiersze(okno)[1].Controls["buttonUsun"]).PerformClick();
+                Wywolaj(okno, "pictureBoxExit_Click");
+            }
+            Assert.Equal(new[] { "1|Cennik 1|A|B", "2|Cennik 3|AB|AC" }, CennikiWBazie());
+        }
+
+        // ---------- InwentaryzacjaStacjaPaliw ----------
+
+        [Fact]
+        public void InwentaryzacjaStacjiPokazujeWidokiZKodami_ZapisujePlikiCsv()
+        {
+            string katalog = NowyKatalog();
+            using (Dialogi dialogi = new Dialogi())
+            using (InwentaryzacjaStacjaPaliw okno = new InwentaryzacjaStacjaPaliw(TabelaStacji()))
+            {
+                okno.Show();
+                DataGridView grid = (DataGridView)okno.Controls["dataGridView1"];
+                Assert.Equal(4, grid.Rows.Count);
+                Assert.Equal("Dane ze stacji", grid.Columns["sp"].HeaderText);
+                Assert.Equal("5901234123457", Odczytaj(grid.Rows[0].Cells["img"].Value).Text);
+
+                foreach (var (widok, wiersze) in new[] { ("radioButtonBraki", 2), ("radioButtonBrakiZeskanowane", 1), ("radioButtonNadwyzki", 1), ("radioButtonZgodnosci", 1), ("radioButtonWszystkie", 4) })
+                {
+                    ((RadioButton)okno.Controls[widok]).Checked = true;
+                    Assert.Equal(wiersze, grid.Rows.Count);
+                }
+
+                foreach (var (eksport, wiersze) in new[] { ("eksportAllToolStripMenuItem", 4), ("eksportPZoolStripMenuItem", 3), ("eksportSPToolStripMenuItem", 3),
+                    ("eksportNadwyzkitoolStripMenuItem", 1), ("eksportBrakowtoolStripMenuItem", 2), ("eksportZgodnoscitoolStripMenuItem", 1) })
+                {
+                    string plik = Path.Combine(katalog, eksport + ".csv");
+                    dialogi.Pliki.Enqueue(plik);
+                    Wywolaj(okno, eksport + "_Click");
+                    string[] linie = File.ReadAllLines(plik, Encoding.GetEncoding(1250));
+                    Assert.Equal("sp;pz;ean;nazwa;marka;cena zakupu;stansp;staninw;roznica;wartosc", linie[0]);
+                    Assert.Equal(wiersze, linie.Length - 1);
+                }
+                Assert.Equal(Enumerable.Repeat("Zapisano dane inwentaryzacji", 6), dialogi.Komunikaty);
+                Assert.Contains("Olej napędowy", File.ReadAllText(Path.Combine(katalog, "eksportAllToolStripMenuItem.csv"), Encoding.GetEncoding(1250)));
+            }
+        }
+
+        [Fact]
+        public void PodsumowanieLiczyCalaTabeleWgZnakuWartosci_KodWgPostaciEan_PustyEksportBezPliku()
+        {
+            DataTable dt = TabelaStacji();
+            dt.Rows.RemoveAt(3);
+            using (Dialogi dialogi = new Dialogi())
+            using (InwentaryzacjaStacjaPaliw okno = new InwentaryzacjaStacjaPaliw(dt))
+            {
+                okno.Show();
+                Label podsumowanie = (Label)okno.Controls["labelPodsumowanie"];
+                Assert.Equal("  Ilosć pozycji: 3    Nadwyżki: " + 5m.ToString("0.00") + " (1)    Braki: " + (-9m).ToString("0.00") + " (2)    Kompensacja: " + (-4m).ToString("0.00"), podsumowanie.Text);
+                ((RadioButton)okno.Controls["radioButtonNadwyzki"]).Checked = true;
+                Assert.Equal("  Ilosć pozycji: 1    Nadwyżki: " + 5m.ToString("0.00") + " (1)", podsumowanie.Text);
+
+                DataGridView grid = (DataGridView)okno.Controls["dataGridView1"];
+                ((RadioButton)okno.Controls["radioButtonWszystkie"]).Checked = true;
+                Assert.Equal(BarcodeFormat.CODE_128, Odczytaj(grid.Rows[1].Cells["img"].Value).BarcodeFormat);
+                Assert.Equal("40123455", Odczytaj(grid.Rows[2].Cells["img"].Value).Text);
+                Assert.Equal(BarcodeFormat.CODE_128, Odczytaj(grid.Rows[2].Cells["img"].Value).BarcodeFormat);
+
+                Wywolaj(okno, "eksportZgodnoscitoolStripMenuItem_Click");
+                Assert.Equal(new[] { "Brak pozycji wg wybranego kryterium" }, dialogi.Komunikaty);
+            }
+
+            DataTable krotki = TabelaStacji();
+            krotki.Rows[0]["ean"] = "7";
+            using (InwentaryzacjaStacjaPaliw okno = new InwentaryzacjaStacjaPaliw(krotki))
+            {
+                okno.Show();
+                Bitmap pusty = (Bitmap)((DataGridView)okno.Controls["dataGridView1"]).Rows[0].Cells["img"].Value;
+                Assert.Equal(new Size(240, 50), pusty.Size);
+                Assert.Null(new BarcodeReader().Decode(pusty));
+            }
+        }
+
+        // ---------- pomocnicze ----------
+
+        static DataTable TabelaStacji()
+        {
+            DataTable dt = new DataTable();
+            foreach (string k in new[] { "sp", "pz", "ean", "nazwa", "marka" })
+                dt.Columns.Add(k, typeof(string));
+            foreach (string k in new[] { "cena zakupu", "stansp", "staninw", "roznica", "wartosc" })
+                dt.Columns.Add(k, typeof(decimal));
+            dt.Rows.Add("T", "T", "5901234123457", "Olej napędowy", "Orlen", 5m, 10m, 11m, 1m, 5m);
+            dt.Rows.Add("T", "T", "ABC-123", "Płyn do spryskiwaczy", "K2", 1.5m, 4m, 2m, -2m, -3m);
+            dt.Rows.Add("T", "N", "40123455", "Baton", "Mars", 2m, 3m, 0m, -3m, -6m);
+            dt.Rows.Add("N", "T", "5900000000008", "Kawa", "Jacobs", 4m, 0m, 0m, 0m, 0m);
+            return dt;
+        }
+
+        static Result Odczytaj(object obraz)
+        {
+            return new BarcodeReader().Decode((Bitmap)obraz);
+        }
+
+        static readonly Lazy<string> FolderProgramu = new Lazy<string>(() =>
+        {
+            string folder = Start.NowyFolder();
+            Start.Uruchom(folder);
+            return folder;
+        });
+
+        static readonly Lazy<SQLiteConnection> BazaTowarow = new Lazy<SQLiteConnection>(() =>
+        {
+            SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(FolderProgramu.Value, Program.SQLLITEFile));
+            c.Open();
+            return c;
+        });
+
+        static void OtworzBazeTowarow()
+        {
+            Program.StartupPath = FolderProgramu.Value;
+            Program.SqlConnTowary = BazaTowarow.Value;
+            new SQLiteCommand("DELETE FROM cenniki", Program.SqlConnTowary).ExecuteNonQuery();
+        }
+
+        static List<string> CennikiWBazie()
+        {
+            List<string> wynik = new List<string>();
+            using (SQLiteDataReader r = new SQLiteCommand("SELECT Id, nazwa, kolumna_ean, kolumna_cena FROM cenniki ORDER BY Id", Program.SqlConnTowary).ExecuteReader())
+                while (r.Read())
+                    wynik.Add(r.GetInt32(0) + "|" + r.GetString(1) + "|" + r.GetString(2) + "|" + r.GetString(3));
+            return wynik;
+        }
+
+        static List<ucCennik> Wiersze(Cenniki okno)
+        {
+            return okno.Controls.Find("panelPozycje", true)[0].Controls.Cast<ucCennik>().OrderBy(u => u.Top).ToList();
+        }
+
+        static void Wypelnij(ucCennik uc, string nazwa, string ean, string cena)
+        {
+            uc.textBoxNazwa.Text = nazwa;
+            uc.textBoxEAN.Text = ean;
+            uc.textBoxCENA.Text = cena;
+        }
+
+        static void Wywolaj(object okno, string metoda)
+        {
+            okno.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { null, EventArgs.Empty });
+        }
+
+        static object Pole(object obiekt, string nazwa)
+        {
+            for (Type t = obiekt.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null)
+                    return f.GetValue(obiekt);
+            }
+            return null;
+        }
+
+        static void Czekaj(Func<bool> warunek)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!warunek() && sw.Elapsed.TotalSeconds < 20)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(warunek());
+        }
+
+        static string NowyKatalog()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "telnoRen_" + Guid.NewGuid().ToString("N"))).FullName;
+        }
+
+        static int WolnyPort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// The stand-in server (StandIn.exe from the test output) over a data folder; the program's web hosts and this
+        /// device's identity point at it while it runs.
+        /// </summary>
+        sealed class StandIn : IDisposable
+        {
+            readonly Process proces;
+
+            public StandIn(string dane, string sn)
+            {
+                ProcessStartInfo psi = new ProcessStartInfo("mono", "StandIn.exe \"" + dane + "\" " + WolnyPort() + " " + WolnyPort());
+                psi.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                psi.UseShellExecute = false;
+                psi.RedirectStandardOutput = true;
+                proces = Process.Start(psi);
+                string linia = proces.StandardOutput.ReadLine() ?? "";
+                Assert.StartsWith("StandIn ready", linia);
+                string adres = linia.Split(' ')[2].TrimEnd('/');
+                Parametry.AppWWW = adres;
+                Parametry.FilesWWW = adres;
+                Parametry.APISPDV = "12345";
+                Program.FirmaIdentyfikator = sn;
+                Program.UploadOnlinePHP = true;
+            }
+
+            public void Dispose()
+            {
+                if (!proces.HasExited)
+                    proces.Kill();
+                proces.WaitForExit();
+            }
+        }
+
+        /// <summary>
+        /// Answers the program's modal dialogs while a test runs: MessageBox2 is closed and its text kept; the save-file
+        /// dialog gets the next path of Pliki (or is cancelled when none is queued).
+        /// </summary>
+        sealed class Dialogi : IDisposable
+        {
+            public readonly List<string> Komunikaty = new List<string>();
+            public readonly Queue<string> Pliki = new Queue<string>();
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+
+            public Dialogi()
+            {
+                timer.Tick += Tick;
+                timer.Start();
+            }
+
+            void Tick(object sender, EventArgs e)
+            {
+                timer.Stop();
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                {
+                    if (f is MessageBox2)
+                    {
+                        Komunikaty.Add(f.Controls["label1"].Text);
+                        f.Close();
+                    }
+                    else if (f.GetType().Name == "DialogForm")
+                    {
+                        object dialog = Pole(f, "owner");
+                        if (Pliki.Count == 0)
+                        {
+                            ((Button)Pole(dialog, "cancelButton")).PerformClick();
+                            continue;
+                        }
+                        ((ComboBox)Pole(dialog, "fileNameComboBox")).Text = Pliki.Dequeue();
+                        ((Button)Pole(dialog, "openSaveButton")).PerformClick();
+                    }
+                }
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+    }
+}
