@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Transmisja;
 
 namespace telnoRen.Tests
 {
@@ -58,6 +60,38 @@ namespace telnoRen.Tests
                     p.Kill();
                 p.WaitForExit();
             }
+        }
+
+        /// <summary>
+        /// A folder whose databases a real start created, with the program's paths and connections in
+        /// this process pointed at it, for tests of windows in-process.
+        /// </summary>
+        public static string Polacz()
+        {
+            string folder = NowyFolder();
+            Uruchom(folder);
+            Program.StartupPath = Program.DataPath = Program.DBPath = folder;
+            Program.FirmaIdentyfikator = "";
+            Program.SqlConnTowary = Otworz(folder, "pricechecker.db");
+            Program.SqlConnZamowienia = Otworz(folder, "dbfile.db");
+            Program.SqlConnZamawiacz = Otworz(folder, "zamawiacz.db");
+            Program.SqlConnOkresyTygodniowe = Otworz(folder, "okresy_tygodniowe.db");
+            Program.SqlConnOkresyDzienne = Otworz(folder, "okresy_dzienne.db");
+            Program.SqlConnMEA = Otworz(folder, "mea.db");
+            Program.SqlConnHPrice = Otworz(folder, "hprice.db");
+            return folder;
+        }
+
+        static SQLiteConnection Otworz(string folder, string plik)
+        {
+            SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(folder, plik));
+            c.Open();
+            return c;
+        }
+
+        public static void Sql(SQLiteConnection c, string sql)
+        {
+            new SQLiteCommand(sql, c).ExecuteNonQuery();
         }
 
         /// <summary>True when a window named exactly so is shown on screen.</summary>

@@ -102,5 +102,28 @@ namespace Transmisja
 
             return raport;
         }
+
+        /// <summary>
+        /// Statystyka CADENCIER jako tekst: dostępność wg alertów, potencjalny brak obrotu i 10 pozycji o
+        /// największym potencjalnym braku obrotu.
+        /// </summary>
+        public string StatystykiCadencierRaport()
+        {
+            string raport = "";
+
+            foreach (DataRow dr in StatystykiCadencierDataTable().Rows)
+            {
+                raport += dr[1].ToString() + ": " + dr[2].ToString() + " z " + dr[3].ToString() + " (" + dr[4].ToString() + "%)\r\n";
+            }
+
+            raport += "\r\nPotencjalny brak obrotu: " + StatystykiCadencierPotencjalnyBrakObrotu().ToString("0.00") + "\r\n\r\n";
+            raport += "10 pozycji o największym potencjalnym braku obrotu (EAN, ITM8, nazwa, potencjalna sprzedaż):\r\n";
+
+            foreach (DataRow dr in StatystykiCadencierTopTenPozycjiBrakObrotu().Rows)
+            {
+                raport += dr[0].ToString() + "\t" + dr[1].ToString() + "\t" + dr[2].ToString() + "\t" + dr[7].ToString() + "\r\n";
+            }
+            return raport;
+        }
     }
 }

@@ -708,6 +708,7 @@ namespace Transmisja
         private System.ComponentModel.IContainer components = null;
         private Timer timerAnalizaCen;
         private System.ComponentModel.BackgroundWorker backgroundWorker;
+        private EventHandler przekazZmianyCen;
 
         public WyborZadania()
         {
@@ -718,11 +719,13 @@ namespace Transmisja
             backgroundWorker = new System.ComponentModel.BackgroundWorker();
             backgroundWorker.DoWork += (s, e) => MonitorZmian.Uruchom(Program.DataPath + "\\traceart");
             backgroundWorker.RunWorkerCompleted += (s, e) => UstawStatusMonitoraZmian();
-            MonitorZmian.wykrytoNowyTraceArt += (s, e) => BeginInvoke(new EventHandler(MonitorZmian_wykrytoNowyTraceArt), s, e);
+            przekazZmianyCen = (s, e) => BeginInvoke(new EventHandler(MonitorZmian_wykrytoNowyTraceArt), s, e);
+            MonitorZmian.wykrytoNowyTraceArt += przekazZmianyCen;
         }
 
         protected override void Dispose(bool disposing)
         {
+            MonitorZmian.wykrytoNowyTraceArt -= przekazZmianyCen;
             if (disposing && (components != null))
             {
                 components.Dispose();
@@ -762,6 +765,8 @@ namespace Transmisja
             new System.Threading.Thread(() =>
             {
                 GetLicence();
+                if (Parametry.CheckUpdate)
+                    SprawdzAktualizacje(false);
                 CheckNoweMEA();
             }) { IsBackground = true }.Start();
         }
@@ -869,15 +874,64 @@ namespace Transmisja
 
         private void timerAnalizaCen_Tick(object sender, EventArgs e)
         {
+            UstawStatusMonitoraAktualnosci();
         }
 
         private void StatystykiCadencierTest()
         {
-            DataTable dt = new Common().StatystykiCadencierDataTable();
-            string tekst = "";
-            foreach (DataRow dr in dt.Rows)
-                tekst += string.Join("  ", dr.ItemArray) + "\n";
-            MessageBox2.Show(tekst == "" ? "Brak danych" : tekst, "Statystyka CADENCIER");
+            new Umowy.Okna.Info(new Common().StatystykiCadencierRaport(), "Statystyka CADENCIER").ShowDialog();
+        }
+
+        /// <summary>
+        /// Tabela w oknie do przeglądania; podwójne kliknięcie wiersza otwiera adres z kolumny kolumnaLinku.
+        /// </summary>
+        private void PokazTabele(DataTable dt, string tytul, string kolumnaLinku)
+        {
+            Form okno = new Form();
+            okno.Text = tytul;
+            okno.Size = new Size(900, 500);
+            okno.StartPosition = FormStartPosition.CenterParent;
+            DataGridView dgv = new DataGridView();
+            dgv.Dock = DockStyle.Fill;
+            dgv.ReadOnly = true;
+            dgv.AllowUserToAddRows = false;
+            dgv.DataSource = dt;
+            if (kolumnaLinku != null)
+                dgv.CellDoubleClick += (s, e) =>
+                {
+                    try { System.Diagnostics.Process.Start(dt.Rows[e.RowIndex][kolumnaLinku].ToString()); }
+                    catch { }
+                };
+            okno.Controls.Add(dgv);
+            okno.ShowDialog();
+            okno.Dispose();
+        }
+
+        /// <summary>
+        /// Wersja programu dostępna na serwerze (pricechecker/wersja.txt); nowsza od bieżącej miga w menu.
+        /// Gdy pokaz, wynik jest też pokazany w komunikacie.
+        /// </summary>
+        private void SprawdzAktualizacje(bool pokaz)
+        {
+            try
+            {
+                DostepnaWersja = new TimeoutWebClient().DownloadString(Parametry.AppWWW + "/pricechecker/wersja.txt").Replace("\r", "").Replace("\n", "");
+            }
+            catch
+            {
+                if (pokaz)
+                    MessageBox2.Show("Nie udało się połączyć z serwerem. Spróbuj później.", "Błąd");
+                return;
+            }
+            bool nowsza = new Version(DostepnaWersja) > new Version(Application.ProductVersion);
+            this.Invoke(new MethodInvoker(() =>
+            {
+                labelDostepnaNowaWersja.Text = "Dostępna wersja: " + DostepnaWersja;
+                labelDostepnaNowaWersja.Visible = nowsza;
+                timer1.Enabled = nowsza;
+                if (pokaz)
+                    MessageBox2.Show(nowsza ? "Dostępna jest nowa wersja programu: " + DostepnaWersja + "\nAktualizację wykonuje Ustawienia - Narzędzia - Napraw instalację." : "Program jest aktualny.", "Aktualizacja");
+            }));
         }
         #endregion
 
@@ -921,13 +975,41 @@ namespace Transmisja
         private void buttonListaIncydentow_Click(object sender, EventArgs e) { NieWTymProgramie(); }
         private void buttonPlanogram_Click(object sender, EventArgs e) { NieWTymProgramie(); }
         private void buttonNotatki_Click(object sender, EventArgs e) { NieWTymProgramie(); }
-        private void buttonWykonajKopie_Click(object sender, EventArgs e) { }
-        private void buttonProdukty_Click(object sender, EventArgs e) { }
+        private void buttonWykonajKopie_Click(object sender, EventArgs e)
+        {
+            FolderBrowserDialog dlg = new FolderBrowserDialog();
+            dlg.Description = "Folder kopii zapasowej";
+            if (dlg.ShowDialog() != DialogResult.OK)
+                return;
+            string plik = System.IO.Path.Combine(dlg.SelectedPath, "kopia_telnoren_" + DateTime.Now.ToString("yyyyMMdd_HHmm") + ".zip");
+            try
+            {
+                using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+                {
+                    foreach (string baza in System.IO.Directory.GetFiles(Program.DBPath, "*.db"))
+                        zip.AddFile(baza, "");
+                    zip.AddFile(System.IO.Path.Combine(Program.StartupPath, "telnoRen.cfg"), "");
+                    zip.Save(plik);
+                }
+                MessageBox2.Show("Kopia zapasowa zapisana w pliku:\n" + plik, "Kopia zapasowa");
+            }
+            catch (Exception ex) { MessageBox2.Show(ex.Message); }
+        }
+        private void buttonProdukty_Click(object sender, EventArgs e)
+        {
+            new Umowy.Okna.Info(new Common().SzczegolyBazyDanych(), "Informacja o bazie danych").ShowDialog();
+        }
         private void button2_Click_3(object sender, EventArgs e) { NieWTymProgramie(); }
-        private void pictureBoxMailing_Click(object sender, EventArgs e) { }
+        private void pictureBoxMailing_Click(object sender, EventArgs e)
+        {
+            PokazTabele(new Jalvezo.JalvezoSQLite().FillDataTableSQL(Program.SqlConnTowary, "SELECT data_start, data_end, temat, tresc FROM komunikaty ORDER BY data_start DESC"), "Komunikaty systemowe", null);
+        }
         private void pictureBoxFB_Click(object sender, EventArgs e) { NieWTymProgramie(); }
         private void linkLabel1_Click(object sender, EventArgs e) { NieWTymProgramie(); }
-        private void linkLabel2Nowy_Click(object sender, EventArgs e) { }
+        private void linkLabel2Nowy_Click(object sender, EventArgs e)
+        {
+            SprawdzAktualizacje(true);
+        }
         private void linkLabel4_Click(object sender, EventArgs e) { NieWTymProgramie(); }
         private void linkLabel6_Click(object sender, EventArgs e)
         {
@@ -936,7 +1018,12 @@ namespace Transmisja
         }
         private void linkLabel7_Click(object sender, EventArgs e) { NieWTymProgramie(); }
         private void linkLabel8_Click(object sender, EventArgs e) { NieWTymProgramie(); }
-        private void linkLabel9_Click(object sender, EventArgs e) { }
+        private void linkLabel9_Click(object sender, EventArgs e)
+        {
+            DataTable dt = GetTutoriale();
+            if (dt.Rows.Count > 0)
+                PokazTabele(dt, "Instrukcje on-line", "link");
+        }
         private void linkLabel10_Click(object sender, EventArgs e)
         {
             try { System.Diagnostics.Process.Start("http://exampleware.example"); }
@@ -947,15 +1034,33 @@ namespace Transmisja
         private void linkLabel13_Click(object sender, EventArgs e) { NieWTymProgramie(); }
         private void linkLabelMSdriver_Click(object sender, EventArgs e) { NieWTymProgramie(); }
         private void linkLabelZmianyPDF_Click(object sender, EventArgs e) { NieWTymProgramie(); }
-        private void linkLabelTopTenBrakDostepnosci_Click(object sender, EventArgs e) { }
+        private void linkLabelTopTenBrakDostepnosci_Click(object sender, EventArgs e)
+        {
+            PokazTabele(new Common().StatystykiCadencierTopTenPozycjiBrakObrotu(), "Brak dostępności TOP 10", null);
+        }
         private void linkLabelInstrukcjaKalibracji_Click(object sender, EventArgs e) { NieWTymProgramie(); }
         private void linkLabelSpecjalny_Click(object sender, EventArgs e) { NieWTymProgramie(); }
-        private void linkLabelStatystykaCadencier_Click(object sender, EventArgs e) { }
+        private void linkLabelStatystykaCadencier_Click(object sender, EventArgs e)
+        {
+            StatystykiCadencierTest();
+        }
         private void linkLabelAktualizacjaAndroid_Click(object sender, EventArgs e) { NieWTymProgramie(); }
         private void linkLabelForum_Click(object sender, EventArgs e) { NieWTymProgramie(); }
-        private void linkLabelAnyDesk_Click(object sender, EventArgs e) { }
+        private void linkLabelAnyDesk_Click(object sender, EventArgs e)
+        {
+            PriceChecker.Okna.Ustawienia.linkLabelAnyDesk_Click(sender, e);
+        }
         private void toolStripDropDownButtonUpload_Click(object sender, EventArgs e) { }
-        private void toolStripDropDownButton1_Click(object sender, EventArgs e) { }
+        private void toolStripDropDownButton1_Click(object sender, EventArgs e)
+        {
+            // Reset monitora zmian cen: nowa obserwacja katalogu i licznik plików od zera.
+            if (MonitorZmian.watcher != null)
+                MonitorZmian.watcher.Dispose();
+            MonitorZmian.watcher = null;
+            MonitorZmian.LicznikPlikow = 0;
+            if (!backgroundWorker.IsBusy)
+                backgroundWorker.RunWorkerAsync();
+        }
 
         private void toolStripStatusMonitorZmian_Click(object sender, EventArgs e)
         {

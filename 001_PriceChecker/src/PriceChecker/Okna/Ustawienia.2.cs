@@ -414,7 +414,7 @@ namespace PriceChecker.Okna
             }
         }
 
-        private void linkLabelAnyDesk_Click(object sender, EventArgs e)
+        internal static void linkLabelAnyDesk_Click(object sender, EventArgs e)
         {
             string downloadLink;
             string filePath;
@@ -1129,21 +1129,7 @@ namespace PriceChecker.Okna
         private void linkLabelStatystykaCadencier_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            Common c = new Common();
-            string raport = "";
-
-            foreach (System.Data.DataRow dr in c.StatystykiCadencierDataTable().Rows)
-            {
-                raport += dr[1].ToString() + ": " + dr[2].ToString() + " z " + dr[3].ToString() + " (" + dr[4].ToString() + "%)\r\n";
-            }
-
-            raport += "\r\nPotencjalny brak obrotu: " + c.StatystykiCadencierPotencjalnyBrakObrotu().ToString("0.00") + "\r\n\r\n";
-            raport += "10 pozycji o największym potencjalnym braku obrotu (EAN, ITM8, nazwa, potencjalna sprzedaż):\r\n";
-
-            foreach (System.Data.DataRow dr in c.StatystykiCadencierTopTenPozycjiBrakObrotu().Rows)
-            {
-                raport += dr[0].ToString() + "\t" + dr[1].ToString() + "\t" + dr[2].ToString() + "\t" + dr[7].ToString() + "\r\n";
-            }
+            string raport = new Common().StatystykiCadencierRaport();
             Cursor.Current = Cursors.Default;
 
             Umowy.Okna.Info Plik = new Umowy.Okna.Info(raport, "Statystyka CADENCIER");

@@ -2344,7 +2344,7 @@ namespace PriceChecker.Okna
 			this.linkLabelAnyDesk.TabIndex = 84;
 			this.linkLabelAnyDesk.TabStop = true;
 			this.linkLabelAnyDesk.Text = "Zdalny pulpit AnyDesk";
-			this.linkLabelAnyDesk.Click += new System.EventHandler(this.linkLabelAnyDesk_Click);
+			this.linkLabelAnyDesk.Click += new System.EventHandler(linkLabelAnyDesk_Click);
 			// 
 			// linkLabelSendLogFTP
 			// 

@@ -1,0 +1,148 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Jalvezo;
+using Transmisja;
+using Xunit;
+
+namespace telnoRen.Tests
+{
+    /// <summary>The main menu's jobs, in-process over databases a real start created.</summary>
+    [Collection("Program")]
+    public class MenuTests : IClassFixture<Serwer>
+    {
+        readonly Serwer S;
+        public MenuTests(Serwer s) { S = s; }
+
+        static T Pole<T>(object obiekt, string nazwa)
+        {
+            return (T)obiekt.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obiekt);
+        }
+
+        static object Wywolaj(object obiekt, string metoda, params object[] argumenty)
+        {
+            return obiekt.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obiekt, argumenty);
+        }
+
+        static void Czekaj(Func<bool> warunek)
+        {
+            for (int i = 0; i < 100 && !warunek(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void PasekStanuLiczyTowaryIOstrzegaONieaktualnychDanych()
+        {
+            Start.Polacz();
+            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, itm8, nazwa, stan) VALUES ('5900001', '1', 'A', 1), ('5900002', '2', 'B', 0)");
+            Start.Sql(Program.SqlConnTowary, "INSERT INTO parametry (nazwa, datevalue) VALUES ('aktualizacja_towary', '" + DateTime.Today.AddDays(-8).ToString("yyyy-MM-dd") + "')");
+            using (WyborZadania menu = new WyborZadania())
+            {
+                Wywolaj(menu, "UstawStatusMonitoraZmian");
+                Assert.Equal("Towary: 2", Pole<Label>(menu, "labelInfo").Text);
+                Assert.True((bool)Wywolaj(menu, "UstawStatusMonitoraAktualnosci"));
+                Assert.StartsWith("Dane nieaktualne", Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorAktualnosci").ToolTipText);
+
+                Start.Sql(Program.SqlConnTowary, "UPDATE parametry SET datevalue='" + DateTime.Today.ToString("yyyy-MM-dd") + "'");
+                Assert.False((bool)Wywolaj(menu, "UstawStatusMonitoraAktualnosci"));
+            }
+        }
+
+        [Fact]
+        public void PlikZmianCenWKatalogu_MonitorWczytujeIAktualizujeEtykiete()
+        {
+            string folder = Start.Polacz();
+            using (WyborZadania menu = new WyborZadania())
+            {
+                menu.Show();
+                string katalog = Directory.CreateDirectory(Path.Combine(folder, "traceart")).FullName;
+                MonitorZmian.Uruchom(katalog);
+                File.WriteAllText(Path.Combine(katalog, "zmiany.txt"), "5900001;9,99;7,49;2026-12-01;2026-12-31\n5900002;5.00;4.00;2026-12-01;2026-12-14\nzly wiersz\n");
+                Czekaj(() => MonitorZmian.LicznikPlikow == 1 && Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText.Contains("programu: 1"));
+                Assert.Contains("Stan: Aktywny", Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText);
+                Assert.Contains("Pliki przetworzone od uruchomienia programu: 1", Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText);
+                Assert.Equal(2, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje_traceart", Program.SqlConnTowary));
+                Assert.Equal(7.49m, new JalvezoSQLite().GetDecimal("SELECT c_promocyjna FROM pozycje_traceart WHERE ean='5900001'", Program.SqlConnTowary));
+                Assert.True(File.Exists(Path.Combine(katalog, "zmiany.txt.ok")));
+                MonitorZmian.Aktywny = false;
+                MonitorZmian.watcher.Dispose();
+                MonitorZmian.watcher = null;
+            }
+        }
+
+        [Fact]
+        public void TerminWyslaniaMeaDzisiaj_AlertDoKlikniecia()
+        {
+            Start.Polacz();
+            Parametry.DismissMeaAlert = DateTime.MinValue;
+            Start.Sql(Program.SqlConnMEA, "INSERT INTO gazetki (numer, status, rezerwacja_do) VALUES ('MEA-7', 0, '" + DateTime.Today.ToString("yyyy-MM-dd") + " 12:00:00')");
+            using (WyborZadania menu = new WyborZadania())
+            {
+                menu.Show();
+                Wywolaj(menu, "CheckNoweMEADzisiaj");
+                Assert.True(Pole<Label>(menu, "labelTerminWyslaniaMea").Visible);
+
+                Wywolaj(menu, "notifyIcon2_Click", null, EventArgs.Empty);
+                Assert.Equal(DateTime.Today, Parametry.DismissMeaAlert);
+                Pole<Label>(menu, "labelTerminWyslaniaMea").Visible = false;
+                Wywolaj(menu, "CheckNoweMEADzisiaj");
+                Assert.False(Pole<Label>(menu, "labelTerminWyslaniaMea").Visible);
+            }
+        }
+
+        [Fact]
+        public void NowszaWersjaNaSerwerzeMigaWMenu()
+        {
+            Start.Polacz();
+            using (WyborZadania menu = new WyborZadania())
+            {
+                menu.Show();
+                S.Plik("pricechecker/wersja.txt", "1.0.26.1213\r\n");
+                Wywolaj(menu, "SprawdzAktualizacje", false);
+                Assert.False(Pole<Label>(menu, "labelDostepnaNowaWersja").Visible);
+
+                S.Plik("pricechecker/wersja.txt", "1.0.27.0101\r\n");
+                Wywolaj(menu, "SprawdzAktualizacje", false);
+                Assert.True(Pole<Label>(menu, "labelDostepnaNowaWersja").Visible);
+                Assert.Equal("Dostępna wersja: 1.0.27.0101", Pole<Label>(menu, "labelDostepnaNowaWersja").Text);
+            }
+        }
+
+        [Fact]
+        public void PorownanieStanowZOstatniejInwentury()
+        {
+            Start.Polacz();
+            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, nazwa, stan) VALUES ('5900001', 'A', 10), ('5900002', 'B', 3)");
+            Start.Sql(Program.SqlConnZamowienia, "INSERT INTO dokumentyinw (IdDok, opis) VALUES (1, 'stara'), (2, 'nowa')");
+            Start.Sql(Program.SqlConnZamowienia, "INSERT INTO pozycjeinw (IdDok, ean, nazwa, ilosc) VALUES (1, '5900001', 'A', 99), (2, '5900001', 'A', 4), (2, '5900001', 'A', 2), (2, '5900003', 'C', 1)");
+            using (PorownanieStanow okno = new PorownanieStanow())
+            {
+                DataRow[] a = okno.tabela.Select("ean='5900001'");
+                Assert.Equal(6m, Convert.ToDecimal(a[0]["ilosc"]));
+                Assert.Equal(-4m, a[0]["roznica"]);
+                Assert.Equal(1m, okno.tabela.Select("ean='5900003'")[0]["roznica"]);
+                Assert.Equal(2, okno.tabela.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void IlosciDodatkoweZapisywaneWBazie()
+        {
+            Start.Polacz();
+            using (DodatkoweForm okno = new DodatkoweForm())
+            {
+                okno.Show();
+                DataTable dt = (DataTable)Pole<DataGridView>(okno, "dataGridView1").DataSource;
+                dt.Rows.Add(null, "5900001", "A", 2, 10, 5, "półka", 0);
+                okno.Zapisz();
+            }
+            Assert.Equal(10m, new JalvezoSQLite().GetDecimal("SELECT ilosc_max FROM dodatkowe WHERE ean='5900001'", Program.SqlConnZamowienia));
+        }
+    }
+}
