@@ -305,6 +305,15 @@ public class MessageBox2 : Form
 	}
 
 	/// <summary>
+	/// Same as the five-argument overload; the last three arguments (right-to-left, help file, help
+	/// parameter in MessageBox's order) are not used.
+	/// </summary>
+	public static DialogResult Show(string tekst, string caption, MessageBoxButtons msgbt, MessageBoxIcon msqicon, MessageBoxDefaultButton defbt, bool rtl, string help, object param)
+	{
+		return Show(tekst, caption, msgbt, msqicon, defbt);
+	}
+
+	/// <summary>
 	/// Message with no icon; the label always takes the icon's 50 pixels.
 	/// </summary>
 	public static DialogResult Show(string tekst, string caption, MessageBoxButtons msgbt)

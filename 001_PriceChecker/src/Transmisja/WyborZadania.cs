@@ -904,7 +904,16 @@ namespace Transmisja
             Close();
         }
 
-        private void buttonZamowienia_Click(object sender, EventArgs e) { }
+        private void buttonZamowienia_Click(object sender, EventArgs e)
+        {
+            Zamowienia form = new Zamowienia();
+            try
+            {
+                form.ShowDialog();
+            }
+            catch (Exception ex) { MessageBox2.Show(ex.Message); }
+            form.Dispose();
+        }
         private void button1_Click(object sender, EventArgs e) { }
         private void buttonREAPRO_Click(object sender, EventArgs e) { }
         private void buttonOkresy_Click(object sender, EventArgs e) { }

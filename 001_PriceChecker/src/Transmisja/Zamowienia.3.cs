@@ -839,5 +839,59 @@ namespace Transmisja
 			this.PerformLayout();
 
 	    }
+
+		private System.ComponentModel.IContainer components = null;
+		private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemDeleteDok;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+		private System.Windows.Forms.ToolStripMenuItem kopiujDoSchowkaToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+		private System.Windows.Forms.ToolStripMenuItem eksportDlaDzialuZaopatrzeniaITM8IloscToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem importPZDlaStacjiPaliwZPlikuXMLToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImportPZSPzPDF;
+		private System.Windows.Forms.ToolStripMenuItem InwentaryzacjaSPToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImportZamPlik;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImportSPPlik;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemChekInw;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImportInwetura;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuZmienOpis;
+		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemEksportZamowienie;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemEksportInventaire;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemEksportStraty;
+		private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemKonwertujXlsNaInwenture;
+		private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImportHistorii;
+		private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemExport2Excel;
+		private System.Windows.Forms.Label labelProgress;
+		private System.Windows.Forms.TabControl tabControl1;
+		private System.Windows.Forms.TabPage tabPage4;
+		private System.Windows.Forms.TabPage tabPage1;
+		private System.Windows.Forms.TabPage tabPage2;
+		private System.Windows.Forms.TabPage tabPage3;
+		private System.Windows.Forms.DataGridView dataGridViewZamawiacz;
+		private System.Windows.Forms.TabPage tabPage5;
+		private System.Windows.Forms.TabPage tabPage6;
+		private System.Windows.Forms.DataGridView dataGridViewStacjaPaliw;
+		private System.Windows.Forms.TabPage tabPage7;
+		private System.Windows.Forms.DataGridView dataGridViewDetaliczne;
+		private System.Windows.Forms.CheckBox checkBoxWiecejKolektorow;
+		private System.Windows.Forms.Button buttonEksportToMercalysAsZamowienie;
+		private System.Windows.Forms.Button buttonEksportToMercalysAsInventaire;
+		private System.Windows.Forms.ToolTip toolTip1;
+		private System.Windows.Forms.Label labelPrzeterminowane;
+		private System.Windows.Forms.LinkLabel linkLabelGetDocuments;
+		private System.Windows.Forms.LinkLabel linkLabelSendDocuments;
+		private System.Windows.Forms.LinkLabel linkLabelGetInwentury;
+		private System.Windows.Forms.LinkLabel linkLabelGetSingleDoc;
+		private System.Windows.Forms.LinkLabel linkLabelGetSingleInw;
+		private System.Windows.Forms.LinkLabel linkLabelGetSingleDocSP;
+		private System.Windows.Forms.LinkLabel linkLabelGetDocsRetail;
+		private System.Windows.Forms.LinkLabel linkLabelTransformDrive;
+		private System.Windows.Forms.LinkLabel linkLabelSendTowarySP;
+		private System.Windows.Forms.LinkLabel linkLabelGetAllDocsStacjaPaliw;
 	}
 }

@@ -8,7 +8,6 @@ using PriceChecker.Okna;
 using PriceChecker.Okna.EksportImport;
 using PriceChecker;
 using System.Linq;
-using PriceChecker.Okna.Raporty;
 
 namespace Transmisja
 {
@@ -68,7 +67,7 @@ namespace Transmisja
 
             try
             {
-                mojeZamowieniaSQL = new SQLiteConnection("Data Source=" + Program.DataPath + "\\z_kolektora.db;");
+                mojeZamowieniaSQL = new SQLiteConnection("Data Source=" + Program.NazwaWszystkieDokumentyKolektor + ";");
                 mojeZamowieniaSQL.Open();
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                 labelProgress.Visible = true;

@@ -1,16 +1,19 @@
-using Common;
 using ExcelDataReader;
 using Ionic.Zip;
 using Jalvezo;
 using PriceChecker;
 using PriceChecker.Okna;
+using PriceChecker.Okna.EksportImport;
 using PriceChecker.Okna.Pomocnicze;
 using PriceChecker.UserControls;
+using PriceChecker.klasy;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Data.SQLite;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -41,7 +44,7 @@ namespace Transmisja
 						// over when Wczytaj fails part way.
 						Dok = new ClassDokument();
 						Dok.Wczytaj(Convert.ToInt32(this.dataGridViewStandardowe.SelectedRows[i].Cells[0].Value), null);
-						if (new Common.Common().EksportMercalysZamowienie(Dok.WszystkiePozycje2(), true) == "")
+						if (new Common().EksportMercalysZamowienie(Dok.WszystkiePozycje2(), true) == "")
 						{
 							// Flag 32 records the send on the stored document; the "Wysłane" cell
 							// is updated separately so the grid shows it without a reload.
@@ -79,7 +82,7 @@ namespace Transmisja
 					{
 						Dok = new ClassDokument();
 						Dok.Wczytaj(Convert.ToInt32(this.dataGridViewPromocyjne.SelectedRows[j].Cells[0].Value), null);
-						if (new Common.Common().EksportMercalysZamowienie(Dok.WszystkiePozycje2(), true) == "")
+						if (new Common().EksportMercalysZamowienie(Dok.WszystkiePozycje2(), true) == "")
 						{
 							Dok.SetFlaga(32);
 							DataRow dataRow2 = ((DataTable)this.dataGridViewPromocyjne.DataSource).Select("idDok=" + Dok.IdDok.ToString(), "")[0];
@@ -109,7 +112,7 @@ namespace Transmisja
 					{
 						Dok = new ClassDokument();
 						Dok.Wczytaj(Convert.ToInt32(this.dataGridViewWszystkie.SelectedRows[k].Cells[0].Value), null);
-						if (new Common.Common().EksportMercalysZamowienie(Dok.WszystkiePozycje2(), true) == "")
+						if (new Common().EksportMercalysZamowienie(Dok.WszystkiePozycje2(), true) == "")
 						{
 							Dok.SetFlaga(32);
 							DataRow dataRow3 = ((DataTable)this.dataGridViewWszystkie.DataSource).Select("idDok=" + Dok.IdDok.ToString(), "")[0];
@@ -158,8 +161,8 @@ namespace Transmisja
 					DataTable dataTable = classDokumentSp.WszystkiePozycje2();
 					// Lines with the same EAN are merged and their quantities summed before the
 					// loss report is sent.
-					DataTable dataTable2 = new Common.Common().ZbijEanIlosc(dataTable, "ean", "ilosc");
-					if (new Common.Common().EksportMercalysStraty(dataTable2, true, result) == "")
+					DataTable dataTable2 = new Common().ZbijEanIlosc(dataTable, "ean", "ilosc");
+					if (new Common().EksportMercalysStraty(dataTable2, true, result) == "")
 					{
 						classDokumentSp.SetFlaga(32);
 						DataRow dataRow4 = ((DataTable)this.dataGridViewStacjaPaliw.DataSource).Select("idDok=" + classDokumentSp.IdDok.ToString(), "")[0];
@@ -226,7 +229,7 @@ namespace Transmisja
 						}
 						// Result 0 sends the lines as stored; result 1 sends them grouped by item.
 						// Only one of the two branches can run.
-						if (optionDialog.result == 0 && new Common.Common().EksportMercalysInwentaryzacja(classDokumentInw.WszystkiePozycje2(), true) == "")
+						if (optionDialog.result == 0 && new Common().EksportMercalysInwentaryzacja(classDokumentInw.WszystkiePozycje2(), true) == "")
 						{
 							classDokumentInw.SetFlaga(32);
 							DataRow dataRow = ((DataTable)this.dataGridViewInwentura.DataSource).Select("idDok=" + classDokumentInw.IdDok.ToString(), "")[0];
@@ -239,7 +242,7 @@ namespace Transmisja
 								dataRow["Wysłane"] = "KM";
 							}
 						}
-						if (optionDialog.result == 1 && new Common.Common().EksportMercalysInwentaryzacja(classDokumentInw.WszystkiePozycjeZgrupowane(), true) == "")
+						if (optionDialog.result == 1 && new Common().EksportMercalysInwentaryzacja(classDokumentInw.WszystkiePozycjeZgrupowane(), true) == "")
 						{
 							classDokumentInw.SetFlaga(32);
 							DataRow dataRow2 = ((DataTable)this.dataGridViewInwentura.DataSource).Select("idDok=" + classDokumentInw.IdDok.ToString(), "")[0];
@@ -284,8 +287,8 @@ namespace Transmisja
 				try
 				{
 					DataTable dataTable = classDokumentSp.WszystkiePozycje2();
-					DataTable dataTable2 = new Common.Common().ZbijEanIlosc(dataTable, "ean", "ilosc");
-					if (new Common.Common().EksportMercalysStraty(dataTable2, true, result) == "")
+					DataTable dataTable2 = new Common().ZbijEanIlosc(dataTable, "ean", "ilosc");
+					if (new Common().EksportMercalysStraty(dataTable2, true, result) == "")
 					{
 						classDokumentSp.SetFlaga(32);
 						DataRow dataRow = ((DataTable)this.dataGridViewStacjaPaliw.DataSource).Select("idDok=" + classDokumentSp.IdDok.ToString(), "")[0];
@@ -532,7 +535,7 @@ namespace Transmisja
 			}
 			try
 			{
-				new Common.Common().EksportMercalysInwentaryzacja(dataTable2, true);
+				new Common().EksportMercalysInwentaryzacja(dataTable2, true);
 			}
 			catch
 			{
@@ -607,7 +610,7 @@ namespace Transmisja
 			{
 				if (File.Exists(Program.StartupPath + "\\history_sample.zip"))
 				{
-					ZipFile zipFile = ZipFile.Read(Program.StartupPath + "\\history_sample.zip");
+					Ionic.Zip.ZipFile zipFile = Ionic.Zip.ZipFile.Read(Program.StartupPath + "\\history_sample.zip");
 					foreach (ZipEntry zipEntry in zipFile)
 					{
 						// Only entries that resolve inside the program folder are extracted, so
@@ -637,7 +640,7 @@ namespace Transmisja
 			DateTime dateTime = DateTime.Today;
 			try
 			{
-				dateTime = new JalvezoSQLite().GetDateTime("SELECT data_start from dokumenty WHERE typ=1 ORDER BY data_start ASC", Program.SqlConnZamowienia, null);
+				dateTime = new JalvezoSQLite().GetDateTime("SELECT data_start from dokumenty WHERE typ=1 ORDER BY data_start ASC", Program.SqlConnZamowienia);
 			}
 			catch
 			{
@@ -686,7 +689,7 @@ namespace Transmisja
 				this.labelProgress.Visible = true;
 				SQLiteCommand sqliteCommand = new SQLiteCommand("select IdDok FROM dokumenty WHERE data_start<@najstarsze", sqliteConnection2);
 				sqliteCommand.Parameters.AddWithValue("@najstarsze", dateTime);
-				List<int> list = new JalvezoSQLite().FillListOfInt32(sqliteCommand, 0, true, null);
+				List<int> list = new JalvezoSQLite().FillListOfInt32(sqliteCommand, 0, true);
 				if (list.Count == 0)
 				{
 					MessageBox2.Show("Nie znaleziono dokumentów do importu");
@@ -714,9 +717,9 @@ namespace Transmisja
 					ClassDokument classDokument2 = new ClassDokument();
 					classDokument.Wczytaj(num3, sqliteConnection2);
 					// Documents with no lines are skipped and are not counted as imported.
-					if (new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje WHERE IdDok=" + classDokument.IdDok.ToString(), sqliteConnection2, null) != 0)
+					if (new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje WHERE IdDok=" + classDokument.IdDok.ToString(), sqliteConnection2) != 0)
 					{
-						classDokument2 = new Common.Common().UtworzDokumnt(classDokument.DataUtworzenia, classDokument.DataRealizacji, (enumTypZamowienia)classDokument.Typ, classDokument.Opis, classDokument.Flaga, "");
+						classDokument2 = new Common().UtworzDokumnt(classDokument.DataUtworzenia, classDokument.DataRealizacji, (enumTypZamowienia)classDokument.Typ, classDokument.Opis, classDokument.Flaga, "");
 						// Flag 0 clears any sent or collected marks copied from the source
 						// document.
 						classDokument2.SetFlaga(0);
@@ -865,5 +868,856 @@ namespace Transmisja
 			{
 			}
 		}
+		#region START
+		public Zamowienia()
+		{
+			this.InitializeComponent();
+			new Common().UstawSkin(this, Parametry.UseSkin);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		/// <summary>
+		/// Zakładka Zamawiacz należy do osobnego modułu, a Stacja paliw jest tylko przy włączonej stacji paliw; dalszy kod
+		/// liczy indeksy zakładek bez nich (3 - Inwentura, 4 - Stacja paliw lub Detaliczne). Przeterminowane zamówienia są
+		/// usuwane albo tylko liczone według ustawień.
+		/// </summary>
+		private void Zamowienia_Load(object sender, EventArgs e)
+		{
+			this.tabControl1.TabPages.Remove(this.tabPage3);
+			if (!Program.StacjaPaliw)
+			{
+				this.tabControl1.TabPages.Remove(this.tabPage6);
+			}
+			this.labelProgress.Visible = false;
+			this.labelPrzeterminowane.Text = "";
+			if (Parametry.PrzechowujDokumentyDni > 0)
+			{
+				List<int> lista = new Common().IlePrzeterminowanychDokumentow(Parametry.PrzechowujDokumentyDni, Program.SqlConnZamowienia);
+				if (lista.Count > 0 && Parametry.UsuwacPrzeterminowane)
+				{
+					foreach (int id in lista)
+					{
+						new Common().UsunDokument(id);
+					}
+					this.labelPrzeterminowane.Text = "Usunięto przeterminowane zamówienia: " + lista.Count.ToString();
+				}
+				else if (lista.Count > 0)
+				{
+					this.labelPrzeterminowane.Text = "Przeterminowane zamówienia: " + lista.Count.ToString();
+				}
+			}
+			this.WypelnijZamowienia("all");
+			this.tabControl1_SelectedIndexChanged(this.tabControl1, EventArgs.Empty);
+		}
+
+		private void Zamowienia_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			Parametry.SaveParameters();
+		}
+
+		/// <summary>
+		/// "all" - wszystkie tabele, "inw" - inwentury, "sp" - dokumenty stacji paliw.
+		/// </summary>
+		private void WypelnijZamowienia(string rodzaj)
+		{
+			if (rodzaj == "all")
+			{
+				this.Wypelnij(this.dataGridViewWszystkie, "dokumenty", "pozycje", "");
+				this.Wypelnij(this.dataGridViewStandardowe, "dokumenty", "pozycje", " WHERE d.typ=0");
+				this.Wypelnij(this.dataGridViewPromocyjne, "dokumenty", "pozycje", " WHERE d.typ=1");
+				this.Wypelnij(this.dataGridViewDetaliczne, "dokumenty_detal", "pozycje_detal", "");
+			}
+			if (rodzaj == "all" || rodzaj == "inw")
+			{
+				this.Wypelnij(this.dataGridViewInwentura, "dokumentyinw", "pozycjeinw", "");
+			}
+			if (rodzaj == "all" || rodzaj == "sp")
+			{
+				this.Wypelnij(this.dataGridViewStacjaPaliw, "dokumentysp", "pozycjesp", "");
+			}
+		}
+
+		/// <summary>
+		/// Lista dokumentów: ukryta kolumna idDok (pierwsza), daty, opis, typ, liczba pozycji, suma ilości i "Wysłane"
+		/// (K - flaga 8, M - flaga 32).
+		/// </summary>
+		private void Wypelnij(DataGridView dgv, string tabelaDok, string tabelaPoz, string warunek)
+		{
+			SQLiteCommand cmd = new SQLiteCommand("SELECT d.IdDok as idDok,date(d.data_start) as [Data utworzenia],date(d.data_end) as [Data realizacji],d.opis as [Opis],(CASE d.typ WHEN 1 THEN 'Promocyjne' ELSE 'Standardowe' END) as [Typ],(SELECT COUNT(*) FROM " + tabelaPoz + " p WHERE p.IdDok=d.IdDok) as [Pozycje],(SELECT ifnull(SUM(ilosc),0) FROM " + tabelaPoz + " p WHERE p.IdDok=d.IdDok) as [Ilość],(CASE WHEN ifnull(d.flaga,0)&8=8 THEN 'K' ELSE '' END)||(CASE WHEN ifnull(d.flaga,0)&32=32 THEN 'M' ELSE '' END) as [Wysłane] FROM " + tabelaDok + " d" + warunek + " ORDER BY d.data_start DESC,d.IdDok DESC", Program.SqlConnZamowienia);
+			dgv.DataSource = new JalvezoSQLite().FillDataTableSQL(cmd);
+			cmd.Dispose();
+			if (dgv.Columns["idDok"] != null)
+			{
+				dgv.Columns["idDok"].Visible = false;
+			}
+		}
+
+		/// <summary>
+		/// Linki i przyciski eksportu należące do wybranej zakładki; oba przyciski eksportu leżą w tym samym miejscu.
+		/// </summary>
+		private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			TabPage tab = this.tabControl1.SelectedTab;
+			bool zamowienia = tab == this.tabPage4 || tab == this.tabPage1 || tab == this.tabPage2;
+			this.linkLabelGetSingleDoc.Visible = zamowienia;
+			this.linkLabelGetDocuments.Visible = zamowienia;
+			this.linkLabelSendDocuments.Visible = zamowienia;
+			this.checkBoxWiecejKolektorow.Visible = zamowienia;
+			this.linkLabelGetSingleInw.Visible = tab == this.tabPage5;
+			this.linkLabelGetInwentury.Visible = tab == this.tabPage5;
+			this.linkLabelGetSingleDocSP.Visible = tab == this.tabPage6;
+			this.linkLabelSendTowarySP.Visible = tab == this.tabPage6;
+			this.linkLabelGetAllDocsStacjaPaliw.Visible = tab == this.tabPage6;
+			this.linkLabelGetDocsRetail.Visible = tab == this.tabPage7;
+			this.linkLabelTransformDrive.Visible = tab == this.tabPage7;
+			this.buttonEksportToMercalysAsZamowienie.Visible = zamowienia || tab == this.tabPage6;
+			this.buttonEksportToMercalysAsInventaire.Visible = tab == this.tabPage5;
+		}
+
+		/// <summary>
+		/// Menu wszystkich tabel: pozycje dotyczące zamówień, inwentur lub stacji paliw tylko na ich zakładkach.
+		/// </summary>
+		private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
+		{
+			TabPage tab = this.tabControl1.SelectedTab;
+			bool zamowienia = tab == this.tabPage4 || tab == this.tabPage1 || tab == this.tabPage2;
+			bool inwentura = tab == this.tabPage5;
+			bool sp = tab == this.tabPage6;
+			this.toolStripMenuItemImportZamPlik.Visible = zamowienia;
+			this.toolStripMenuItemEksportZamowienie.Visible = zamowienia;
+			this.toolStripMenuItemImportHistorii.Visible = zamowienia;
+			this.toolStripMenuItemChekInw.Visible = inwentura;
+			this.toolStripMenuItemImportInwetura.Visible = inwentura;
+			this.toolStripMenuItemEksportInventaire.Visible = inwentura;
+			this.toolStripMenuItemKonwertujXlsNaInwenture.Visible = inwentura;
+			this.toolStripMenuItemImportPZSPzPDF.Visible = sp;
+			this.InwentaryzacjaSPToolStripMenuItem.Visible = sp;
+			this.toolStripMenuItemImportSPPlik.Visible = sp;
+			this.toolStripMenuItemEksportStraty.Visible = sp;
+			this.toolStripSeparator3.Visible = inwentura;
+			this.toolStripSeparator4.Visible = zamowienia;
+		}
+		#endregion
+
+		#region DOKUMENTY
+		private DataGridView AktywnaTabela()
+		{
+			TabPage tab = this.tabControl1.SelectedTab;
+			if (tab == this.tabPage1)
+				return this.dataGridViewStandardowe;
+			if (tab == this.tabPage2)
+				return this.dataGridViewPromocyjne;
+			if (tab == this.tabPage5)
+				return this.dataGridViewInwentura;
+			if (tab == this.tabPage6)
+				return this.dataGridViewStacjaPaliw;
+			if (tab == this.tabPage7)
+				return this.dataGridViewDetaliczne;
+			return this.dataGridViewWszystkie;
+		}
+
+		private void UsunDokument(DataGridView dgv, int idDok)
+		{
+			if (dgv == this.dataGridViewInwentura)
+				new Common().UsunDokumentInw(idDok);
+			else if (dgv == this.dataGridViewStacjaPaliw)
+				new Common().UsunDokumentSp(idDok);
+			else if (dgv == this.dataGridViewDetaliczne)
+				new Common().UsunDokumentDetal(idDok);
+			else
+				new Common().UsunDokument(idDok);
+		}
+
+		private void OdswiezPoZmianie(DataGridView dgv)
+		{
+			DgvSortParams sort = DgvExt.GetDgvSort(dgv);
+			this.WypelnijZamowienia(dgv == this.dataGridViewInwentura ? "inw" : (dgv == this.dataGridViewStacjaPaliw ? "sp" : "all"));
+			DgvExt.SetDgvSort(sort, dgv);
+		}
+
+		private void toolStripMenuItemDeleteDok_Click(object sender, EventArgs e)
+		{
+			DataGridView dgv = this.AktywnaTabela();
+			if (dgv.CurrentRow == null)
+				return;
+			if (MessageBox2.Show("Czy usunąć dokument:\n" + dgv.CurrentRow.Cells["Opis"].Value.ToString() + "?", "Usuwanie dokumentu", MessageBoxButtons.YesNo) != DialogResult.Yes)
+				return;
+			this.UsunDokument(dgv, Convert.ToInt32(dgv.CurrentRow.Cells["idDok"].Value));
+			this.OdswiezPoZmianie(dgv);
+		}
+
+		private void toolStripMenuItem2_Click(object sender, EventArgs e)
+		{
+			DataGridView dgv = this.AktywnaTabela();
+			if (dgv.SelectedRows.Count == 0)
+				return;
+			if (MessageBox2.Show("Czy usunąć zaznaczone dokumenty (" + dgv.SelectedRows.Count.ToString() + ")?", "Usuwanie dokumentów", MessageBoxButtons.YesNo) != DialogResult.Yes)
+				return;
+			foreach (DataGridViewRow r in dgv.SelectedRows)
+			{
+				this.UsunDokument(dgv, Convert.ToInt32(r.Cells["idDok"].Value));
+			}
+			this.OdswiezPoZmianie(dgv);
+		}
+
+		/// <summary>
+		/// Pozycje dokumentu z wiersza tabeli w oknie do przeglądania i poprawiania.
+		/// </summary>
+		private void OtworzDokument(DataGridView dgv, int wiersz)
+		{
+			if (wiersz < 0 || wiersz >= dgv.Rows.Count)
+				return;
+			string tabela = "pozycje";
+			if (dgv == this.dataGridViewInwentura)
+				tabela = "pozycjeinw";
+			if (dgv == this.dataGridViewStacjaPaliw)
+				tabela = "pozycjesp";
+			if (dgv == this.dataGridViewDetaliczne)
+				tabela = "pozycje_detal";
+			new PozycjeDokumentu(dgv.Rows[wiersz].Cells["Data utworzenia"].Value.ToString() + " " + dgv.Rows[wiersz].Cells["Opis"].Value.ToString(), tabela, Convert.ToInt32(dgv.Rows[wiersz].Cells["idDok"].Value)).ShowDialog();
+			this.OdswiezPoZmianie(dgv);
+		}
+
+		private void toolStripMenuItem1_Click(object sender, EventArgs e)
+		{
+			DataGridView dgv = this.AktywnaTabela();
+			if (dgv.CurrentRow != null)
+				this.OtworzDokument(dgv, dgv.CurrentRow.Index);
+		}
+
+		private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+		{
+			this.OtworzDokument((DataGridView)sender, e.RowIndex);
+		}
+
+		private void dataGridView5_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+		{
+			this.OtworzDokument(this.dataGridViewInwentura, e.RowIndex);
+		}
+
+		private void dataGridView6_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+		{
+			this.OtworzDokument(this.dataGridViewStacjaPaliw, e.RowIndex);
+		}
+
+		private void dataGridViewDetaliczne_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+		{
+			this.OtworzDokument(this.dataGridViewDetaliczne, e.RowIndex);
+		}
+
+		/// <summary>
+		/// Kliknięta inwentura: liczba pozycji i suma ilości na pasku pod tabelą.
+		/// </summary>
+		private void dataGridView5_CellContentClick(object sender, DataGridViewCellEventArgs e)
+		{
+			if (e.RowIndex < 0)
+				return;
+			DataGridViewRow r = this.dataGridViewInwentura.Rows[e.RowIndex];
+			this.labelProgress.Text = r.Cells["Opis"].Value.ToString() + " - pozycje: " + r.Cells["Pozycje"].Value.ToString() + ", ilość: " + r.Cells["Ilość"].Value.ToString();
+			this.labelProgress.Visible = true;
+		}
+
+		private void dataGridViewInwentura_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+		{
+			if (this.dataGridViewInwentura.Columns["wysłane"] != null && e.ColumnIndex == this.dataGridViewInwentura.Columns["wysłane"].Index)
+			{
+				this.dataGridViewInwentura.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = "K-pobrane z kolektora\nM-wysłane do Mercalysa";
+			}
+		}
+
+		private void toolStripMenuZmienOpis_Click(object sender, EventArgs e)
+		{
+			DataGridView dgv = this.AktywnaTabela();
+			if (dgv.CurrentRow == null)
+				return;
+			InputBoxSimple okno = new InputBoxSimple("Opis dokumentu", dgv.CurrentRow.Cells["Opis"].Value.ToString(), "Zmień opis dokumentu", false, false, false, false);
+			if (okno.ShowDialog() != DialogResult.OK)
+				return;
+			int idDok = Convert.ToInt32(dgv.CurrentRow.Cells["idDok"].Value);
+			if (dgv == this.dataGridViewDetaliczne)
+			{
+				PriceChecker.klasy.ClassDokumentDetaliczny detal = new PriceChecker.klasy.ClassDokumentDetaliczny();
+				detal.Wczytaj(idDok);
+				detal.SetOpis(okno.RetValue);
+			}
+			else
+			{
+				ClassDokument dok = dgv == this.dataGridViewInwentura ? new ClassDokumentInw() : (dgv == this.dataGridViewStacjaPaliw ? new ClassDokumentSp() : new ClassDokument());
+				dok.Wczytaj(idDok, null);
+				dok.SetOpis(okno.RetValue);
+			}
+			this.OdswiezPoZmianie(dgv);
+		}
+
+		private void toolStripMenuItemExport2Excel_Click(object sender, EventArgs e)
+		{
+			DataGridView dgv = this.AktywnaTabela();
+			try
+			{
+				new Common().ZapiszTabeleDoExcel(dgv, "", this.tabControl1.SelectedTab.Text, true);
+			}
+			catch (Exception ex)
+			{
+				MessageBox2.Show(ex.Message);
+			}
+		}
+
+		/// <summary>
+		/// Zaznaczone zamówienia jako ITM8 i ilość (sztuki) do pliku EXCEL dla działu zaopatrzenia.
+		/// </summary>
+		private void eksportDlaDzialuZaopatrzeniaITM8IloscToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			DataGridView dgv = this.AktywnaTabela();
+			DataTable dt = new DataTable();
+			dt.Columns.Add("ITM8", typeof(string));
+			dt.Columns.Add("ilosc", typeof(decimal));
+			foreach (DataGridViewRow r in dgv.SelectedRows)
+			{
+				ClassDokument dok = new ClassDokument();
+				dok.Wczytaj(Convert.ToInt32(r.Cells["idDok"].Value), null);
+				foreach (DataRow p in dok.WszystkiePozycje2().Rows)
+				{
+					dt.Rows.Add(p["itmdostawy"].ToString(), Convert.ToDecimal(p["ilosc"]));
+				}
+			}
+			if (dt.Rows.Count == 0)
+				return;
+			new Common().ZapiszTabeleDoExcel(new Common().ZbijEanIlosc(dt, "ITM8", "ilosc"), "", "ITM8", true);
+		}
+		#endregion
+
+		#region TRANSMISJA
+		/// <summary>
+		/// Pobiera plik z kolektora wybranym sposobem transmisji (jak buttonGetDocuments_Click) do pliku lokalnego.
+		/// Zwraca true, gdy plik jest na miejscu.
+		/// </summary>
+		private bool PobierzZKolektora(string lokalny, string wKolektorze, string typOnline, string tytul)
+		{
+			try
+			{
+				File.Delete(lokalny);
+			}
+			catch
+			{
+			}
+			enumTrybTransmisji tryb = Parametry.TrybTransmisji;
+			if (tryb == enumTrybTransmisji.Pytaj)
+			{
+				WybierzTryb okno = new WybierzTryb();
+				okno.linkLabelFTP.Text = "Pobierz z repozytorium ONLINE";
+				okno.ShowDialog();
+				tryb = okno.tryb;
+				if (tryb == enumTrybTransmisji.Undefined)
+					return false;
+			}
+			if (tryb == enumTrybTransmisji.ActiveSync)
+			{
+				try
+				{
+					Directory.CreateDirectory(Dlookup.KatalogKolektora);
+					File.Copy(Path.Combine(Dlookup.KatalogKolektora, wKolektorze), lokalny, true);
+				}
+				catch (Exception ex)
+				{
+					MessageBox2.Show(ex.Message);
+				}
+			}
+			if (tryb == enumTrybTransmisji.Pendrive)
+			{
+				new TransmisjaPendrive(wKolektorze, lokalny, true, tytul).ShowDialog();
+			}
+			if (tryb == enumTrybTransmisji.Android)
+			{
+				AndroidTransfer android = new AndroidTransfer(lokalny, wKolektorze, true, tytul);
+				android.ShowDialog();
+				tryb = android.tryb;
+			}
+			if (tryb == enumTrybTransmisji.FTP)
+			{
+				new OnlineDownload(lokalny, "", typOnline, tytul).ShowDialog();
+			}
+			return File.Exists(lokalny);
+		}
+
+		/// <summary>
+		/// Wysyła plik do kolektora wybranym sposobem transmisji (jak buttonSendDocuments_Click).
+		/// </summary>
+		private void WyslijDoKolektora(string lokalny, string wKolektorze, string tytul)
+		{
+			enumTrybTransmisji tryb = Parametry.TrybTransmisji;
+			if (tryb == enumTrybTransmisji.Pytaj)
+			{
+				WybierzTryb okno = new WybierzTryb();
+				if (!Program.DemoZamawiacz)
+					okno.linkLabelFTP.Visible = true;
+				okno.ShowDialog();
+				tryb = okno.tryb;
+				if (tryb == enumTrybTransmisji.Undefined)
+					return;
+			}
+			if (tryb == enumTrybTransmisji.ActiveSync)
+			{
+				try
+				{
+					Directory.CreateDirectory(Dlookup.KatalogKolektora);
+					File.Copy(lokalny, Path.Combine(Dlookup.KatalogKolektora, wKolektorze), true);
+					MessageBox2.Show("Wysłano dane do kolektora");
+				}
+				catch (Exception ex)
+				{
+					MessageBox2.Show(ex.Message);
+				}
+			}
+			if (tryb == enumTrybTransmisji.Pendrive)
+			{
+				new TransmisjaPendrive(lokalny, wKolektorze, false, tytul).ShowDialog();
+			}
+			if (tryb == enumTrybTransmisji.Android)
+			{
+				AndroidTransfer android = new AndroidTransfer(lokalny, wKolektorze, false, tytul);
+				android.ShowDialog();
+				tryb = android.tryb;
+			}
+			if (tryb == enumTrybTransmisji.FTP)
+			{
+				new Common().WyslijPlikOnline("zamowienia", lokalny, Path.GetFileNameWithoutExtension(wKolektorze) + ".zip", DateTime.Now, this, true, wKolektorze);
+			}
+		}
+
+		/// <summary>
+		/// "Pobierz wszystkie inwentury": inwentury z bazy z kolektora (dokumentyinw), których jeszcze nie ma.
+		/// </summary>
+		private void buttonGetInwentury_Click(object sender, EventArgs e)
+		{
+			if (!this.PobierzZKolektora(Program.NazwaWszystkieDokumentyKolektor, "z_kolektora.db", "all_zam", "Zbiorcze pobieranie inwentur"))
+				return;
+			int ile_dodano = this.ImportujZBazyKolektora("dokumentyinw", "pozycjeinw", new ClassDokumentInw());
+			this.WypelnijZamowienia("inw");
+			MessageBox2.Show("Dodane inwentury:" + ile_dodano.ToString());
+		}
+
+		/// <summary>
+		/// "Pobierz wiele zamówień (stacja paliw)": dokumenty stacji paliw z bazy z kolektora (dokumentysp).
+		/// </summary>
+		private void linkLabelGetAllDocsStacjaPaliw_Click(object sender, EventArgs e)
+		{
+			if (!this.PobierzZKolektora(Program.NazwaWszystkieDokumentyKolektor, "z_kolektora.db", "all_zam", "Zbiorcze pobieranie zamówień stacji paliw"))
+				return;
+			int ile_dodano = this.ImportujZBazyKolektora("dokumentysp", "pozycjesp", new ClassDokumentSp());
+			this.WypelnijZamowienia("sp");
+			MessageBox2.Show("Dodane dokumenty:" + ile_dodano.ToString());
+		}
+
+		/// <summary>
+		/// Przepisuje z bazy z kolektora dokumenty, których nie ma w bazie zamówień (ten sam dzień, typ i opis),
+		/// z flagą 8 (pobrane z kolektora); w wersji demonstracyjnej po 11 pozycji. Zwraca liczbę dodanych.
+		/// </summary>
+		private int ImportujZBazyKolektora(string tabelaDok, string tabelaPoz, ClassDokument wzor)
+		{
+			int ile_dodano = 0;
+			SQLiteConnection conn = new SQLiteConnection("Data Source=" + Program.NazwaWszystkieDokumentyKolektor + ";");
+			try
+			{
+				conn.Open();
+				Cursor.Current = Cursors.WaitCursor;
+				foreach (int idDok in new JalvezoSQLite().FillListOfInt32(new SQLiteCommand("SELECT IdDok FROM " + tabelaDok, conn), 0, true))
+				{
+					wzor.Wczytaj(idDok, conn);
+					bool istnieje = wzor is ClassDokumentInw ? new Common().DokumentIstniejeNowyInw(wzor.DataUtworzenia, wzor.TypEnum, wzor.Opis) : new Common().DokumentIstniejeNowySP(wzor.DataUtworzenia, wzor.TypEnum, wzor.Opis);
+					if (istnieje)
+						continue;
+					DataTable pozycje = wzor.WszystkiePozycje(conn, Program.DemoZamawiacz ? 11 : -1, -1);
+					ClassDokument dok = wzor is ClassDokumentInw ? (ClassDokument)new Common().UtworzDokumntInw(wzor.DataUtworzenia, wzor.DataRealizacji, wzor.TypEnum, wzor.Opis, wzor.Flaga) : new Common().UtworzDokumntSp(wzor.DataUtworzenia, wzor.DataRealizacji, wzor.TypEnum, wzor.Opis, wzor.Flaga);
+					dok.SetFlaga(8);
+					SQLiteCommand cmd = new SQLiteCommand("", Program.SqlConnZamowienia);
+					foreach (DataRow r in pozycje.Rows)
+					{
+						string kolumny = "IdDok";
+						string wartosci = "@IdDok";
+						cmd.Parameters.Clear();
+						cmd.Parameters.AddWithValue("@IdDok", dok.IdDok);
+						foreach (DataColumn c in pozycje.Columns)
+						{
+							if (c.ColumnName.ToLower() == "id" || c.ColumnName.ToLower() == "iddok")
+								continue;
+							kolumny += "," + c.ColumnName;
+							wartosci += ",@" + c.ColumnName;
+							cmd.Parameters.AddWithValue("@" + c.ColumnName, r[c]);
+						}
+						cmd.CommandText = "INSERT INTO " + tabelaPoz + " (" + kolumny + ") VALUES (" + wartosci + ")";
+						cmd.ExecuteNonQuery();
+					}
+					cmd.Dispose();
+					ile_dodano++;
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox2.Show(ex.Message);
+			}
+			Cursor.Current = Cursors.Default;
+			conn.Close();
+			conn.Dispose();
+			return ile_dodano;
+		}
+
+		/// <summary>
+		/// "Pobierz pojedyncze zamówienie (stacja paliw)": plik XML z tabelą "dokument" (jak linkLabelGetSingleDoc) do
+		/// dokumentu stacji paliw.
+		/// </summary>
+		private void linkLabelGetSingleDocSP_Click(object sender, EventArgs e)
+		{
+			if (!this.PobierzZKolektora(Program.NazwaKolektor, "dokumentsp.txt", "doc_zam", "Pobieranie dokumentu"))
+				return;
+			this.ImportujDokumentSP(Program.NazwaKolektor);
+		}
+
+		private void importPZDlaStacjiPaliwZPlikuXMLToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog openFileDialog = new OpenFileDialog();
+			openFileDialog.Filter = "Plik XML|*.xml;*.txt|Wszystkie pliki|*.*";
+			if (openFileDialog.ShowDialog() == DialogResult.OK && openFileDialog.FileName != "")
+			{
+				this.ImportujDokumentSP(openFileDialog.FileName);
+			}
+		}
+
+		/// <summary>
+		/// Dokument XML (tabela "dokument"; właściwości datastart, dataend, typ, opis, flaga; kolumny ean, nazwa, ilosc
+		/// lub ilecoli i ilewcoli, itmdostawy, cn, cb, vat) jako nowy dokument stacji paliw.
+		/// </summary>
+		private void ImportujDokumentSP(string plik)
+		{
+			DataTable dokument = new DataTable();
+			try
+			{
+				dokument.ReadXml(plik);
+			}
+			catch
+			{
+			}
+			if (dokument.TableName != "dokument" || dokument.Rows.Count == 0)
+			{
+				MessageBox2.Show("Pobrany plik nie zawiera danych dokumentu");
+				return;
+			}
+			DateTime data = Convert.ToDateTime(dokument.ExtendedProperties["datastart"], CultureInfo.InvariantCulture);
+			enumTypZamowienia typ = (enumTypZamowienia)Convert.ToInt32(dokument.ExtendedProperties["typ"]);
+			string opis = dokument.ExtendedProperties["opis"].ToString();
+			if (new Common().DokumentIstniejeNowySP(data, typ, opis))
+			{
+				MessageBox2.Show("Pobierany dokument już istnieje.Import nie został wykonany");
+				return;
+			}
+			ClassDokumentSp dok = new Common().UtworzDokumntSp(data, Convert.ToDateTime(dokument.ExtendedProperties["dataend"], CultureInfo.InvariantCulture), typ, opis, Convert.ToInt32(dokument.ExtendedProperties["flaga"]));
+			dok.SetFlaga(8);
+			string bledy = "";
+			for (int i = 0; i < dokument.Rows.Count; i++)
+			{
+				if (Program.DemoZamawiacz && i > 10)
+					break;
+				DataRow r = dokument.Rows[i];
+				try
+				{
+					ClassItem item = new ClassItem();
+					item.EAN = r["ean"].ToString();
+					item.Nazwa = r["nazwa"].ToString();
+					int ilewcoli = dokument.Columns.Contains("ilewcoli") ? Convert.ToInt32(r["ilewcoli"]) : 1;
+					int ilosc = dokument.Columns.Contains("ilosc") ? Convert.ToInt32(r["ilosc"]) : Convert.ToInt32(r["ilecoli"]) * ilewcoli;
+					dok.DodajPozycje(item, ilosc, ilewcoli, dokument.Columns.Contains("itmdostawy") ? r["itmdostawy"].ToString() : "", "", dokument.Columns.Contains("cn") ? Convert.ToDecimal(r["cn"]) : 0m, dokument.Columns.Contains("cb") ? Convert.ToDecimal(r["cb"]) : 0m, dokument.Columns.Contains("vat") ? Convert.ToInt32(r["vat"]) : 0);
+				}
+				catch (Exception ex)
+				{
+					bledy = ex.Message;
+				}
+			}
+			MessageBox2.Show(bledy == "" ? "Zaimportowano zamówienie\n" + opis : "W czasie importu wystapiły błędne pozycje");
+			this.WypelnijZamowienia("sp");
+		}
+
+		/// <summary>
+		/// "Wyślij listę towarów SP do kolektora": plik z bazą towarów stacji paliw jako XML (tabela "towarysp") do kolektora.
+		/// </summary>
+		private void linkLabelSendTowarySP_Click(object sender, EventArgs e)
+		{
+			MessageBox2.Show("Wskaż plik z bazą towarów stacji paliw\n");
+			DataTable pbaza = this.ImportBazyTowarowejSP();
+			if (pbaza.Rows.Count == 0)
+			{
+				MessageBox2.Show("Nie udało się odczytać bazy towarowej stacji paliw.");
+				return;
+			}
+			pbaza.TableName = "towarysp";
+			string plik = Path.Combine(Program.DataPath, "towarysp.txt");
+			pbaza.WriteXml(plik, XmlWriteMode.WriteSchema);
+			this.WyslijDoKolektora(plik, "towarysp.txt", "Wysyłanie listy towarów stacji paliw");
+		}
+
+		/// <summary>
+		/// "Pobierz sprzedaż detaliczną": dokumenty sprzedaży (dokumenty_detal, pozycje_detal) z bazy z kolektora.
+		/// </summary>
+		private void linkLabelGetDocsRetail_Click(object sender, EventArgs e)
+		{
+			if (!this.PobierzZKolektora(Program.NazwaWszystkieDokumentyKolektor, "z_kolektora.db", "all_zam", "Pobieranie sprzedaży detalicznej"))
+				return;
+			int ile_dodano = 0;
+			SQLiteConnection conn = new SQLiteConnection("Data Source=" + Program.NazwaWszystkieDokumentyKolektor + ";");
+			try
+			{
+				conn.Open();
+				DataTable dokumenty = new JalvezoSQLite().FillDataTableSQL(new SQLiteCommand("SELECT IdDok,opis,data_start FROM dokumenty_detal", conn));
+				foreach (DataRow d in dokumenty.Rows)
+				{
+					DateTime data = Convert.ToDateTime(d["data_start"]);
+					if (new Common().DokumentIstniejeDetal(data, d["opis"].ToString()))
+						continue;
+					PriceChecker.klasy.ClassDokumentDetaliczny dok = new Common().UtworzDokumntDetal(data, d["opis"].ToString(), 0);
+					dok.SetFlaga(8);
+					SQLiteCommand cmd = new SQLiteCommand("SELECT ean,itm8,nazwa,ilosc,cb FROM pozycje_detal WHERE IdDok=@IdDok", conn);
+					cmd.Parameters.AddWithValue("@IdDok", Convert.ToInt32(d["IdDok"]));
+					DataTable pozycje = new JalvezoSQLite().FillDataTableSQL(cmd);
+					cmd.Dispose();
+					for (int i = 0; i < pozycje.Rows.Count; i++)
+					{
+						if (Program.DemoZamawiacz && i > 10)
+							break;
+						DataRow p = pozycje.Rows[i];
+						dok.DodajPozycje(p["ean"].ToString(), p["itm8"].ToString(), p["nazwa"].ToString(), Convert.ToDecimal(p["ilosc"]), Convert.ToDecimal(p["cb"]), false);
+					}
+					ile_dodano++;
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox2.Show(ex.Message);
+			}
+			conn.Close();
+			conn.Dispose();
+			this.WypelnijZamowienia("all");
+			MessageBox2.Show("Dodane dokumenty:" + ile_dodano.ToString());
+		}
+		#endregion
+
+		#region IMPORT
+		/// <summary>
+		/// Pierwszy arkusz pliku EXCEL wybranego przez użytkownika i numery kolumn z nagłówkami "ean" i "ilość";
+		/// null, gdy nie wybrano pliku albo nie ma tych kolumn.
+		/// </summary>
+		private DataTable WczytajExcelEanIlosc(out string plik, out int kolumnaEan, out int kolumnaIlosc)
+		{
+			kolumnaEan = kolumnaIlosc = -1;
+			plik = "";
+			OpenFileDialog openFileDialog = new OpenFileDialog();
+			openFileDialog.Filter = "Plik EXCEL|*.xls;*.xlsx";
+			if (openFileDialog.ShowDialog() != DialogResult.OK || openFileDialog.FileName == "")
+				return null;
+			plik = openFileDialog.FileName;
+			DataTable dataTable;
+			try
+			{
+				using (FileStream fileStream = File.Open(plik, FileMode.Open, FileAccess.Read))
+				using (IExcelDataReader excelDataReader = ExcelReaderFactory.CreateReader(fileStream, new ExcelReaderConfiguration()))
+				{
+					dataTable = excelDataReader.AsDataSet(new ExcelDataSetConfiguration()).Tables[0];
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox2.Show(ex.Message);
+				return null;
+			}
+			foreach (DataRow r in dataTable.Rows)
+			{
+				for (int i = 0; i < dataTable.Columns.Count; i++)
+				{
+					if (kolumnaEan == -1 && r[i].ToString().ToLower().Contains("ean"))
+						kolumnaEan = i;
+					if (kolumnaIlosc == -1 && r[i].ToString().ToLower().Contains("ilość"))
+						kolumnaIlosc = i;
+				}
+				if (kolumnaEan > -1 && kolumnaIlosc > -1)
+					return dataTable;
+			}
+			MessageBox2.Show("Nie znaleziono w pliku EXCEL kolumn zawierających EAN i ilość", "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+			return null;
+		}
+
+		/// <summary>
+		/// Wiersze z liczbowym EAN i ilością z arkusza jako pozycje nowego dokumentu (opis - nazwa pliku, data - dziś);
+		/// dane towaru z bazy towarów. W wersji demonstracyjnej 11 pozycji.
+		/// </summary>
+		private void ImportujExcel(ClassDokument dok, DataTable dataTable, int kolumnaEan, int kolumnaIlosc)
+		{
+			int pozycje = 0;
+			foreach (DataRow r in dataTable.Rows)
+			{
+				decimal ilosc;
+				try
+				{
+					Convert.ToInt64(r[kolumnaEan]);
+					ilosc = Convert.ToDecimal(r[kolumnaIlosc]);
+				}
+				catch
+				{
+					continue;
+				}
+				if (Program.DemoZamawiacz && pozycje > 10)
+					break;
+				ClassItemZamawiacz towar = ClassSearch.SearchEANITM8(r[kolumnaEan].ToString(), "");
+				ClassItem item = new ClassItem();
+				item.EAN = r[kolumnaEan].ToString();
+				item.Nazwa = towar.Nazwa;
+				item.ITM8 = towar.ITM8;
+				item.StanMag = towar.StanMag;
+				if (dok is ClassDokumentInw)
+					((ClassDokumentInw)dok).DodajPozycje(item, ilosc, 1, towar.ITM8, towar.CenaZakupu, towar.CenaSprzedazy, 0, "");
+				else if (dok is ClassDokumentSp)
+					((ClassDokumentSp)dok).DodajPozycje(item, (int)ilosc, 1, towar.ITM8, "", towar.CenaZakupu, towar.CenaSprzedazy, towar.vat);
+				else
+					dok.DodajPozycje(item, (int)ilosc, 1, towar.ITM8, towar.CenaZakupu, towar.CenaSprzedazy, 0, "");
+				pozycje++;
+			}
+			MessageBox2.Show("Zaimportowano dokument\n" + dok.Opis + "\nPozycje: " + pozycje.ToString());
+		}
+
+		private void toolStripMenuItemImportZamPlik_Click(object sender, EventArgs e)
+		{
+			string plik;
+			int ean, ilosc;
+			DataTable dt = this.WczytajExcelEanIlosc(out plik, out ean, out ilosc);
+			if (dt == null)
+				return;
+			this.ImportujExcel(new Common().UtworzDokumnt(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, Path.GetFileNameWithoutExtension(plik), 0, ""), dt, ean, ilosc);
+			this.WypelnijZamowienia("all");
+		}
+
+		private void toolStripMenuItemImportSPPlik_Click(object sender, EventArgs e)
+		{
+			string plik;
+			int ean, ilosc;
+			DataTable dt = this.WczytajExcelEanIlosc(out plik, out ean, out ilosc);
+			if (dt == null)
+				return;
+			this.ImportujExcel(new Common().UtworzDokumntSp(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, Path.GetFileNameWithoutExtension(plik), 0), dt, ean, ilosc);
+			this.WypelnijZamowienia("sp");
+		}
+
+		private void toolStripMenuItemImportInwetura_Click(object sender, EventArgs e)
+		{
+			string plik;
+			int ean, ilosc;
+			DataTable dt = this.WczytajExcelEanIlosc(out plik, out ean, out ilosc);
+			if (dt == null)
+				return;
+			this.ImportujExcel(new Common().UtworzDokumntInw(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, Path.GetFileNameWithoutExtension(plik), 0), dt, ean, ilosc);
+			this.WypelnijZamowienia("inw");
+		}
+
+		/// <summary>
+		/// Inwentaryzacja stacji paliw z zaznaczonych PZ: ilości z PZ (pz) zestawione ze stanem na stacji (sp).
+		/// </summary>
+		private void InwentaryzacjaSPToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			DataTable dt = new DataTable();
+			foreach (string kolumna in new string[] { "ean", "nazwa", "marka", "sp", "pz" })
+				dt.Columns.Add(kolumna, typeof(string));
+			foreach (string kolumna in new string[] { "cena zakupu", "staninw", "stansp", "wartosc", "roznica" })
+				dt.Columns.Add(kolumna, typeof(decimal));
+			foreach (DataGridViewRow r in this.dataGridViewStacjaPaliw.SelectedRows)
+			{
+				ClassDokumentSp dok = new ClassDokumentSp();
+				dok.Wczytaj(Convert.ToInt32(r.Cells["idDok"].Value), null);
+				foreach (DataRow p in dok.WszystkiePozycje(null).Rows)
+				{
+					DataRow[] jest = dt.Select("ean='" + p["ean"].ToString().Replace("'", "''") + "'");
+					DataRow w = jest.Length > 0 ? jest[0] : dt.NewRow();
+					if (jest.Length == 0)
+					{
+						w["ean"] = p["ean"].ToString();
+						w["nazwa"] = p["nazwa"].ToString();
+						w["marka"] = ClassSearch.SearchEANITM8(p["ean"].ToString(), "").Marka;
+						w["sp"] = "T";
+						w["pz"] = "T";
+						w["cena zakupu"] = p["cn"] == DBNull.Value ? 0m : Convert.ToDecimal(p["cn"]);
+						w["staninw"] = 0m;
+						w["stansp"] = p["stanstacja"] == DBNull.Value ? 0m : Convert.ToDecimal(p["stanstacja"]);
+						dt.Rows.Add(w);
+					}
+					w["staninw"] = Convert.ToDecimal(w["staninw"]) + Convert.ToDecimal(p["ilosc"]);
+					w["roznica"] = Convert.ToDecimal(w["staninw"]) - Convert.ToDecimal(w["stansp"]);
+					w["wartosc"] = Convert.ToDecimal(w["roznica"]) * Convert.ToDecimal(w["cena zakupu"]);
+				}
+			}
+			if (dt.Rows.Count == 0)
+				return;
+			// TODO InwentaryzacjaStacjaPaliw
+		}
+
+		/// <summary>
+		/// "Otwórz zamówienie DRIVE": arkusz EXCEL zamówienia ze sklepu internetowego (kolumny EAN, ilość, opcjonalnie
+		/// nazwa i cena) zestawiony ze stanem i nomenklaturą z bazy towarów.
+		/// </summary>
+		private void linkLabelTransformDrive_Click(object sender, EventArgs e)
+		{
+			string plik;
+			int kolumnaEan, kolumnaIlosc;
+			DataTable arkusz = this.WczytajExcelEanIlosc(out plik, out kolumnaEan, out kolumnaIlosc);
+			if (arkusz == null)
+				return;
+			List<structPozycjaDrive> lista = new List<structPozycjaDrive>();
+			foreach (DataRow r in arkusz.Rows)
+			{
+				structPozycjaDrive p = new structPozycjaDrive();
+				try
+				{
+					Convert.ToInt64(r[kolumnaEan]);
+					p.Ilosc = Convert.ToDecimal(r[kolumnaIlosc]);
+				}
+				catch
+				{
+					continue;
+				}
+				ClassItemZamawiacz towar = ClassSearch.SearchEANITM8(r[kolumnaEan].ToString(), "");
+				p.EAN = r[kolumnaEan].ToString();
+				p.Nazwa = towar.Nazwa;
+				p.CenaSprzedazy = towar.CenaSprzedazy;
+				p.NOM = towar.nom;
+				p.StanVelviren = towar.StanMag;
+				p.Sciezka = plik;
+				lista.Add(p);
+			}
+			DataTable dt = new DataTable();
+			dt.Columns.Add("EAN", typeof(string));
+			dt.Columns.Add("Nazwa", typeof(string));
+			dt.Columns.Add("Ilość", typeof(decimal));
+			dt.Columns.Add("Cena", typeof(decimal));
+			dt.Columns.Add("Stan", typeof(decimal));
+			dt.Columns.Add("Brak", typeof(string));
+			foreach (structPozycjaDrive p in lista)
+			{
+				dt.Rows.Add(p.EAN, p.Nazwa, p.Ilosc, p.CenaSprzedazy, p.StanVelviren, p.StanVelviren < p.Ilosc ? "TAK" : "");
+			}
+			Form okno = new Form();
+			okno.Text = "Zamówienie DRIVE: " + Path.GetFileName(plik);
+			okno.Size = new Size(800, 500);
+			okno.StartPosition = FormStartPosition.CenterParent;
+			DataGridView dgv = new DataGridView();
+			dgv.Dock = DockStyle.Fill;
+			dgv.ReadOnly = true;
+			dgv.AllowUserToAddRows = false;
+			dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+			dgv.DataSource = dt;
+			okno.Controls.Add(dgv);
+			okno.ShowDialog();
+		}
+		#endregion
 	}
 }
