@@ -1,0 +1,343 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PriceChecker;
+using PriceChecker.Okna;
+using Transmisja;
+using Xunit;
+
+namespace telnoRen.Tests
+{
+    /// <summary>
+    /// Okno zamówień i inwentur w procesie testu, na bazach utworzonych przez prawdziwy start programu. Kolektor to
+    /// katalog "kolektor" obok programu (tryb ActiveSync), eksport do Mercalysa idzie do katalogu MerEksportPath.
+    /// Okna dialogowe odpowiada zegar: MessageBox2 - "TAK"/"OK", inne okna - akcja testu.
+    /// </summary>
+    [Collection("Program")]
+    public class ZamowieniaTests : IDisposable
+    {
+        static string wzor;
+        string folder;
+        Zamowienia okno;
+
+        public ZamowieniaTests()
+        {
+            if (wzor == null)
+            {
+                wzor = Start.NowyFolder();
+                Start.Uruchom(wzor);
+            }
+            folder = Path.Combine(Path.GetTempPath(), "telnoRen_zam_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "kolektor"));
+            Directory.CreateDirectory(Path.Combine(folder, "mer"));
+            foreach (string plik in Directory.GetFiles(wzor, "*.db"))
+                File.Copy(plik, Path.Combine(folder, Path.GetFileName(plik)));
+            Program.StartupPath = Program.DataPath = Program.DBPath = folder;
+            Program.NazwaKolektor = Path.Combine(folder, "pobrane.txt");
+            Program.NazwaWszystkieDokumentyKolektor = Path.Combine(folder, "z_kolektora.db");
+            Program.NazwaWszystkieDokumentyPC = Path.Combine(folder, "do_kolektora.db");
+            Program.SqlConnZamowienia = Polacz("dbfile.db");
+            Program.SqlConnTowary = Polacz("pricechecker.db");
+            Program.DemoZamawiacz = true;
+            Program.StacjaPaliw = true;
+            Parametry.TrybTransmisji = enumTrybTransmisji.ActiveSync;
+            Parametry.MerEksportPath = Path.Combine(folder, "mer");
+            Parametry.MerMaxDocItems = 500;
+            Parametry.MerAskuserEveryExport = false;
+            Parametry.OstrzegajZmienioneZamowienia = false;
+            Parametry.UsuwacPrzeterminowane = false;
+            Parametry.PrzechowujDokumentyDni = 30;
+        }
+
+        public void Dispose()
+        {
+            if (okno != null)
+                okno.Dispose();
+            Program.SqlConnZamowienia.Close();
+            Program.SqlConnTowary.Close();
+        }
+
+        SQLiteConnection Polacz(string plik)
+        {
+            SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(folder, plik));
+            c.Open();
+            return c;
+        }
+
+        static object Sql(SQLiteConnection c, string sql)
+        {
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, c))
+                return cmd.ExecuteScalar();
+        }
+
+        /// <summary>Baza kolektora: dokument z pozycjami (ean 5900000000001...) i dokument bez pozycji.</summary>
+        string BazaKolektora(string opis, DateTime koniec, int ilePozycji)
+        {
+            string plik = Path.Combine(folder, "kolektor", "z_kolektora.db");
+            File.Delete(plik);
+            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + plik))
+            {
+                c.Open();
+                Sql(c, "CREATE TABLE dokumenty (IdDok integer PRIMARY KEY AUTOINCREMENT,opis nvarchar(40),flaga int,typ int,data_start date,data_end date,nrmea nvarchar(30))");
+                Sql(c, "CREATE TABLE pozycje (Id integer PRIMARY KEY AUTOINCREMENT,IdDok int,ean nvarchar(20),nazwa nvarchar(80),ilosc money,ilecoli int,ilewcoli int,minilosc decimal,itmdostawy nvarchar(40),cn money,cb money,dvl int,infod nvarchar(100))");
+                SQLiteCommand cmd = new SQLiteCommand("INSERT INTO dokumenty (opis,flaga,typ,data_start,data_end) VALUES (@opis,0,0,@start,@koniec)", c);
+                cmd.Parameters.AddWithValue("@opis", opis);
+                cmd.Parameters.AddWithValue("@start", DateTime.Today);
+                cmd.Parameters.AddWithValue("@koniec", koniec.Date.AddHours(23).AddMinutes(59).AddSeconds(59));
+                cmd.ExecuteNonQuery();
+                cmd.Parameters["@opis"].Value = "Pusty";
+                cmd.ExecuteNonQuery();
+                for (int i = 1; i <= ilePozycji; i++)
+                    Sql(c, "INSERT INTO pozycje (IdDok,ean,nazwa,ilosc,ilecoli,ilewcoli,itmdostawy,cn,cb,dvl,infod) VALUES (1,'59000000000" + i.ToString("00") + "','Towar " + i + "'," + 2 * i + ",2," + i + ",'1000" + i + "',1,2,0,'')");
+            }
+            return plik;
+        }
+
+        void Otworz()
+        {
+            okno = new Zamowienia();
+            okno.Show();
+            Application.DoEvents();
+        }
+
+        void Wywolaj(string handler)
+        {
+            typeof(Zamowienia).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { okno, EventArgs.Empty });
+        }
+
+        T Pole<T>(string nazwa)
+        {
+            return (T)typeof(Zamowienia).GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno);
+        }
+
+        void Zaznacz(string tabela, string opis)
+        {
+            DataGridView dgv = Pole<DataGridView>(tabela);
+            Pole<TabControl>("tabControl1").SelectedTab = (TabPage)dgv.Parent;
+            Application.DoEvents();
+            dgv.ClearSelection();
+            foreach (DataGridViewRow r in dgv.Rows)
+                if (r.Cells["Opis"].Value.ToString() == opis)
+                {
+                    dgv.CurrentCell = r.Cells["Opis"];
+                    r.Selected = true;
+                }
+        }
+
+        /// <summary>
+        /// Uruchamia handler okna; w tym czasie odpowiada na MessageBox2 (TAK albo OK) i podaje inne okna dialogowe
+        /// akcji obsluga. Zwraca teksty pokazanych komunikatów.
+        /// </summary>
+        List<string> Odpowiadaj(string handler, Action<Form> obsluga = null)
+        {
+            List<string> komunikaty = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible || !f.Modal || f.Tag as string == "obsłużone")
+                        continue;
+                    f.Tag = "obsłużone";
+                    if (f is MessageBox2)
+                    {
+                        komunikaty.Add(f.Controls.OfType<Label>().First().Text);
+                        f.Controls.OfType<Button>().First(b => b.Visible && (b.Text == "TAK" || b.Text == "OK")).PerformClick();
+                    }
+                    else if (obsluga != null)
+                        obsluga(f);
+                }
+            };
+            timer.Start();
+            try
+            {
+                Wywolaj(handler);
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return komunikaty;
+        }
+
+        [Fact]
+        public void PobierzWszystkieZamowieniaZKolektora_DodajeDokumentyZPozycjamiWLimicieDemo()
+        {
+            BazaKolektora("Zamówienie 1", DateTime.Today.AddDays(3), 15);
+            Otworz();
+
+            Assert.Equal(new[] { "Dodane dokumenty:1" }, Odpowiadaj("buttonGetDocuments_Click"));
+
+            Assert.Equal(11L, Sql(Program.SqlConnZamowienia, "SELECT COUNT(*) FROM pozycje p JOIN dokumenty d ON d.IdDok=p.IdDok WHERE d.opis='Zamówienie 1'"));
+            Assert.Equal(0L, Sql(Program.SqlConnZamowienia, "SELECT COUNT(*) FROM dokumenty WHERE opis='Pusty'"));
+            DataGridViewRow wiersz = Pole<DataGridView>("dataGridViewWszystkie").Rows[0];
+            Assert.Equal("Zamówienie 1", wiersz.Cells["Opis"].Value);
+            Assert.Equal("K", wiersz.Cells["Wysłane"].Value);
+        }
+
+        [Fact]
+        public void OtworzZmienOpisIUsunDokument()
+        {
+            BazaKolektora("Zamówienie 1", DateTime.Today.AddDays(3), 3);
+            Otworz();
+            Odpowiadaj("buttonGetDocuments_Click");
+
+            Zaznacz("dataGridViewStandardowe", "Zamówienie 1");
+            Odpowiadaj("toolStripMenuItem1_Click", f =>
+            {
+                DataGridView pozycje = f.Controls.OfType<DataGridView>().First();
+                pozycje.Rows[0].Cells["ilosc"].Value = 7m;
+                f.Controls.OfType<Button>().First(b => b.Text == "Zapisz").PerformClick();
+                f.Close();
+            });
+            Assert.Equal(7m, Convert.ToDecimal(Sql(Program.SqlConnZamowienia, "SELECT ilosc FROM pozycje WHERE ean='5900000000001'")));
+
+            Zaznacz("dataGridViewStandardowe", "Zamówienie 1");
+            Odpowiadaj("toolStripMenuZmienOpis_Click", f =>
+            {
+                f.Controls.OfType<TextBox>().First().Text = "Dostawa piątek";
+                f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            });
+            Assert.Equal("Dostawa piątek", Pole<DataGridView>("dataGridViewStandardowe").Rows[0].Cells["Opis"].Value);
+
+            Zaznacz("dataGridViewStandardowe", "Dostawa piątek");
+            Odpowiadaj("toolStripMenuItemDeleteDok_Click");
+            Assert.Equal(0L, Sql(Program.SqlConnZamowienia, "SELECT COUNT(*) FROM dokumenty"));
+            Assert.Equal(0L, Sql(Program.SqlConnZamowienia, "SELECT COUNT(*) FROM pozycje"));
+            Assert.Equal(0, Pole<DataGridView>("dataGridViewWszystkie").Rows.Count);
+        }
+
+        [Fact]
+        public void WyslijWszystkieZamowieniaDoKolektora_BezPrzeterminowanych()
+        {
+            new Common().UtworzDokumnt(DateTime.Today, DateTime.Today.AddDays(2), enumTypZamowienia.Promocyjne, "Aktualne", 0, "");
+            new Common().UtworzDokumnt(DateTime.Today.AddDays(-60), DateTime.Today.AddDays(-40), enumTypZamowienia.Standardowe, "Stare", 0, "");
+            Otworz();
+
+            Assert.Empty(Odpowiadaj("buttonSendDocuments_Click"));
+
+            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(folder, "kolektor", "do_kolektora.db")))
+            {
+                c.Open();
+                Assert.Equal("Aktualne", Sql(c, "SELECT group_concat(opis) FROM dokumenty"));
+            }
+            Assert.Equal(2L, Sql(Program.SqlConnZamowienia, "SELECT COUNT(*) FROM dokumenty"));
+        }
+
+        [Fact]
+        public void PobierzPojedynczeZamowienie_ZPlikuXml()
+        {
+            DataTable dok = new DataTable("dokument");
+            foreach (string k in new[] { "ean", "nazwa", "marka", "itmdostawy", "infod" })
+                dok.Columns.Add(k);
+            dok.Columns.Add("ilecoli", typeof(int));
+            dok.Columns.Add("ilewcoli", typeof(int));
+            dok.Rows.Add("5901234123457", "Mleko", "Łaciate", "123", "", 3, 12);
+            dok.ExtendedProperties["datastart"] = DateTime.Today.ToString("yyyy-MM-dd");
+            dok.ExtendedProperties["dataend"] = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
+            dok.ExtendedProperties["typ"] = "1";
+            dok.ExtendedProperties["opis"] = "Gazetka 12";
+            dok.ExtendedProperties["flaga"] = "0";
+            dok.WriteXml(Path.Combine(folder, "kolektor", "pobrane.txt"), XmlWriteMode.WriteSchema);
+            Otworz();
+
+            Assert.Equal(new[] { "Zaimportowano zamówienie\nGazetka 12" }, Odpowiadaj("linkLabelGetSingleDoc_Click"));
+
+            Assert.Equal(36m, Convert.ToDecimal(Sql(Program.SqlConnZamowienia, "SELECT ilosc FROM pozycje WHERE ean='5901234123457'")));
+            Assert.Equal("Gazetka 12", Pole<DataGridView>("dataGridViewPromocyjne").Rows[0].Cells["Opis"].Value);
+        }
+
+        [Fact]
+        public void EksportDoMercalysa_ZamowienieInwentaryzacjaStraty_ZapisujaPliki()
+        {
+            ClassDokument zam = new Common().UtworzDokumnt(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, "Zam", 0, "");
+            zam.DodajPozycje(new ClassItem { EAN = "5900000000001" }, 2, 6, "", 0, 0, 0, "");
+            ClassDokumentInw inw = new Common().UtworzDokumntInw(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, "Inw", 0);
+            inw.DodajPozycje(new ClassItem { EAN = "5900000000002" }, 1.5m, 1, "", 0, 0, 0, "");
+            ClassDokumentSp sp = new Common().UtworzDokumntSp(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, "Straty", 0);
+            sp.DodajPozycje(new ClassItem { EAN = "5900000000003" }, 2, 1, "", "", 1, 2, 23);
+            sp.DodajPozycje(new ClassItem { EAN = "5900000000003" }, 3, 1, "", "", 1, 2, 23);
+            Otworz();
+            string mer = Path.Combine(folder, "mer");
+            Action<Form> ok = f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+
+            Zaznacz("dataGridViewStandardowe", "Zam");
+            Odpowiadaj("buttonEksportToMercalysAsZamowienie_Click");
+            Assert.Equal(new[] { "5900000000001;12" }, File.ReadAllLines(Directory.GetFiles(mer, "ZAM_*.txt").Single()));
+            Assert.Equal("M", Pole<DataGridView>("dataGridViewStandardowe").Rows[0].Cells["Wysłane"].Value);
+
+            Zaznacz("dataGridViewInwentura", "Inw");
+            Odpowiadaj("buttonEksportToMercalysAsInventaire_Click", ok);
+            Assert.Equal(new[] { "5900000000002;1.5" }, File.ReadAllLines(Directory.GetFiles(mer, "INW_*.txt").Single()));
+
+            Zaznacz("dataGridViewStacjaPaliw", "Straty");
+            Odpowiadaj("buttonEksportToMercalysAsZamowienie_Click", ok);
+            Assert.Equal(new[] { "5900000000003;5" }, File.ReadAllLines(Directory.GetFiles(mer, "STR_STRATY_*.txt").Single()));
+            Assert.Equal(32, Convert.ToInt32(Sql(Program.SqlConnZamowienia, "SELECT flaga FROM dokumentysp")) & 32);
+        }
+
+        [Fact]
+        public void ScalanieZKolektora_IstniejacyDokument_ZmianaDatyAlboZastapienie()
+        {
+            BazaKolektora("Zamówienie 1", DateTime.Today.AddDays(3), 2);
+            Otworz();
+            Odpowiadaj("buttonGetDocuments_Click");
+
+            // Ten sam dokument z inną datą realizacji: tylko nowa data, bez drugiej kopii.
+            BazaKolektora("Zamówienie 1", DateTime.Today.AddDays(5), 2);
+            Assert.Equal(new[] { "Zmienione dokumenty:1" }, Odpowiadaj("buttonGetDocuments_Click"));
+            Assert.Equal(1L, Sql(Program.SqlConnZamowienia, "SELECT COUNT(*) FROM dokumenty"));
+            Assert.Equal(DateTime.Today.AddDays(5).ToString("yyyy-MM-dd"), Sql(Program.SqlConnZamowienia, "SELECT date(data_end) FROM dokumenty"));
+
+            // Z ostrzeganiem o zmienionych zamówieniach inna suma ilości pyta o zastąpienie (TAK).
+            Parametry.OstrzegajZmienioneZamowienia = true;
+            BazaKolektora("Zamówienie 1", DateTime.Today.AddDays(5), 4);
+            List<string> komunikaty = Odpowiadaj("buttonGetDocuments_Click");
+            Assert.Equal("Zamówienie 1\nTen dokument już istnieje.\nCzy zastąpić go dokumentem z kolektora?", komunikaty[0]);
+            Assert.Equal(4L, Sql(Program.SqlConnZamowienia, "SELECT COUNT(*) FROM pozycje"));
+        }
+
+        [Fact]
+        public void PrzeterminowaneZamowienia_LiczoneAlboUsuwanePrzyOtwarciu_ZakladkiWgStacjiPaliw()
+        {
+            new Common().UtworzDokumnt(DateTime.Today.AddDays(-60), DateTime.Today.AddDays(-31), enumTypZamowienia.Standardowe, "Stare", 0, "");
+            new Common().UtworzDokumnt(DateTime.Today.AddDays(-60), DateTime.Today.AddDays(-29), enumTypZamowienia.Standardowe, "Jeszcze ważne", 0, "");
+            Program.StacjaPaliw = false;
+            Otworz();
+            Assert.Equal("Przeterminowane zamówienia: 1", Pole<Label>("labelPrzeterminowane").Text);
+            Assert.Equal(new[] { "Wszystkie", "Standardowe", "Promocyjne", "Inwentura", "Detaliczne" }, Pole<TabControl>("tabControl1").TabPages.Cast<TabPage>().Select(t => t.Text));
+            okno.Dispose();
+
+            Parametry.UsuwacPrzeterminowane = true;
+            Otworz();
+            Assert.Equal("Usunięto przeterminowane zamówienia: 1", Pole<Label>("labelPrzeterminowane").Text);
+            Assert.Equal("Jeszcze ważne", Sql(Program.SqlConnZamowienia, "SELECT group_concat(opis) FROM dokumenty"));
+        }
+
+        [Fact]
+        public void EksportMercalys_DzieliPlikiWgLimitu_BezKataloguZwracaBlad()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("ean");
+            dt.Columns.Add("ilosc", typeof(decimal));
+            for (int i = 0; i < 5; i++)
+                dt.Rows.Add("590000000000" + i, i + 1);
+            Parametry.MerMaxDocItems = 2;
+
+            Assert.Equal("", new Common().EksportMercalysZamowienie(dt, false));
+            Assert.Equal(new[] { 2, 2, 1 }, Directory.GetFiles(Path.Combine(folder, "mer")).OrderBy(p => p).Select(p => File.ReadAllLines(p).Length));
+
+            Parametry.MerEksportPath = "";
+            Parametry.MerEksportPathZip = "";
+            Parametry.MerSRName = "";
+            Assert.StartsWith("Nie ustawiono katalogu eksportu", new Common().EksportMercalysZamowienie(dt, false));
+        }
+    }
+}
