@@ -115,6 +115,22 @@ namespace telnoRen.Tests
         }
 
         [Fact]
+        public void BazaTowarowWyslanaDoRepozytoriumOnline()
+        {
+            Start.Polacz();
+            Parametry.APISPDV = "02345";
+            System.IO.Directory.CreateDirectory(Path.Combine(S.Dane, "ftp", "02345", "towary"));
+            using (WyborZadania menu = new WyborZadania())
+            {
+                menu.Show();
+                Assert.Equal(new[] { "Wysłano plik do repozytorium ONLINE." }, Okna.Odpowiadaj(() => Okna.Kliknij(menu, "toolStripDropDownButtonUpload_Click")));
+            }
+            using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(Path.Combine(S.Dane, "ftp", "02345", "towary", "towary.zip")))
+                Assert.Equal(new[] { "towary.db" }, zip.EntryFileNames);
+            Parametry.APISPDV = "";
+        }
+
+        [Fact]
         public void PorownanieStanowZOstatniejInwentury()
         {
             Start.Polacz();

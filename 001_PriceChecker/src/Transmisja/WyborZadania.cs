@@ -1059,7 +1059,11 @@ namespace Transmisja
         {
             PriceChecker.Okna.Ustawienia.linkLabelAnyDesk_Click(sender, e);
         }
-        private void toolStripDropDownButtonUpload_Click(object sender, EventArgs e) { }
+        private void toolStripDropDownButtonUpload_Click(object sender, EventArgs e)
+        {
+            // Baza towarów do repozytorium ONLINE, skąd pobiera ją kolektor.
+            new Common().WyslijPlikOnline("towary", System.IO.Path.Combine(Program.DBPath, Program.SQLLITEFile), "towary.zip", DateTime.Now, this, true, "towary.zip");
+        }
         private void toolStripDropDownButton1_Click(object sender, EventArgs e)
         {
             // Reset monitora zmian cen: nowa obserwacja katalogu i licznik plików od zera.
