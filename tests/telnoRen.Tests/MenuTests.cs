@@ -17,25 +17,6 @@ namespace telnoRen.Tests
         readonly Serwer S;
         public MenuTests(Serwer s) { S = s; }
 
-        static T Pole<T>(object obiekt, string nazwa)
-        {
-            return (T)obiekt.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obiekt);
-        }
-
-        static object Wywolaj(object obiekt, string metoda, params object[] argumenty)
-        {
-            return obiekt.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obiekt, argumenty);
-        }
-
-        static void Czekaj(Func<bool> warunek)
-        {
-            for (int i = 0; i < 100 && !warunek(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-        }
-
         [Fact]
         public void PasekStanuLiczyTowaryIOstrzegaONieaktualnychDanych()
         {
@@ -44,13 +25,13 @@ namespace telnoRen.Tests
             Start.Sql(Program.SqlConnTowary, "INSERT INTO parametry (nazwa, datevalue) VALUES ('aktualizacja_towary', '" + DateTime.Today.AddDays(-8).ToString("yyyy-MM-dd") + "')");
             using (WyborZadania menu = new WyborZadania())
             {
-                Wywolaj(menu, "UstawStatusMonitoraZmian");
-                Assert.Equal("Towary: 2", Pole<Label>(menu, "labelInfo").Text);
-                Assert.True((bool)Wywolaj(menu, "UstawStatusMonitoraAktualnosci"));
-                Assert.StartsWith("Dane nieaktualne", Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorAktualnosci").ToolTipText);
+                Okna.Wywolaj(menu, "UstawStatusMonitoraZmian");
+                Assert.Equal("Towary: 2", Okna.Pole<Label>(menu, "labelInfo").Text);
+                Assert.True((bool)Okna.Wywolaj(menu, "UstawStatusMonitoraAktualnosci"));
+                Assert.StartsWith("Dane nieaktualne", Okna.Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorAktualnosci").ToolTipText);
 
                 Start.Sql(Program.SqlConnTowary, "UPDATE parametry SET datevalue='" + DateTime.Today.ToString("yyyy-MM-dd") + "'");
-                Assert.False((bool)Wywolaj(menu, "UstawStatusMonitoraAktualnosci"));
+                Assert.False((bool)Okna.Wywolaj(menu, "UstawStatusMonitoraAktualnosci"));
             }
         }
 
@@ -64,9 +45,9 @@ namespace telnoRen.Tests
                 string katalog = Directory.CreateDirectory(Path.Combine(folder, "traceart")).FullName;
                 MonitorZmian.Uruchom(katalog);
                 File.WriteAllText(Path.Combine(katalog, "zmiany.txt"), "5900001;9,99;7,49;2026-12-01;2026-12-31\n5900002;5.00;4.00;2026-12-01;2026-12-14\nzly wiersz\n");
-                Czekaj(() => MonitorZmian.LicznikPlikow == 1 && Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText.Contains("programu: 1"));
-                Assert.Contains("Stan: Aktywny", Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText);
-                Assert.Contains("Pliki przetworzone od uruchomienia programu: 1", Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText);
+                Okna.Czekaj(() => MonitorZmian.LicznikPlikow == 1 && Okna.Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText.Contains("programu: 1"));
+                Assert.Contains("Stan: Aktywny", Okna.Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText);
+                Assert.Contains("Pliki przetworzone od uruchomienia programu: 1", Okna.Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText);
                 Assert.Equal(2, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje_traceart", Program.SqlConnTowary));
                 Assert.Equal(7.49m, new JalvezoSQLite().GetDecimal("SELECT c_promocyjna FROM pozycje_traceart WHERE ean='5900001'", Program.SqlConnTowary));
                 Assert.True(File.Exists(Path.Combine(katalog, "zmiany.txt.ok")));
@@ -85,14 +66,14 @@ namespace telnoRen.Tests
             using (WyborZadania menu = new WyborZadania())
             {
                 menu.Show();
-                Wywolaj(menu, "CheckNoweMEADzisiaj");
-                Assert.True(Pole<Label>(menu, "labelTerminWyslaniaMea").Visible);
+                Okna.Wywolaj(menu, "CheckNoweMEADzisiaj");
+                Assert.True(Okna.Pole<Label>(menu, "labelTerminWyslaniaMea").Visible);
 
-                Wywolaj(menu, "notifyIcon2_Click", null, EventArgs.Empty);
+                Okna.Wywolaj(menu, "notifyIcon2_Click", null, EventArgs.Empty);
                 Assert.Equal(DateTime.Today, Parametry.DismissMeaAlert);
-                Pole<Label>(menu, "labelTerminWyslaniaMea").Visible = false;
-                Wywolaj(menu, "CheckNoweMEADzisiaj");
-                Assert.False(Pole<Label>(menu, "labelTerminWyslaniaMea").Visible);
+                Okna.Pole<Label>(menu, "labelTerminWyslaniaMea").Visible = false;
+                Okna.Wywolaj(menu, "CheckNoweMEADzisiaj");
+                Assert.False(Okna.Pole<Label>(menu, "labelTerminWyslaniaMea").Visible);
             }
         }
 
@@ -104,13 +85,13 @@ namespace telnoRen.Tests
             {
                 menu.Show();
                 S.Plik("pricechecker/wersja.txt", "1.0.26.1213\r\n");
-                Wywolaj(menu, "SprawdzAktualizacje", false);
-                Assert.False(Pole<Label>(menu, "labelDostepnaNowaWersja").Visible);
+                Okna.Wywolaj(menu, "SprawdzAktualizacje", false);
+                Assert.False(Okna.Pole<Label>(menu, "labelDostepnaNowaWersja").Visible);
 
                 S.Plik("pricechecker/wersja.txt", "1.0.27.0101\r\n");
-                Wywolaj(menu, "SprawdzAktualizacje", false);
-                Assert.True(Pole<Label>(menu, "labelDostepnaNowaWersja").Visible);
-                Assert.Equal("Dostępna wersja: 1.0.27.0101", Pole<Label>(menu, "labelDostepnaNowaWersja").Text);
+                Okna.Wywolaj(menu, "SprawdzAktualizacje", false);
+                Assert.True(Okna.Pole<Label>(menu, "labelDostepnaNowaWersja").Visible);
+                Assert.Equal("Dostępna wersja: 1.0.27.0101", Okna.Pole<Label>(menu, "labelDostepnaNowaWersja").Text);
             }
         }
 
@@ -154,7 +135,7 @@ namespace telnoRen.Tests
             using (DodatkoweForm okno = new DodatkoweForm())
             {
                 okno.Show();
-                DataTable dt = (DataTable)Pole<DataGridView>(okno, "dataGridView1").DataSource;
+                DataTable dt = (DataTable)Okna.Pole<DataGridView>(okno, "dataGridView1").DataSource;
                 dt.Rows.Add(null, "5900001", "A", 2, 10, 5, "półka", 0);
                 okno.Zapisz();
             }

@@ -13,7 +13,13 @@ namespace telnoRen.Tests
     {
         public static T Pole<T>(object obiekt, string nazwa)
         {
-            return (T)obiekt.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(obiekt);
+            for (Type t = obiekt.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null)
+                    return (T)f.GetValue(obiekt);
+            }
+            return default(T);
         }
 
         public static object Wywolaj(object obiekt, string metoda, params object[] argumenty)
@@ -37,14 +43,33 @@ namespace telnoRen.Tests
         }
 
         /// <summary>
-        /// Runs akcja while a timer answers the modal windows it opens: MessageBox2 with "TAK" or "OK"
-        /// (its text is kept), any other window is handed to obsluga. Returns the MessageBox2 texts.
+        /// Runs akcja while Dialogi answers the modal windows it opens; returns the MessageBox2 texts.
         /// </summary>
         public static List<string> Odpowiadaj(Action akcja, Action<Form> obsluga = null)
         {
-            List<string> komunikaty = new List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 100;
+            using (Dialogi dialogi = new Dialogi())
+            {
+                dialogi.Obsluga = obsluga;
+                akcja();
+                return dialogi.Komunikaty;
+            }
+        }
+    }
+
+    /// <summary>
+    /// While it lives, a timer answers the program's modal windows: MessageBox2 with "TAK" or "OK" (its text
+    /// is kept in Komunikaty), Mono's file dialog with the next path of Pliki (cancelled when none is left),
+    /// any other window is handed to Obsluga.
+    /// </summary>
+    sealed class Dialogi : IDisposable
+    {
+        public readonly List<string> Komunikaty = new List<string>();
+        public readonly Queue<string> Pliki = new Queue<string>();
+        public Action<Form> Obsluga;
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+
+        public Dialogi()
+        {
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
@@ -54,24 +79,31 @@ namespace telnoRen.Tests
                     f.Tag = "obsłużone";
                     if (f is MessageBox2)
                     {
-                        komunikaty.Add(f.Controls.OfType<Label>().First().Text);
+                        Komunikaty.Add(f.Controls.OfType<Label>().First().Text);
                         f.Controls.OfType<Button>().First(b => b.Visible && (b.Text == "TAK" || b.Text == "OK")).PerformClick();
                     }
-                    else if (obsluga != null)
-                        obsluga(f);
+                    else if (f.GetType().Name == "DialogForm")
+                    {
+                        object dialog = Okna.Pole<object>(f, "owner");
+                        if (Pliki.Count == 0)
+                            Okna.Pole<Button>(dialog, "cancelButton").PerformClick();
+                        else
+                        {
+                            Okna.Pole<ComboBox>(dialog, "fileNameComboBox").Text = Pliki.Dequeue();
+                            Okna.Pole<Button>(dialog, "openSaveButton").PerformClick();
+                        }
+                    }
+                    else if (Obsluga != null)
+                        Obsluga(f);
                 }
             };
             timer.Start();
-            try
-            {
-                akcja();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return komunikaty;
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
         }
     }
 }

@@ -23,14 +23,24 @@ using ZXing;
 namespace telnoRen.Tests
 {
     [Collection("Program")]
-    public class OnlineCennikiStacjaTests
+    public class OnlineCennikiStacjaTests : IClassFixture<Serwer>
     {
+        readonly Serwer S;
+        public OnlineCennikiStacjaTests(Serwer s) { S = s; }
+
+        void Urzadzenie(string sn)
+        {
+            Parametry.APISPDV = "12345";
+            Program.FirmaIdentyfikator = sn;
+            Program.UploadOnlinePHP = true;
+        }
+
         // ---------- OnlineDownload ----------
 
         [Fact]
         public void ListaOnlinePokazujePlikiRepozytorium_PobranyPlikJestCaly()
         {
-            string dane = NowyKatalog();
+            string dane = S.Dane;
             File.WriteAllText(Path.Combine(dane, "klienci.txt"), "SN-TEST-1;12345\n");
             string repo = Directory.CreateDirectory(Path.Combine(dane, "storage", "telnoren_ftp", "12345")).FullName;
             byte[] tresc = new byte[300000];
@@ -40,7 +50,7 @@ namespace telnoRen.Tests
             File.WriteAllText(Path.Combine(repo, "doc_inw_T1.txt"), "inwentura");
             string lokalny = Path.Combine(dane, "kolektor.txt");
 
-            using (StandIn serwer = new StandIn(dane, "SN-TEST-1"))
+            Urzadzenie("SN-TEST-1");
             using (OnlineDownload okno = new OnlineDownload(lokalny, "", "doc_zam", "Pobieranie dokumentu"))
             {
                 okno.Show();
@@ -51,7 +61,7 @@ namespace telnoRen.Tests
 
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["alias"].Value.ToString() == "T1").Cells["alias"];
                 ((Button)okno.Controls["buttonPobierz"]).PerformClick();
-                Czekaj(() => okno.DialogResult == DialogResult.OK);
+                Okna.Czekaj(() => okno.DialogResult == DialogResult.OK);
                 Assert.Equal(tresc, File.ReadAllBytes(lokalny));
             }
         }
@@ -59,10 +69,10 @@ namespace telnoRen.Tests
         [Fact]
         public void UrzadzenieSpozaRepozytoriumDostajeKomunikat_BezPdvListaNieJestPobierana()
         {
-            string dane = NowyKatalog();
+            string dane = S.Dane;
             File.WriteAllText(Path.Combine(dane, "klienci.txt"), "SN-INNY;12345\n");
 
-            using (StandIn serwer = new StandIn(dane, "SN-TEST-2"))
+            Urzadzenie("SN-TEST-2");
             using (Dialogi dialogi = new Dialogi())
             using (OnlineDownload okno = new OnlineDownload(Path.Combine(dane, "kolektor.txt"), "", "doc_inw", "Pobieranie inwentury"))
             {
@@ -88,12 +98,12 @@ namespace telnoRen.Tests
             using (Cenniki okno = new Cenniki())
             {
                 okno.Show();
-                Wywolaj(okno, "pictureBoxAdd_Click");
+                Okna.Kliknij(okno, "pictureBoxAdd_Click");
                 ucCennik uc = Wiersze(okno).Single();
                 uc.textBoxNazwa.Text = "Cennik dostawcy";
                 uc.textBoxEAN.Text = "A";
                 uc.textBoxCENA.Text = "D";
-                Wywolaj(okno, "pictureBoxExit_Click");
+                Okna.Kliknij(okno, "pictureBoxExit_Click");
             }
             Assert.Equal(new[] { "1|Cennik dostawcy|A|D" }, CennikiWBazie());
 
@@ -104,7 +114,7 @@ namespace telnoRen.Tests
                 Assert.Equal("Cennik dostawcy", uc.textBoxNazwa.Text);
                 ((Button)uc.Controls["buttonUsun"]).PerformClick();
                 Assert.Empty(Wiersze(okno));
-                Wywolaj(okno, "pictureBoxExit_Click");
+                Okna.Kliknij(okno, "pictureBoxExit_Click");
             }
             Assert.Empty(CennikiWBazie());
         }
@@ -117,23 +127,23 @@ namespace telnoRen.Tests
             using (Cenniki okno = new Cenniki())
             {
                 okno.Show();
-                Wywolaj(okno, "pictureBoxAdd_Click");
+                Okna.Kliknij(okno, "pictureBoxAdd_Click");
                 Wypelnij(Wiersze(okno)[0], "", "A", "B");
-                Wywolaj(okno, "pictureBoxAdd_Click");
+                Okna.Kliknij(okno, "pictureBoxAdd_Click");
                 Wypelnij(Wiersze(okno)[0], "Cennik 1", "1", "B");
-                Wywolaj(okno, "pictureBoxExit_Click");
+                Okna.Kliknij(okno, "pictureBoxExit_Click");
                 Assert.Equal(new[] { "Wpisz nazwę cennika", "Kolumna EAN cennika Cennik 1 musi być literą kolumny (np. A)" }, dialogi.Komunikaty);
                 Assert.Single(Wiersze(okno));
                 Assert.Empty(CennikiWBazie());
 
                 Wypelnij(Wiersze(okno)[0], "Cennik 1", "A", "B");
-                Wywolaj(okno, "pictureBoxAdd_Click");
+                Okna.Kliknij(okno, "pictureBoxAdd_Click");
                 Wypelnij(Wiersze(okno)[1], "Cennik 2", "B", "C");
-                Wywolaj(okno, "pictureBoxAdd_Click");
+                Okna.Kliknij(okno, "pictureBoxAdd_Click");
                 Wypelnij(Wiersze(okno)[2], "Cennik 3", "AB", "AC");
-                Wywolaj(okno, "pictureBoxExit_Click");
+                Okna.Kliknij(okno, "pictureBoxExit_Click");
                 ((Button)Wiersze(okno)[1].Controls["buttonUsun"]).PerformClick();
-                Wywolaj(okno, "pictureBoxExit_Click");
+                Okna.Kliknij(okno, "pictureBoxExit_Click");
             }
             Assert.Equal(new[] { "1|Cennik 1|A|B", "2|Cennik 3|AB|AC" }, CennikiWBazie());
         }
@@ -143,7 +153,7 @@ namespace telnoRen.Tests
         [Fact]
         public void InwentaryzacjaStacjiPokazujeWidokiZKodami_ZapisujePlikiCsv()
         {
-            string katalog = NowyKatalog();
+            string katalog = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "telnoRen_" + Guid.NewGuid().ToString("N"))).FullName;
             using (Dialogi dialogi = new Dialogi())
             using (InwentaryzacjaStacjaPaliw okno = new InwentaryzacjaStacjaPaliw(TabelaStacji()))
             {
@@ -164,7 +174,7 @@ namespace telnoRen.Tests
                 {
                     string plik = Path.Combine(katalog, eksport + ".csv");
                     dialogi.Pliki.Enqueue(plik);
-                    Wywolaj(okno, eksport + "_Click");
+                    Okna.Kliknij(okno, eksport + "_Click");
                     string[] linie = File.ReadAllLines(plik, Encoding.GetEncoding(1250));
                     Assert.Equal("sp;pz;ean;nazwa;marka;cena zakupu;stansp;staninw;roznica;wartosc", linie[0]);
                     Assert.Equal(wiersze, linie.Length - 1);
@@ -194,7 +204,7 @@ namespace telnoRen.Tests
                 Assert.Equal("40123455", Odczytaj(grid.Rows[2].Cells["img"].Value).Text);
                 Assert.Equal(BarcodeFormat.CODE_128, Odczytaj(grid.Rows[2].Cells["img"].Value).BarcodeFormat);
 
-                Wywolaj(okno, "eksportZgodnoscitoolStripMenuItem_Click");
+                Okna.Kliknij(okno, "eksportZgodnoscitoolStripMenuItem_Click");
                 Assert.Equal(new[] { "Brak pozycji wg wybranego kryterium" }, dialogi.Komunikaty);
             }
 
@@ -270,127 +280,6 @@ namespace telnoRen.Tests
             uc.textBoxNazwa.Text = nazwa;
             uc.textBoxEAN.Text = ean;
             uc.textBoxCENA.Text = cena;
-        }
-
-        static void Wywolaj(object okno, string metoda)
-        {
-            okno.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { null, EventArgs.Empty });
-        }
-
-        static object Pole(object obiekt, string nazwa)
-        {
-            for (Type t = obiekt.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null)
-                    return f.GetValue(obiekt);
-            }
-            return null;
-        }
-
-        static void Czekaj(Func<bool> warunek)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!warunek() && sw.Elapsed.TotalSeconds < 20)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(warunek());
-        }
-
-        static string NowyKatalog()
-        {
-            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "telnoRen_" + Guid.NewGuid().ToString("N"))).FullName;
-        }
-
-        static int WolnyPort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        /// <summary>
-        /// The stand-in server (StandIn.exe from the test output) over a data folder; the program's web hosts and this
-        /// device's identity point at it while it runs.
-        /// </summary>
-        sealed class StandIn : IDisposable
-        {
-            readonly Process proces;
-
-            public StandIn(string dane, string sn)
-            {
-                ProcessStartInfo psi = new ProcessStartInfo("mono", "StandIn.exe \"" + dane + "\" " + WolnyPort() + " " + WolnyPort());
-                psi.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
-                psi.UseShellExecute = false;
-                psi.RedirectStandardOutput = true;
-                proces = Process.Start(psi);
-                string linia = proces.StandardOutput.ReadLine() ?? "";
-                Assert.StartsWith("StandIn ready", linia);
-                string adres = linia.Split(' ')[2].TrimEnd('/');
-                Parametry.AppWWW = adres;
-                Parametry.FilesWWW = adres;
-                Parametry.APISPDV = "12345";
-                Program.FirmaIdentyfikator = sn;
-                Program.UploadOnlinePHP = true;
-            }
-
-            public void Dispose()
-            {
-                if (!proces.HasExited)
-                    proces.Kill();
-                proces.WaitForExit();
-            }
-        }
-
-        /// <summary>
-        /// Answers the program's modal dialogs while a test runs: MessageBox2 is closed and its text kept; the save-file
-        /// dialog gets the next path of Pliki (or is cancelled when none is queued).
-        /// </summary>
-        sealed class Dialogi : IDisposable
-        {
-            public readonly List<string> Komunikaty = new List<string>();
-            public readonly Queue<string> Pliki = new Queue<string>();
-            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-
-            public Dialogi()
-            {
-                timer.Tick += Tick;
-                timer.Start();
-            }
-
-            void Tick(object sender, EventArgs e)
-            {
-                timer.Stop();
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                {
-                    if (f is MessageBox2)
-                    {
-                        Komunikaty.Add(f.Controls["label1"].Text);
-                        f.Close();
-                    }
-                    else if (f.GetType().Name == "DialogForm")
-                    {
-                        object dialog = Pole(f, "owner");
-                        if (Pliki.Count == 0)
-                        {
-                            ((Button)Pole(dialog, "cancelButton")).PerformClick();
-                            continue;
-                        }
-                        ((ComboBox)Pole(dialog, "fileNameComboBox")).Text = Pliki.Dequeue();
-                        ((Button)Pole(dialog, "openSaveButton")).PerformClick();
-                    }
-                }
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
         }
     }
 }

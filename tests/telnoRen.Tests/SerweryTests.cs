@@ -16,11 +16,6 @@ namespace telnoRen.Tests
         readonly Serwer S;
         public SerweryTests(Serwer s) { S = s; }
 
-        static object Wywolaj(object obiekt, string metoda, params object[] argumenty)
-        {
-            return obiekt.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obiekt, argumenty);
-        }
-
         [Fact]
         public void KodAktywacyjnyOdmowionyAPowiadomienieZapisane()
         {
@@ -28,12 +23,12 @@ namespace telnoRen.Tests
             Program.DemoZamawiacz = true;
             using (WyborZadania menu = new WyborZadania())
             {
-                Wywolaj(menu, "GetActivationCode");
+                Okna.Wywolaj(menu, "GetActivationCode");
                 Assert.True(Program.DemoZamawiacz);
                 Assert.Equal("", Parametry.ZamawiaczKod);
                 Assert.Contains("get_code.php [auth] appid=ABCD-1234", S.Log("requests.log"));
 
-                Wywolaj(menu, "Poinformuj");
+                Okna.Wywolaj(menu, "Poinformuj");
                 Assert.Contains("id=ABCD-1234", S.Log("notify.log"));
                 Assert.Contains("demo=D", S.Log("notify.log"));
             }
@@ -45,7 +40,7 @@ namespace telnoRen.Tests
             S.Plik("tutoriale.txt", "1|Zamówienia|http://t/1|Jak złożyć zamówienie|1\n2|Inwentura|http://t/2|Opis|2\n");
             using (WyborZadania menu = new WyborZadania())
             {
-                DataTable dt = (DataTable)Wywolaj(menu, "GetTutoriale");
+                DataTable dt = (DataTable)Okna.Wywolaj(menu, "GetTutoriale");
                 Assert.Equal(new[] { "Zamówienia", "Inwentura" }, dt.Rows.Cast<DataRow>().Select(r => r["tytul"].ToString()));
                 Assert.Equal("Jak złożyć zamówienie", dt.Rows[0]["opis"]);
             }

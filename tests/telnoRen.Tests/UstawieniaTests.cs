@@ -16,44 +16,6 @@ namespace telnoRen.Tests
         readonly Serwer S;
         public UstawieniaTests(Serwer s) { S = s; }
 
-        static T Pole<T>(object obiekt, string nazwa)
-        {
-            return (T)obiekt.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obiekt);
-        }
-
-        static void Kliknij(object obiekt, string metoda)
-        {
-            obiekt.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obiekt, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>Answers "TAK" / "OK" to every MessageBox2 shown meanwhile and returns their texts.</summary>
-        static List<string> ZKomunikatami(Action akcja)
-        {
-            List<string> komunikaty = new List<string>();
-            EventHandler idle = (s, e) =>
-            {
-                foreach (Form f in Formy())
-                    if (f is PriceChecker.MessageBox2)
-                    {
-                        komunikaty.Add(Pole<Label>(f, "label1").Text);
-                        Button tak = Pole<Button>(f, "btnYes");
-                        (tak.Visible ? tak : Pole<Button>(f, "btnOK")).PerformClick();
-                    }
-            };
-            Application.Idle += idle;
-            try { akcja(); }
-            finally { Application.Idle -= idle; }
-            return komunikaty;
-        }
-
-        static List<Form> Formy()
-        {
-            List<Form> formy = new List<Form>();
-            foreach (Form f in Application.OpenForms)
-                formy.Add(f);
-            return formy;
-        }
-
         static SQLiteConnection BazaTowarow(params string[] wiersze)
         {
             SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(Path.GetTempPath(), "towary_" + Guid.NewGuid().ToString("N") + ".db"));
@@ -71,11 +33,11 @@ namespace telnoRen.Tests
             using (Ustawienia okno = new Ustawienia())
             {
                 okno.Show();
-                Pole<CheckBox>(okno, "checkBoxPokazZapas").Checked = true;
-                Pole<NumericUpDown>(okno, "numericUpDown1").Value = 17;
-                Pole<TextBox>(okno, "textBoxMerSRName").Text = "SR12345";
-                Pole<RadioButton>(okno, "radioButtonTryb02").Checked = true;
-                Kliknij(okno, "buttonOK_Click");
+                Okna.Pole<CheckBox>(okno, "checkBoxPokazZapas").Checked = true;
+                Okna.Pole<NumericUpDown>(okno, "numericUpDown1").Value = 17;
+                Okna.Pole<TextBox>(okno, "textBoxMerSRName").Text = "SR12345";
+                Okna.Pole<RadioButton>(okno, "radioButtonTryb02").Checked = true;
+                Okna.Kliknij(okno, "buttonOK_Click");
                 Assert.Equal(DialogResult.OK, okno.DialogResult);
             }
             Parametry.PokazZapas = false;
@@ -99,9 +61,9 @@ namespace telnoRen.Tests
             using (Ustawienia okno = new Ustawienia())
             {
                 okno.Show();
-                Pole<CheckBox>(okno, "checkBoxWarunki").Checked = true;
-                Pole<TextBox>(okno, "textBoxKodAktywacyjny").Text = "0000-1111-2222";
-                List<string> komunikaty = ZKomunikatami(() => Kliknij(okno, "button1_Click"));
+                Okna.Pole<CheckBox>(okno, "checkBoxWarunki").Checked = true;
+                Okna.Pole<TextBox>(okno, "textBoxKodAktywacyjny").Text = "0000-1111-2222";
+                List<string> komunikaty = Okna.Odpowiadaj(() => Okna.Kliknij(okno, "button1_Click"));
                 Assert.Equal(new[] { "Nieprawidłowy kod aktywacyjny." }, komunikaty);
             }
             Assert.True(Program.DemoZamawiacz);
@@ -122,7 +84,7 @@ namespace telnoRen.Tests
             using (Ustawienia okno = new Ustawienia())
             {
                 okno.Show();
-                List<string> komunikaty = ZKomunikatami(() => Kliknij(okno, "linkLabelSendLogFTP_Click"));
+                List<string> komunikaty = Okna.Odpowiadaj(() => Okna.Kliknij(okno, "linkLabelSendLogFTP_Click"));
                 Assert.Equal("Przesyłanie danych do sprawdzenia na serwer FTP zostało zakończone.", komunikaty[komunikaty.Count - 1]);
             }
             string[] wyslane = Directory.GetFiles(Path.Combine(S.Dane, "ftp"), "skleptestowy*_log.zip");

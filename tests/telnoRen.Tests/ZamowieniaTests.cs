@@ -112,7 +112,7 @@ namespace telnoRen.Tests
 
         T Pole<T>(string nazwa)
         {
-            return (T)typeof(Zamowienia).GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno);
+            return Okna.Pole<T>(okno, nazwa);
         }
 
         void Zaznacz(string tabela, string opis)
@@ -135,36 +135,7 @@ namespace telnoRen.Tests
         /// </summary>
         List<string> Odpowiadaj(string handler, Action<Form> obsluga = null)
         {
-            List<string> komunikaty = new List<string>();
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Visible || !f.Modal || f.Tag as string == "obsłużone")
-                        continue;
-                    f.Tag = "obsłużone";
-                    if (f is MessageBox2)
-                    {
-                        komunikaty.Add(f.Controls.OfType<Label>().First().Text);
-                        f.Controls.OfType<Button>().First(b => b.Visible && (b.Text == "TAK" || b.Text == "OK")).PerformClick();
-                    }
-                    else if (obsluga != null)
-                        obsluga(f);
-                }
-            };
-            timer.Start();
-            try
-            {
-                Wywolaj(handler);
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return komunikaty;
+            return Okna.Odpowiadaj(() => Wywolaj(handler), obsluga);
         }
 
         [Fact]
