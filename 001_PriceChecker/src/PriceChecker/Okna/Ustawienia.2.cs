@@ -883,90 +883,34 @@ namespace PriceChecker.Okna
 
         private void buttonAlternativeLicenceCode1_Click(object sender, EventArgs e)
         {
-            InputBoxSimple Wpisz = new InputBoxSimple("Podaj alternatywny kod aktywacyjny", Parametry.ZamawiaczKod2, "Podaj kod aktywacyjny", true, false, false, false, true);
-            if (Wpisz.ShowDialog() == DialogResult.OK)
-            {
-                Parametry.ZamawiaczKod2 = Wpisz.textBox1.Text.Replace(" ", "");
-
-                Parametry.SaveParameters();
-
-                if (Parametry.ZamawiaczKod2 != "")
-                {
-                    if (Parametry.ZamawiaczKod2.Replace("-", "").Replace(" ", "") == new Transmisja.Common().getMd5Hash(textBoxIdentyfikatorKlienta.Text.Replace("-", "").Replace(" ", "") + "ZAMAWIACZ"))
-                        Program.DemoZamawiacz = false;
-
-                    linkLabel1.Visible = false;
-
-                    labelInfoWersja.Text = "Zarejestrowana wersja modułu Zamawiacz + MEA";
-                    labelInfoWersja.BackColor = Color.Transparent;
-                    labelInfoWersja.ForeColor = Color.Black;
-                    if (Parametry.UseSkin)
-                    {
-                        labelInfoWersja.ForeColor = Color.White;
-                        labelInfoWersja.ForeColor = Color.White;
-                    }
-                    else
-                    {
-                        labelInfoWersja.ForeColor = Color.Black;
-                        labelInfoWersja.ForeColor = Color.Black;
-                    }
-
-                    textBoxIdentyfikatorKlienta.Enabled = false;
-                    textBoxKodAktywacyjny.Enabled = false;
-                    textBoxDaneFirmy.Enabled = false;
-                }
-            }
+            AlternatywnyKod(ref Parametry.ZamawiaczKod2);
         }
 
         private void buttonAlternativeLicenceCode3_Click(object sender, EventArgs e)
         {
-            InputBoxSimple Wpisz = new InputBoxSimple("Podaj alternatywny kod aktywacyjny", Parametry.ZamawiaczKod3, "Podaj kod aktywacyjny", true, false, false, false, true);
-            if (Wpisz.ShowDialog() == DialogResult.OK)
-            {
-                Parametry.ZamawiaczKod3 = Wpisz.textBox1.Text.Replace(" ", "");
-
-                Parametry.SaveParameters();
-
-                if (Parametry.ZamawiaczKod3 != "")
-                {
-                    if (Parametry.ZamawiaczKod3.Replace("-", "").Replace(" ", "") == new Transmisja.Common().getMd5Hash(textBoxIdentyfikatorKlienta.Text.Replace("-", "").Replace(" ", "") + "ZAMAWIACZ"))
-                        Program.DemoZamawiacz = false;
-
-                    linkLabel1.Visible = false;
-
-                    labelInfoWersja.Text = "Zarejestrowana wersja modułu Zamawiacz + MEA";
-                    labelInfoWersja.BackColor = Color.Transparent;
-                    labelInfoWersja.ForeColor = Color.Black;
-                    if (Parametry.UseSkin)
-                    {
-                        labelInfoWersja.ForeColor = Color.White;
-                        labelInfoWersja.ForeColor = Color.White;
-                    }
-                    else
-                    {
-                        labelInfoWersja.ForeColor = Color.Black;
-                        labelInfoWersja.ForeColor = Color.Black;
-                    }
-
-                    textBoxIdentyfikatorKlienta.Enabled = false;
-                    textBoxKodAktywacyjny.Enabled = false;
-                    textBoxDaneFirmy.Enabled = false;
-                }
-            }
+            AlternatywnyKod(ref Parametry.ZamawiaczKod3);
         }
 
         private void buttonAlternativeLicenceCode5_Click(object sender, EventArgs e)
         {
-            InputBoxSimple Wpisz = new InputBoxSimple("Podaj alternatywny kod aktywacyjny", Parametry.ZamawiaczKod5, "Podaj kod aktywacyjny", true, false, false, false, true);
+            AlternatywnyKod(ref Parametry.ZamawiaczKod5);
+        }
+
+        /// <summary>
+        /// Alternatywny kod aktywacyjny jak buttonAlternativeLicenceCode4_Click, zapisany w podanym polu Parametry.
+        /// </summary>
+        private void AlternatywnyKod(ref string kod)
+        {
+            InputBoxSimple Wpisz = new InputBoxSimple("Podaj alternatywny kod aktywacyjny", kod, "Podaj kod aktywacyjny", true, false, false, false, true);
             if (Wpisz.ShowDialog() == DialogResult.OK)
             {
-                Parametry.ZamawiaczKod5 = Wpisz.textBox1.Text.Replace(" ", "");
+                kod = Wpisz.textBox1.Text.Replace(" ", "");
 
                 Parametry.SaveParameters();
 
-                if (Parametry.ZamawiaczKod5 != "")
+                if (kod != "")
                 {
-                    if (Parametry.ZamawiaczKod5.Replace("-", "").Replace(" ", "") == new Transmisja.Common().getMd5Hash(textBoxIdentyfikatorKlienta.Text.Replace("-", "").Replace(" ", "") + "ZAMAWIACZ"))
+                    if (kod.Replace("-", "").Replace(" ", "") == new Transmisja.Common().getMd5Hash(textBoxIdentyfikatorKlienta.Text.Replace("-", "").Replace(" ", "") + "ZAMAWIACZ"))
                         Program.DemoZamawiacz = false;
 
                     linkLabel1.Visible = false;
