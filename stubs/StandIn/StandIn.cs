@@ -1,5 +1,5 @@
 // Stand-in for the program's web and FTP hosts (licence/notify/tutorial server, online file repository,
-// update and sample downloads, AnyDesk download, MEA API, log FTP), working from files in one data folder.
+// update and sample downloads, AnyDesk download, MEA API, ZALVERO API, log FTP), working from files in one data folder.
 //
 // Usage: mono StandIn.exe <dataFolder> <httpPort> <ftpPort>   (127.0.0.1 only; runs until killed)
 //
@@ -12,13 +12,24 @@
 //                                 prefix its name starts with (doc_zam, doc_inw, all_zam); its alias (terminal)
 //                                 is the rest of the name without extension, e.g. doc_zam_T1.txt -> "T1";
 //                                 data and data_transferu are the file's last write time
-//   api_keys.txt                  lines "key;secret;PDV" for POST /api/token/
+//   api_keys.txt                  lines "key;secret;PDV" for POST /api/token/ and the ZALVERO API
 //   mea/<PDV>.json                JSON array of {numer, rezerwacja_do, telnoren, zamowienie, sent}
+//   zalvero/<PDV>/formularze.json the shop's current ZALVERO forms, {"form":{"<id>":{id, nazwa, typ{id,nazwa},
+//                                 start, stop, cats, rozrzut{k:v}, status_formularza{id,nazwa}, status_zamowienia{id,nazwa}}}}
+//   zalvero/<PDV>/archiwum.json   archived forms, same shape (sent too when archiwum=1)
+//   zalvero/<PDV>/produkty_<id>.json  {"produkty":[{id, ean, nazwa, marka, img, ... all strings}]} of form <id>
+//   zalvero/<PDV>/ilosci_<id>.json    {"order_id", "order_product":[{order_formID, order_shopID, order_productID,
+//                                 order_count, order_deliverydate}]}: the quantities last ordered on form <id>
+//   zalvero/img/<name>            product pictures, GET /api/zalvero/img/<name>
 //   ftp/                          root of the FTP server
 //   anything else (pricechecker/wersja.txt, pricechecker/telnoren.zip, pricechecker/history_sample.zip,
 //   changelog.txt, AnyDesk.exe, ...) is served by GET /<path>.
 // /pricechecker_fc/* and /storage/* answer 401 with a Basic challenge until a Basic Authorization header
 // comes (any user and password); get_code.php always refuses (empty answer).
+// ZALVERO API: POST /api/zalvero/{formularze|produkty|ilosci|zamowienie|anuluj}/ with form fields key, secret
+// (a row of api_keys.txt) and shopID (that row's PDV as a number; else 401), formID, archiwum=0|1, products.
+// zamowienie writes products ({"products":{prod:n}} or {"products":{prod:{rozrzut:n}}}) to ilosci_<id>.json and
+// sets the form's status_zamowienia to 27; anuluj turns 27 back to 36 and keeps the quantities. Replies {"info":"ok"}.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -39,7 +50,8 @@ namespace StandIn
         static string Dane;
         static readonly object LogLock = new object();
         static readonly ConcurrentDictionary<string, string> Tokeny = new ConcurrentDictionary<string, string>();
-        static readonly string[] Prywatne = { "requests.log", "notify.log", "tutoriale.txt", "klienci.txt", "api_keys.txt", "mea", "ftp" };
+        static readonly string[] Prywatne = { "requests.log", "notify.log", "tutoriale.txt", "klienci.txt", "api_keys.txt", "mea", "ftp", "zalvero" };
+        static readonly object ZalveroLock = new object();
         static readonly string[] Typy = { "doc_zam", "doc_inw", "all_zam" };
 
         public static void Main(string[] args)
@@ -122,6 +134,21 @@ namespace StandIn
                     if (!Tokeny.TryGetValue(form["token"] ?? "", out string pdv)) { Odpowiedz(res, 401, ""); return; }
                     Odpowiedz(res, 200, new JObject { ["mea"] = ListaMea(pdv, form["day"]) }.ToString(Formatting.None));
                 }
+                else if (req.HttpMethod == "GET" && sciezka.StartsWith("/api/zalvero/img/"))
+                {
+                    string plik = Path.Combine(Dane, "zalvero", "img", Path.GetFileName(sciezka));
+                    if (!File.Exists(plik)) { Odpowiedz(res, 404, ""); return; }
+                    res.ContentType = "application/octet-stream";
+                    Odpowiedz(res, 200, File.ReadAllBytes(plik));
+                }
+                else if (req.HttpMethod == "POST" && sciezka.StartsWith("/api/zalvero/"))
+                {
+                    string katalog = ZalveroSklep(form);
+                    if (katalog == null) { Odpowiedz(res, 401, ""); return; }
+                    string odpowiedz;
+                    lock (ZalveroLock) odpowiedz = Zalvero(sciezka.Substring("/api/zalvero/".Length).Trim('/'), katalog, form);
+                    Odpowiedz(res, odpowiedz == null ? 404 : 200, odpowiedz ?? "");
+                }
                 else if (req.HttpMethod == "GET")
                 {
                     string plik = Path.GetFullPath(Path.Combine(Dane, sciezka.TrimStart('/')));
@@ -185,6 +212,63 @@ namespace StandIn
                 DateTime d = DateTime.Parse((string)w["rezerwacja_do"], CultureInfo.InvariantCulture).Date;
                 return d >= DateTime.Today && d <= DateTime.Today.AddDays(dni);
             }));
+        }
+
+        // zalvero/<PDV> of the api_keys.txt row with the sent key and secret whose PDV is shopID as a number; else null.
+        static string ZalveroSklep(NameValueCollection form)
+        {
+            string plik = Path.Combine(Dane, "api_keys.txt");
+            int.TryParse(form["shopID"], out int sklep);
+            string[] wiersz = (File.Exists(plik) ? File.ReadAllLines(plik) : new string[0]).Select(l => l.Trim().Split(';'))
+                .FirstOrDefault(k => k.Length >= 3 && k[0] != "" && k[0] == form["key"] && k[1] == form["secret"] && int.TryParse(k[2], out int pdv) && pdv == sklep);
+            return wiersz == null ? null : Path.Combine(Dane, "zalvero", wiersz[2]);
+        }
+
+        static string Zalvero(string akcja, string katalog, NameValueCollection form)
+        {
+            string id = form["formID"] ?? "";
+            string[] pliki = { Path.Combine(katalog, "formularze.json"), Path.Combine(katalog, "archiwum.json") };
+            JObject[] formularze = pliki.Select(p => File.Exists(p) ? JsonConvert.DeserializeObject<JObject>(File.ReadAllText(p, Encoding.UTF8),
+                new JsonSerializerSettings { DateParseHandling = DateParseHandling.None }) : new JObject { ["form"] = new JObject() }).ToArray();
+            string ilosci = Path.Combine(katalog, "ilosci_" + id + ".json");
+            if (akcja == "formularze")
+            {
+                var lista = new JObject();
+                foreach (JObject plik in formularze.Take(form["archiwum"] == "1" ? 2 : 1))
+                    foreach (JProperty f in ((JObject)plik["form"]).Properties())
+                        lista[f.Name] = f.Value;
+                return new JObject { ["form"] = lista, ["info"] = "ok" }.ToString(Formatting.None);
+            }
+            if (akcja == "produkty")
+            {
+                string plik = Path.Combine(katalog, "produkty_" + id + ".json");
+                return File.Exists(plik) ? File.ReadAllText(plik, Encoding.UTF8) : "{\"produkty\":null,\"info\":\"brak formularza\"}";
+            }
+            if (akcja == "ilosci")
+                return File.Exists(ilosci) ? File.ReadAllText(ilosci, Encoding.UTF8) : "{\"order_id\":\"\",\"order_product\":[],\"info\":\"ok\"}";
+            if (akcja != "zamowienie" && akcja != "anuluj")
+                return null;
+            int i = Array.FindIndex(formularze, p => p["form"][id] != null);
+            if (i < 0)
+                return new JObject { ["info"] = "brak formularza " + id }.ToString(Formatting.None);
+            JObject formularz = (JObject)formularze[i]["form"][id];
+            if (akcja == "zamowienie")
+            {
+                var wiersze = new JArray();
+                foreach (JProperty p in JObject.Parse(form["products"] ?? "{}")["products"]?.Children<JProperty>() ?? Enumerable.Empty<JProperty>())
+                    foreach (JProperty r in p.Value is JObject o ? o.Properties() : new[] { new JProperty("", p.Value) })
+                        wiersze.Add(new JObject { ["order_formID"] = id, ["order_shopID"] = form["shopID"], ["order_productID"] = p.Name, ["order_count"] = r.Value.ToString(), ["order_deliverydate"] = r.Name });
+                File.WriteAllText(ilosci, new JObject { ["order_id"] = id, ["order_product"] = wiersze, ["info"] = "ok" }.ToString(), new UTF8Encoding(false));
+                formularz["status_zamowienia"] = new JObject { ["id"] = "27", ["nazwa"] = "Zatwierdzony - złożone zamówienie" };
+            }
+            else
+            {
+                if ((string)formularz["status_zamowienia"]?["id"] != "27")
+                    return new JObject { ["info"] = "Zamówienie formularza " + id + " nie jest złożone" }.ToString(Formatting.None);
+                formularz["status_zamowienia"] = new JObject { ["id"] = "36", ["nazwa"] = "Otwarty" };
+            }
+            File.WriteAllText(pliki[i], formularze[i].ToString(), new UTF8Encoding(false));
+            return new JObject { ["info"] = "ok" }.ToString(Formatting.None);
         }
 
         static NameValueCollection Formularz(string body)

@@ -130,6 +130,7 @@ namespace Transmisja
         public static string FilesFTP = "ftp://ftp.files.example";
         public static string AnyDeskWWW = "https://download.anydesk.com";
         public static string MeaApiWWW = "https://www.mea-service.example/api";
+        public static string ZalveroWWW = "https://zalvero.example/api";
 
         static string PlikParametrow { get { return Program.StartupPath + "\\telnoRen.cfg"; } }
 

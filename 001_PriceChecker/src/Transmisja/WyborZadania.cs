@@ -909,7 +909,12 @@ namespace Transmisja
         private void buttonREAPRO_Click(object sender, EventArgs e) { }
         private void buttonOkresy_Click(object sender, EventArgs e) { }
         private void buttonWyszukiwarka_Click(object sender, EventArgs e) { }
-        private void buttonZALVERO_Click(object sender, EventArgs e) { }
+        private void buttonZALVERO_Click(object sender, EventArgs e)
+        {
+            ZalveroLista form = new ZalveroLista();
+            form.ShowDialog();
+            form.Dispose();
+        }
 
         private void buttonTransmisja_Click(object sender, EventArgs e) { NieWTymProgramie(); }
         private void buttonBazaDoKolektora_Click(object sender, EventArgs e) { NieWTymProgramie(); }
