@@ -7,12 +7,13 @@ namespace CheckComboBoxTest
     /// <summary>
     /// ComboBox do wyboru kilku pozycji: rozwinięcie pokazuje listę z polami wyboru zamiast zwykłej listy,
     /// a tekst pola to nazwy zaznaczonych pozycji rozdzielone ValueSeparator. tempCheckedState trzyma
-    /// zaznaczenia sprzed rozwinięcia; zamknięcie klawiszem Escape je przywraca.
+    /// zaznaczenia sprzed rozwinięcia; zamknięcie klawiszem Escape je przywraca,
+    /// a Enter lub kliknięcie poza listą je zatwierdza.
     /// </summary>
-    public class CheckedComboBox : ComboBox
+    public class CheckedComboBox : ComboBox, IMessageFilter
     {
         private CheckedListBox lista = new CheckedListBox();
-        private ToolStripDropDown rozwiniecie = new ToolStripDropDown();
+        private Form rozwiniecie = new Form();
         public Dictionary<int, bool> tempCheckedState = new Dictionary<int, bool>();
         public string ValueSeparator = ", ";
 
@@ -33,13 +34,14 @@ namespace CheckComboBoxTest
 
         public CheckedComboBox()
         {
-            lista.BorderStyle = BorderStyle.None;
-            ToolStripControlHost host = new ToolStripControlHost(lista);
-            host.Margin = host.Padding = Padding.Empty;
-            host.AutoSize = false;
-            rozwiniecie.Padding = Padding.Empty;
-            rozwiniecie.Items.Add(host);
-            rozwiniecie.Closed += Rozwiniecie_Closed;
+            lista.BorderStyle = BorderStyle.FixedSingle;
+            lista.IntegralHeight = false;
+            lista.Dock = DockStyle.Fill;
+            lista.KeyDown += Lista_KeyDown;
+            rozwiniecie.FormBorderStyle = FormBorderStyle.None;
+            rozwiniecie.ShowInTaskbar = false;
+            rozwiniecie.StartPosition = FormStartPosition.Manual;
+            rozwiniecie.Controls.Add(lista);
         }
 
         public void SetItemChecked(int index, bool value)
@@ -68,14 +70,36 @@ namespace CheckComboBoxTest
                 Synchronizuj();
                 for (int i = 0; i < lista.Items.Count; i++)
                     tempCheckedState[i] = lista.GetItemChecked(i);
-                rozwiniecie.Items[0].Size = new System.Drawing.Size(Width, lista.ItemHeight * (MaxDropDownItems + 1));
-                rozwiniecie.Show(this, 0, Height);
+                rozwiniecie.Bounds = new System.Drawing.Rectangle(PointToScreen(new System.Drawing.Point(0, Height)), new System.Drawing.Size(Width, lista.ItemHeight * MaxDropDownItems + 4));
+                rozwiniecie.Show(FindForm());
+                lista.Focus();
+                Application.AddMessageFilter(this);
             }));
         }
 
-        private void Rozwiniecie_Closed(object sender, ToolStripDropDownClosedEventArgs e)
+        public bool PreFilterMessage(ref Message m)
         {
-            if (e.CloseReason == ToolStripDropDownCloseReason.Keyboard)
+            // WM_LBUTTONDOWN, WM_RBUTTONDOWN poza listą
+            if ((m.Msg == 0x201 || m.Msg == 0x204) && !rozwiniecie.Bounds.Contains(Cursor.Position))
+                Zamknij(false);
+            return false;
+        }
+
+        private void Lista_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.Enter)
+                Zamknij(e.KeyCode == Keys.Escape);
+        }
+
+        /// <summary>
+        /// Chowa rozwinięcie; przywroc = true cofa zaznaczenia do tempCheckedState.
+        /// </summary>
+        private void Zamknij(bool przywroc)
+        {
+            Application.RemoveMessageFilter(this);
+            if (!rozwiniecie.Visible) return;
+            rozwiniecie.Hide();
+            if (przywroc)
                 foreach (KeyValuePair<int, bool> k in tempCheckedState.Where(k => k.Key < lista.Items.Count))
                     lista.SetItemChecked(k.Key, k.Value);
             Text = string.Join(ValueSeparator, lista.CheckedItems.Cast<object>().Select(o => GetItemText(o)));

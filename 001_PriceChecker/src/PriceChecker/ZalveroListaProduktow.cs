@@ -54,13 +54,17 @@ namespace PriceChecker
             dataGridView1.Columns.Add("cena_sprzedazy", "Cena sprzedaży");
             dataGridView1.Columns.Add("karton", "Szt. w kartonie");
             dataGridView1.Columns.Add("limit", "Limit");
-            foreach (DataGridViewColumn c in dataGridView1.Columns)
-                c.ReadOnly = true;
-            dataGridView1.Columns["nazwa"].Width = 250;
+            int[] szerokosci = { 95, 220, 80, 60, 60, 55, 45 };
+            for (int i = 0; i < dataGridView1.Columns.Count; i++)
+            {
+                dataGridView1.Columns[i].ReadOnly = true;
+                dataGridView1.Columns[i].Width = szerokosci[i];
+            }
             List<string> klucze = forma.rozrzut.Keys.ToList();
             for (int i = 0; i < rozrzuty.Count; i++)
             {
                 dataGridView1.Columns.Add("ilosc" + i, klucze.Count > 0 ? klucze[i] + "\r\n" + rozrzuty[i] : "Ilość");
+                dataGridView1.Columns["ilosc" + i].Width = 70;
                 dataGridView1.Columns["ilosc" + i].DefaultCellStyle.BackColor = Color.LightYellow;
             }
 
@@ -94,6 +98,7 @@ namespace PriceChecker
         private bool Zapisz()
         {
             dataGridView1.EndEdit();
+            List<Tuple<string, string, int>> ilosci = new List<Tuple<string, string, int>>();
             foreach (DataGridViewRow w in dataGridView1.Rows)
                 for (int i = 0; i < rozrzuty.Count; i++)
                 {
@@ -105,13 +110,10 @@ namespace PriceChecker
                         MessageBox2.Show("Nieprawidłowa ilość: " + tekst);
                         return false;
                     }
+                    ilosci.Add(Tuple.Create(((subclassimcProdukty)w.Tag).id, rozrzuty[i], ilosc));
                 }
-            foreach (DataGridViewRow w in dataGridView1.Rows)
-                for (int i = 0; i < rozrzuty.Count; i++)
-                {
-                    string tekst = Convert.ToString(w.Cells["ilosc" + i].Value).Trim();
-                    ZALVERO.LokalnieZapiszIlosc(formularz.id.ToString(), ((subclassimcProdukty)w.Tag).id, rozrzuty[i], tekst == "" ? 0 : int.Parse(tekst));
-                }
+            foreach (Tuple<string, string, int> k in ilosci)
+                ZALVERO.LokalnieZapiszIlosc(formularz.id.ToString(), k.Item1, k.Item2, k.Item3);
             return true;
         }
 
@@ -155,7 +157,8 @@ namespace PriceChecker
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
             this.dataGridView1.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-            this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dataGridView1.ColumnHeadersHeight = 40;
             this.dataGridView1.Location = new Point(6, 6);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.RowHeadersVisible = false;
