@@ -18,6 +18,7 @@ touch "$cfg"
 ustaw() { sed -i "/^$1=/d" "$cfg"; printf '%s=%s\r\n' "$1" "$2" >> "$cfg"; }
 for k in AppWWW UpdatesWWW DownloadsWWW FilesWWW AnyDeskWWW; do ustaw $k http://127.0.0.1:8080; done
 ustaw MeaApiWWW http://127.0.0.1:8080/api
+ustaw ZalveroWWW http://127.0.0.1:8080/api
 ustaw FilesFTP ftp://127.0.0.1:2121
 ustaw ftpUrlMS 127.0.0.1:2121
 cd "$dane"

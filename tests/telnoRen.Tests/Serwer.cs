@@ -28,7 +28,7 @@ namespace telnoRen.Tests
             { UseShellExecute = false, RedirectStandardOutput = true });
             Assert.StartsWith("StandIn ready", proces.StandardOutput.ReadLine());
             Parametry.AppWWW = Parametry.UpdatesWWW = Parametry.DownloadsWWW = Parametry.FilesWWW = Parametry.AnyDeskWWW = Www;
-            Parametry.MeaApiWWW = Www + "/api";
+            Parametry.MeaApiWWW = Parametry.ZalveroWWW = Www + "/api";
             Parametry.FilesFTP = "ftp://" + FtpHost;
         }
 
