@@ -914,9 +914,40 @@ namespace Transmisja
             catch (Exception ex) { MessageBox2.Show(ex.Message); }
             form.Dispose();
         }
-        private void button1_Click(object sender, EventArgs e) { }
-        private void buttonREAPRO_Click(object sender, EventArgs e) { }
-        private void buttonOkresy_Click(object sender, EventArgs e) { }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            PriceChecker.Okna.Zamawiacz form = new PriceChecker.Okna.Zamawiacz(false);
+            try
+            {
+                form.ShowDialog();
+            }
+            catch (Exception ex) { MessageBox2.Show(ex.Message); }
+            form.Dispose();
+        }
+
+        private void buttonREAPRO_Click(object sender, EventArgs e)
+        {
+            PriceChecker.Okna.Zamawiacz form = new PriceChecker.Okna.Zamawiacz(true);
+            try
+            {
+                form.ShowDialog();
+            }
+            catch (Exception ex) { MessageBox2.Show(ex.Message); }
+            form.Dispose();
+        }
+
+        private void buttonOkresy_Click(object sender, EventArgs e)
+        {
+            PriceChecker.Okna.Zamawiacz form = new PriceChecker.Okna.Zamawiacz(false) { WidokOkresy = true };
+            try
+            {
+                form.ShowDialog();
+            }
+            catch (Exception ex) { MessageBox2.Show(ex.Message); }
+            form.Dispose();
+        }
+
         private void buttonWyszukiwarka_Click(object sender, EventArgs e) { }
         private void buttonZALVERO_Click(object sender, EventArgs e) { }
 

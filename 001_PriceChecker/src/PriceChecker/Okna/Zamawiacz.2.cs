@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
-using static Transmisja.DB;
-using Data;
 using Transmisja;
 using PdfParser;
 using Newtonsoft.Json;
@@ -12,8 +10,6 @@ using PriceChecker.Okna;
 using System.Windows.Forms.DataVisualization.Charting;
 using PriceChecker;
 using Newtonsoft.Json.Linq;
-using DErr = Transmisja.DError;
-using PV = PriceChecker.Pobieranie.Price;
 
 namespace PriceChecker.Okna
 {
@@ -631,7 +627,7 @@ namespace PriceChecker.Okna
                             {
 
                             }
-                            Cursor.Current = Cursors.Default;
+                            System.Windows.Forms.Cursor.Current = Cursors.Default;
                             MessageBox2.Show("Błąd przetwarzania danych, pozycja zostanie pominięta:\n" + err_desc, "Błąd odczytu pozycji MEA");
                         }
 
@@ -639,7 +635,7 @@ namespace PriceChecker.Okna
                         {
                             if (DokDane.pozycje.Count == 10)
                             {
-                                Cursor.Current = Cursors.Default;
+                                System.Windows.Forms.Cursor.Current = Cursors.Default;
                                 MessageBox2.Show("W Wersji demonstracyjnej program odczytuje 10 pierwszych pozycji z dokumentu MEA");
                                 return DokDane;
                             }
@@ -791,7 +787,7 @@ namespace PriceChecker.Okna
                                     {
 
                                     }
-                                    Cursor.Current = Cursors.Default;
+                                    System.Windows.Forms.Cursor.Current = Cursors.Default;
 
                                     MessageBox2.Show("Błąd przetwarzania danych, pozycja zostanie pominięta:\n" + err_desc, "Błąd odczytu pozycji MEA");
                                 }
@@ -800,7 +796,7 @@ namespace PriceChecker.Okna
                                 {
                                     if (DokDane.pozycje.Count == 10)
                                     {
-                                        Cursor.Current = Cursors.Default;
+                                        System.Windows.Forms.Cursor.Current = Cursors.Default;
                                         MessageBox2.Show("W Wersji demonstracyjnej program odczytuje 10 pierwszych pozycji z dokumentu MEA");
                                         return DokDane;
                                     }

@@ -31,7 +31,6 @@ using Console = System.Console;
 using Button = System.Windows.Forms.Button;
 using ComboBox = System.Windows.Forms.ComboBox;
 using Transmisja;
-using Transmisja.Properties;
 using System.Management;
 using ExcelDataReader;
 using OfficeOpenXml.Drawing.Chart;
@@ -775,7 +774,7 @@ namespace PriceChecker.Okna
 					package.Load(stream);
 					ExcelWorksheet workSheet = package.Workbook.Worksheets["foto-info"];
 
-					foreach (var d in workSheet.Drawings)
+					foreach (OfficeOpenXml.Drawing.ExcelDrawing d in workSheet.Drawings)
 					{
 						Image img = null;
 						try

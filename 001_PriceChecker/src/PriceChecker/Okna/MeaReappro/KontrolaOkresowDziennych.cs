@@ -62,9 +62,9 @@ namespace PriceChecker.Okna.MeaReappro
             panel1.Visible = false;
 
             OkresyDzienneCount = new JalvezoSQLite().GetLong("select COUNT(id) from pozycje_okresy", Program.SqlConnOkresyDzienne);
-            // OkresyDzienneCount must be nonzero, because Decimal.Divide throws on zero. For
+            // An empty table (OkresyDzienneCount 0) is divided by 1, as Decimal.Divide throws on zero. For
             // example, 250 of 10000 rows shows "250 z 10000 (2.50%)".
-            labelReport.Text = "Niezidentyfikowane pozycje: " + orphans.Rows.Count.ToString() + " z " + OkresyDzienneCount.ToString() + " (" + Decimal.Round(Decimal.Divide(orphans.Rows.Count, OkresyDzienneCount) * 100, 2).ToString("0.00") + "%)";
+            labelReport.Text = "Niezidentyfikowane pozycje: " + orphans.Rows.Count.ToString() + " z " + OkresyDzienneCount.ToString() + " (" + Decimal.Round(Decimal.Divide(orphans.Rows.Count, Math.Max(OkresyDzienneCount, 1)) * 100, 2).ToString("0.00") + "%)";
 
 
             if (orphans.Rows.Count > 0)
@@ -262,9 +262,9 @@ namespace PriceChecker.Okna.MeaReappro
             orphans = new JalvezoSQLite().FillDataTableSQL(Program.SqlConnOkresyDzienne, "SELECT id, ean, itm8 from pozycje_okresy WHERE itm8='' order by ean");
 
             string raport = "";
-            raport += "Niezidentyfikowane pozycje przed optymalizacją: " + aktualizacja.ToString() + " z " + OkresyDzienneCount.ToString() + " (" + Decimal.Round(Decimal.Divide(aktualizacja, OkresyDzienneCount) * 100, 2).ToString("0.00") + "%)\r\n";
+            raport += "Niezidentyfikowane pozycje przed optymalizacją: " + aktualizacja.ToString() + " z " + OkresyDzienneCount.ToString() + " (" + Decimal.Round(Decimal.Divide(aktualizacja, Math.Max(OkresyDzienneCount, 1)) * 100, 2).ToString("0.00") + "%)\r\n";
             raport += "Pozycje poprawione przez optymalizację: " + zmiany.ToString() + "\r\n";
-            raport += "Pozostałe niezidentyfikowane pozycje: " + (aktualizacja - zmiany).ToString() + " (" + Decimal.Round(Decimal.Divide(orphans.Rows.Count, OkresyDzienneCount) * 100, 2).ToString("0.00") + "%)\r\n";
+            raport += "Pozostałe niezidentyfikowane pozycje: " + (aktualizacja - zmiany).ToString() + " (" + Decimal.Round(Decimal.Divide(orphans.Rows.Count, Math.Max(OkresyDzienneCount, 1)) * 100, 2).ToString("0.00") + "%)\r\n";
 
             if (userBreak)
                 raport += "\r\nOptymalizacja przerwana przez użytkownika !!!";

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using Jalvezo;
-using PriceChecker.Transmisja;
+using Transmisja;
 
 namespace PriceChecker.Okna.Pomocnicze
 {

@@ -1,0 +1,86 @@
+using System;
+using System.Data.SQLite;
+using Transmisja;
+
+namespace PriceChecker
+{
+    /// <summary>
+    /// Pozycja dokumentu REAPPRO (propozycja zamówienia); zapisywana BinaryFormatterem w plikach .rpo.
+    /// i1 = ilość wpisana przez użytkownika (-1 = nie wpisano, obowiązuje IloscProp).
+    /// </summary>
+    [Serializable]
+    public class ClassItemREAPRO
+    {
+        public int ID = 0;
+        public int lp = 0;
+        public int i1 = -1;
+        public int IloscProp = 0;
+        public int sztCOLI = 0;
+        public int vat = 0;
+        public string ean = "";
+        public string itm8 = "";
+        public string kodMEA = "";
+        public string nazwa = "";
+        public string marka = "";
+        public string nomenklatura = "";
+        public string infod = "";
+        public string typObliczen = "";
+        public string typeBl = "";
+        public string Zapas = "";
+        public decimal CenaZKNMEA = 0;
+        public decimal CenaSPBMEA = 0;
+        public decimal stanTeo = 0;
+        public decimal oczekDost = 0;
+        public decimal oczekPrzesZam = 0;
+        public decimal rotacjad = 0;
+        public decimal RoznicaCenZakupuProcent = 0;
+        public bool WolnaRotacja = false;
+        public bool problem = false;
+        public bool zidentyfikowany = false;
+        public bool Ukryty = false;
+
+        /// <summary>Wartość zakupu wpisanej ilości: i1 COLI x sztCOLI x cena zakupu netto.</summary>
+        public decimal Wartosc { get { return i1 > 0 ? i1 * sztCOLI * CenaZKNMEA : 0; } }
+
+        /// <summary>Towar jest w zamówieniu z datą realizacji jutro.</summary>
+        public bool WystepujeJutro()
+        {
+            return IleZamowien("date(d.data_end)=date(@od)", DateTime.Today.AddDays(1), DateTime.Today.AddDays(1)) > 0;
+        }
+
+        /// <summary>Towar jest w zamówieniu z ilością większą od zera, realizowanym w ciągu najbliższych dni.</summary>
+        public bool WystepujePrzyszlosc(int dni)
+        {
+            return IleZamowien("date(d.data_end)>date(@od) AND date(d.data_end)<=date(@do) AND p.ilosc>0", DateTime.Today, DateTime.Today.AddDays(dni)) > 0;
+        }
+
+        /// <summary>Towar jest w zamówieniu z ilością zero, realizowanym w ciągu najbliższych dni.</summary>
+        public bool WystepujePrzyszloscIloscZero(int dni)
+        {
+            return IleZamowien("date(d.data_end)>date(@od) AND date(d.data_end)<=date(@do) AND p.ilosc=0", DateTime.Today, DateTime.Today.AddDays(dni)) > 0;
+        }
+
+        /// <summary>Towar był w zamówieniu promocyjnym z ostatnich dni, które nie zostało wysłane (zrealizowane).</summary>
+        public bool Niezrealizowano2(int dni)
+        {
+            return IleZamowien("date(d.data_end)>=date(@od) AND date(d.data_end)<=date(@do) AND d.typ=" + (int)enumTypZamowienia.Promocyjne + " AND (d.flaga & " + (int)enumFlaga.WyslanyDokument + ")=0", DateTime.Today.AddDays(-dni), DateTime.Today) > 0;
+        }
+
+        int IleZamowien(string warunek, DateTime od, DateTime _do)
+        {
+            int ile = 0;
+            SQLiteCommand com = new SQLiteCommand("", Program.SqlConnZamowienia);
+            com.CommandText = "SELECT COUNT(p.Id) FROM pozycje p JOIN dokumenty d ON p.IdDok=d.IdDok WHERE p.ean=@ean AND " + warunek;
+            com.Parameters.AddWithValue("@ean", ean);
+            com.Parameters.AddWithValue("@od", od);
+            com.Parameters.AddWithValue("@do", _do);
+            try
+            {
+                ile = Convert.ToInt32(com.ExecuteScalar());
+            }
+            catch { }
+            com.Dispose();
+            return ile;
+        }
+    }
+}
