@@ -62,14 +62,24 @@ namespace telnoRen.Tests
             }
         }
 
-        /// <summary>
-        /// A folder whose databases a real start created, with the program's paths and connections in
-        /// this process pointed at it, for tests of windows in-process.
-        /// </summary>
-        public static string Polacz()
+        static readonly Lazy<string> Wzor = new Lazy<string>(() =>
         {
             string folder = NowyFolder();
             Uruchom(folder);
+            return folder;
+        });
+
+        /// <summary>
+        /// A new folder with fresh copies of the databases a real start created (one start per test run),
+        /// with the program's paths and connections in this process pointed at it, for tests of windows
+        /// in-process.
+        /// </summary>
+        public static string Polacz()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "telnoRen_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (string plik in Directory.GetFiles(Wzor.Value, "*.db"))
+                File.Copy(plik, Path.Combine(folder, Path.GetFileName(plik)));
             Program.StartupPath = Program.DataPath = Program.DBPath = folder;
             Program.FirmaIdentyfikator = "";
             Program.SqlConnTowary = Otworz(folder, "pricechecker.db");

@@ -196,30 +196,12 @@ namespace telnoRen.Tests
 
         // ---------- pomocnicze ----------
 
-        static readonly Lazy<string> FolderProgramu = new Lazy<string>(() =>
-        {
-            string folder = Start.NowyFolder();
-            Start.Uruchom(folder);
-            return folder;
-        });
-
         /// <summary>
         /// Świeże kopie baz z pierwszego startu programu, otwarte jak w programie; puste katalogi okresów.
         /// </summary>
         static void Przygotuj()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "telnoRen_zam_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            foreach (string plik in Directory.GetFiles(FolderProgramu.Value, "*.db"))
-                File.Copy(plik, Path.Combine(folder, Path.GetFileName(plik)));
-            Program.StartupPath = folder;
-            Program.SqlConnTowary = Baza(folder, "pricechecker.db");
-            Program.SqlConnZamowienia = Baza(folder, "dbfile.db");
-            Program.SqlConnZamawiacz = Baza(folder, "zamawiacz.db");
-            Program.SqlConnOkresyTygodniowe = Baza(folder, "okresy_tygodniowe.db");
-            Program.SqlConnOkresyDzienne = Baza(folder, "okresy_dzienne.db");
-            Program.SqlConnMEA = Baza(folder, "mea.db");
-            Program.SqlConnHPrice = Baza(folder, "hprice.db");
+            string folder = Start.Polacz();
             Parametry.ZamawiaczDirectory = Directory.CreateDirectory(Path.Combine(folder, "tygodniowe")).FullName;
             Parametry.ZamawiaczDirectory2 = Directory.CreateDirectory(Path.Combine(folder, "dzienne")).FullName;
             Parametry.ZamawiaczPrzechowujDokumentyDni = 30;
@@ -227,13 +209,6 @@ namespace telnoRen.Tests
             Parametry.ZamawiaczUsuwacPrzetworzone = false;
             Parametry.UseSkin = false;
             Parametry.APIKey = Parametry.APISKey = "";
-        }
-
-        static SQLiteConnection Baza(string folder, string plik)
-        {
-            SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(folder, plik));
-            c.Open();
-            return c;
         }
 
         static Zamawiacz Otworz(Zamawiacz okno)

@@ -21,28 +21,17 @@ namespace telnoRen.Tests
     [Collection("Program")]
     public class ZamowieniaTests : IDisposable
     {
-        static string wzor;
         string folder;
         Zamowienia okno;
 
         public ZamowieniaTests()
         {
-            if (wzor == null)
-            {
-                wzor = Start.NowyFolder();
-                Start.Uruchom(wzor);
-            }
-            folder = Path.Combine(Path.GetTempPath(), "telnoRen_zam_" + Guid.NewGuid().ToString("N"));
+            folder = Start.Polacz();
             Directory.CreateDirectory(Path.Combine(folder, "kolektor"));
             Directory.CreateDirectory(Path.Combine(folder, "mer"));
-            foreach (string plik in Directory.GetFiles(wzor, "*.db"))
-                File.Copy(plik, Path.Combine(folder, Path.GetFileName(plik)));
-            Program.StartupPath = Program.DataPath = Program.DBPath = folder;
             Program.NazwaKolektor = Path.Combine(folder, "pobrane.txt");
             Program.NazwaWszystkieDokumentyKolektor = Path.Combine(folder, "z_kolektora.db");
             Program.NazwaWszystkieDokumentyPC = Path.Combine(folder, "do_kolektora.db");
-            Program.SqlConnZamowienia = Polacz("dbfile.db");
-            Program.SqlConnTowary = Polacz("pricechecker.db");
             Program.DemoZamawiacz = true;
             Program.StacjaPaliw = true;
             Parametry.TrybTransmisji = enumTrybTransmisji.ActiveSync;
@@ -60,13 +49,6 @@ namespace telnoRen.Tests
                 okno.Dispose();
             Program.SqlConnZamowienia.Close();
             Program.SqlConnTowary.Close();
-        }
-
-        SQLiteConnection Polacz(string plik)
-        {
-            SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(folder, plik));
-            c.Open();
-            return c;
         }
 
         static object Sql(SQLiteConnection c, string sql)
