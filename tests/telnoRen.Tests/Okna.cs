@@ -13,7 +13,10 @@ namespace telnoRen.Tests
     {
         public static T Pole<T>(object obiekt, string nazwa)
         {
-            return (T)obiekt.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(obiekt);
+            Type t = obiekt.GetType();
+            while (t.GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
+                t = t.BaseType;
+            return (T)t.GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(obiekt);
         }
 
         public static object Wywolaj(object obiekt, string metoda, params object[] argumenty)

@@ -969,7 +969,16 @@ namespace Transmisja
         private void button1_Click(object sender, EventArgs e) { }
         private void buttonREAPRO_Click(object sender, EventArgs e) { }
         private void buttonOkresy_Click(object sender, EventArgs e) { }
-        private void buttonWyszukiwarka_Click(object sender, EventArgs e) { }
+        private void buttonWyszukiwarka_Click(object sender, EventArgs e)
+        {
+            PriceChecker.Okna.SearchByName form = new PriceChecker.Okna.SearchByName();
+            try
+            {
+                form.ShowDialog();
+            }
+            catch (Exception ex) { MessageBox2.Show(ex.Message); }
+            form.Dispose();
+        }
         private void buttonZALVERO_Click(object sender, EventArgs e) { }
 
         private void buttonTransmisja_Click(object sender, EventArgs e) { NieWTymProgramie(); }
