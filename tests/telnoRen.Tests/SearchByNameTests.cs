@@ -345,14 +345,31 @@ namespace telnoRen.Tests
         }
 
         [Fact]
-        public void EdycjaIlosciDodatkowych_DodajeWierszTowaru_Reappro_Niedostepne()
+        public void EdycjaIlosciDodatkowych_DodajeWierszTowaru()
         {
             Zaznacz(E4);
             Odpowiadaj(() => Kliknij(okno, "toolStripMenuItemEdycjaIlosciDodatkowych_Click"), f => f.Close());
             Assert.Equal("Chleb razowy", new Jalvezo.JalvezoSQLite().GetString("SELECT nazwa FROM dodatkowe WHERE ean='" + E4 + "'", Program.SqlConnZamowienia));
             Assert.NotNull(Tabela.Columns["Opt"]);
+        }
 
-            Assert.Equal(new[] { "Moduł REAPPRO nie jest jeszcze dostępny." }, Odpowiadaj(() => Kliknij(okno, "toolStripMenuItemOpenAsReappro_Click")));
+        [Fact]
+        public void Reappro_ZTabeli_ZZaznaczonychWierszy_ZListyPodrecznej()
+        {
+            Func<string, List<PriceChecker.ClassItemREAPRO>> reappro = handler =>
+            {
+                List<PriceChecker.ClassItemREAPRO> pozycje = null;
+                Odpowiadaj(() => Kliknij(okno, handler), f => { pozycje = Pole<PriceChecker.ClassDokREAPRO>(f, "DokumentPDF").pozycje; f.Close(); });
+                return pozycje;
+            };
+            Assert.Equal(new[] { E4, E1, E2, E3 }, reappro("toolStripMenuItemOpenAsReappro_Click").Select(p => p.ean));
+            Zaznacz(E2, E3);
+            Assert.Equal(new[] { E2, E3 }, reappro("toolStripMenuItemOpenAsRepproSelected_Click").Select(p => p.ean));
+            SearchByName.ListaPodreczna.AddRange(new[] { E3, E1 });
+            List<PriceChecker.ClassItemREAPRO> lista = reappro("toolStripMenuItemOpenAsReaproSchowek_Click");
+            Assert.Equal(new[] { E3, E1 }, lista.Select(p => p.ean));
+            Assert.Equal(new object[] { 2, "Mleko 2%", "101", 6, 2.5m, 3.49m, 10m, "70 12 34" },
+                new object[] { lista[1].lp, lista[1].nazwa, lista[1].itm8, lista[1].sztCOLI, lista[1].CenaZKNMEA, lista[1].CenaSPBMEA, lista[1].stanTeo, lista[1].nomenklatura });
         }
 
         [Fact]

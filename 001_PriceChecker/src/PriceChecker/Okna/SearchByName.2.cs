@@ -738,17 +738,68 @@ namespace PriceChecker.Okna
 
 		private void toolStripMenuItemOpenAsReappro_Click(object sender, EventArgs e)
 		{
-			MessageBox2.Show("Moduł REAPPRO nie jest jeszcze dostępny.");
+			OtworzReappro(Wiersze(false).ConvertAll(r => ((DataRowView)r.DataBoundItem).Row));
 		}
 
 		private void toolStripMenuItemOpenAsRepproSelected_Click(object sender, EventArgs e)
 		{
-			MessageBox2.Show("Moduł REAPPRO nie jest jeszcze dostępny.");
+			OtworzReappro(Wiersze(true).ConvertAll(r => ((DataRowView)r.DataBoundItem).Row));
 		}
 
 		private void toolStripMenuItemOpenAsReaproSchowek_Click(object sender, EventArgs e)
 		{
-			MessageBox2.Show("Moduł REAPPRO nie jest jeszcze dostępny.");
+			List<DataRow> wiersze = new List<DataRow>();
+			SQLiteCommand cmd = new SQLiteCommand(Kolumny + " WHERE ean=@ean", Program.SqlConnTowary);
+			foreach (string ean in ListaPodreczna)
+			{
+				cmd.Parameters.Clear();
+				cmd.Parameters.AddWithValue("@ean", ean);
+				foreach (DataRow r in new JalvezoSQLite().FillDataTableSQL(cmd).Rows)
+					wiersze.Add(r);
+			}
+			cmd.Dispose();
+			OtworzReappro(wiersze);
+		}
+
+		/// <summary>
+		/// Dokument REAPPRO z towarów (kolumny zapytania wyszukiwarki) w oknie REAPPRO; w wersji demonstracyjnej
+		/// 10 pierwszych pozycji.
+		/// </summary>
+		private void OtworzReappro(List<DataRow> wiersze)
+		{
+			ClassDokREAPRO dm = new ClassDokREAPRO();
+			foreach (DataRow r in wiersze)
+			{
+				ClassItemREAPRO p = new ClassItemREAPRO();
+				p.ID = dm.pozycje.Count;
+				p.lp = dm.pozycje.Count + 1;
+				p.ean = r["EAN"].ToString();
+				p.itm8 = r["ITM8"].ToString();
+				p.nazwa = r["Nazwa"].ToString();
+				p.marka = r["Marka"].ToString();
+				p.nomenklatura = r["Nomenklatura"].ToString();
+				int.TryParse(r["COLI"].ToString(), out p.sztCOLI);
+				int.TryParse(r["VAT"].ToString(), out p.vat);
+				decimal.TryParse(r["Cena zakupu"].ToString(), out p.CenaZKNMEA);
+				decimal.TryParse(r["Cena sprzedaży"].ToString(), out p.CenaSPBMEA);
+				decimal.TryParse(r["Stan"].ToString(), out p.stanTeo);
+				decimal.TryParse(r["Rotacja"].ToString(), out p.rotacjad);
+				p.zidentyfikowany = true;
+				dm.pozycje.Add(p);
+			}
+			if (dm.Count == 0)
+			{
+				MessageBox2.Show("Dokument REAPPRO nie zawiera pozycji");
+				return;
+			}
+			if (Program.DemoZamawiacz && dm.Count > 10)
+			{
+				dm.pozycje.RemoveRange(10, dm.pozycje.Count - 10);
+				MessageBox2.Show("W Wersji demonstracyjnej program odczytuje 10 pierwszych pozycji z dokumentu REAPPRO");
+			}
+			ReproPage f = new ReproPage(dm);
+			f.ShowDialog(this);
+			f.Dispose();
 		}
 
 		private void toolStripMenuItemExport2Excel_Click(object sender, EventArgs e)
