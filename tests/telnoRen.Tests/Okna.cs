@@ -58,8 +58,8 @@ namespace telnoRen.Tests
 
     /// <summary>
     /// While it lives, a timer answers the program's modal windows: MessageBox2 with "TAK" or "OK" (its text
-    /// is kept in Komunikaty), Mono's file dialog with the next path of Pliki (cancelled when none is left),
-    /// any other window is handed to Obsluga.
+    /// is kept in Komunikaty); any other window goes to Obsluga when set, else Mono's file dialog gets the
+    /// next path of Pliki (cancelled when none is left).
     /// </summary>
     sealed class Dialogi : IDisposable
     {
@@ -82,6 +82,8 @@ namespace telnoRen.Tests
                         Komunikaty.Add(f.Controls.OfType<Label>().First().Text);
                         f.Controls.OfType<Button>().First(b => b.Visible && (b.Text == "TAK" || b.Text == "OK")).PerformClick();
                     }
+                    else if (Obsluga != null)
+                        Obsluga(f);
                     else if (f.GetType().Name == "DialogForm")
                     {
                         object dialog = Okna.Pole<object>(f, "owner");
@@ -93,8 +95,6 @@ namespace telnoRen.Tests
                             Okna.Pole<Button>(dialog, "openSaveButton").PerformClick();
                         }
                     }
-                    else if (Obsluga != null)
-                        Obsluga(f);
                 }
             };
             timer.Start();
