@@ -1,20 +1,27 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Transmisja;
 
 namespace PriceChecker.Okna
 {
     /// <summary>
-    /// Dokument REAPPRO jako lista pozycji (dokumenty nie większe niż strona ReproPage). Edycja ilości i generowanie
-    /// zamówienia należą do modułu REAPPRO.
+    /// Edytor dokumentu REAPPRO nie większego niż strona ReproPage: tabela pozycji z edycją ilości COLI (kolumna "Ilość"),
+    /// zapis do pliku tymczasowego .rpo, zamówienie robocze i zamówienie do Mercalysa. Dokument uproszczony ma kolumny
+    /// wiersza uproszczonego (różnica ceny zakupu względem kartoteki, opis) zamiast danych prognozy.
     /// </summary>
     public class SkanowanieWithPDFRepro : Form
     {
         ClassDokREAPRO dokument;
+        DataTable tabela;
         private DataGridView dataGridView1;
         private Label labelSuma;
+        private Button buttonSaveToFile;
+        private Button buttonGenerujRobocze;
+        private Button buttonGenerujZamowienie;
         private Button buttonExit;
 
         public SkanowanieWithPDFRepro(ClassDokREAPRO dm)
@@ -27,17 +34,105 @@ namespace PriceChecker.Okna
         {
             if (Parametry.UseSkin)
                 new Common().UstawSkin(this, Parametry.UseSkin);
-            DataTable dt = new DataTable();
-            foreach (string k in new[] { "lp", "EAN", "ITM8", "Nazwa", "Marka", "Nomenklatura", "COLI", "Cena zakupu", "Stan", "Propozycja", "Ilość" })
-                dt.Columns.Add(k);
+            tabela = new DataTable();
+            tabela.Columns.Add("LP", typeof(int));
+            foreach (string k in new[] { "EAN", "ITM8", "Nazwa", "Marka", "Nomenklatura", "COLI", "Cena zakupu", "Cena sprzedaży", "Stan" })
+                tabela.Columns.Add(k);
+            if (dokument.Uproszczony)
+            {
+                tabela.Columns.Add("Znetto a kartoteka [%]");
+                tabela.Columns.Add("Opis");
+            }
+            else
+            {
+                foreach (string k in new[] { "Dostawa", "Przesunięcia", "Rotacja", "Zapas", "Typ prognoz", "Propozycja", "Info" })
+                    tabela.Columns.Add(k);
+            }
+            tabela.Columns.Add("Ilość");
             foreach (ClassItemREAPRO p in dokument.pozycje)
-                dt.Rows.Add(p.lp, p.ean, p.itm8, p.nazwa, p.marka, p.nomenklatura, p.sztCOLI, p.CenaZKNMEA.ToString("0.00"), p.stanTeo.ToString("0.##"), p.IloscProp, p.i1 > -1 ? p.i1.ToString() : "");
-            dataGridView1.DataSource = dt;
+            {
+                DataRow r = tabela.Rows.Add(p.lp, p.ean, p.itm8, p.nazwa, p.marka, p.nomenklatura, p.sztCOLI, p.CenaZKNMEA.ToString("0.00"), p.CenaSPBMEA.ToString("0.00"), p.stanTeo.ToString("0.##"));
+                if (dokument.Uproszczony)
+                {
+                    r["Znetto a kartoteka [%]"] = p.RoznicaCenZakupuProcent.ToString("+0.00;-0.00;0");
+                    r["Opis"] = p.infod;
+                }
+                else
+                {
+                    r["Dostawa"] = p.oczekDost.ToString("0.##");
+                    r["Przesunięcia"] = p.oczekPrzesZam.ToString("0.##");
+                    r["Rotacja"] = p.rotacjad.ToString("0.##");
+                    r["Zapas"] = p.Zapas;
+                    r["Typ prognoz"] = p.typeBl == "" ? p.typObliczen : p.typeBl + " " + p.typObliczen;
+                    r["Propozycja"] = p.IloscProp;
+                    r["Info"] = p.infod;
+                }
+                r["Ilość"] = p.i1 >= 0 ? p.i1.ToString() : (dokument.Uproszczony ? "" : p.IloscProp.ToString());
+            }
+            tabela.AcceptChanges();
+            dataGridView1.DataSource = tabela;
+            foreach (DataGridViewColumn c in dataGridView1.Columns)
+                c.ReadOnly = c.Name != "Ilość";
+            dataGridView1.Columns["Ilość"].DefaultCellStyle.BackColor = Color.LightYellow;
+            dataGridView1.CellValueChanged += dataGridView1_CellValueChanged;
+            PokazSumy();
+        }
+
+        private void PokazSumy()
+        {
             labelSuma.Text = "Pozycje: " + dokument.Count + "   Suma COLI: " + dokument.COLICount + "   Wartość: " + dokument.Wartosc.ToString("0.00");
+        }
+
+        /// <summary>
+        /// Wpisana ilość COLI do pozycji dokumentu (puste = 0); nieprawidłowa wraca do poprzedniej.
+        /// </summary>
+        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || dataGridView1.Columns[e.ColumnIndex].Name != "Ilość")
+                return;
+            DataRow r = ((DataRowView)dataGridView1.Rows[e.RowIndex].DataBoundItem).Row;
+            ClassItemREAPRO p = dokument.pozycje.Find(x => x.lp == (int)r["LP"]);
+            string tekst = r["Ilość"].ToString().Trim();
+            int ilosc = 0;
+            if (tekst != "" && (!int.TryParse(tekst, out ilosc) || ilosc < 0))
+            {
+                MessageBox2.Show("Nieprawidłowa ilość: " + tekst);
+                r["Ilość"] = p.i1 >= 0 ? p.i1.ToString() : "";
+                return;
+            }
+            p.i1 = ilosc;
+            PokazSumy();
+        }
+
+        private void buttonSaveToFile_Click(object sender, EventArgs e)
+        {
+            dataGridView1.EndEdit();
+            SaveFileDialog save = new SaveFileDialog();
+            save.Filter = "Pliki REAPPRO|*.rpo";
+            if (save.ShowDialog() != DialogResult.OK || save.FileName == "")
+                return;
+            BinaryFormatter bf = new BinaryFormatter();
+            Stream str = new FileStream(save.FileName, FileMode.Create, FileAccess.Write, FileShare.None);
+            bf.Serialize(str, dokument);
+            str.Close();
+            MessageBox2.Show("Plik " + save.FileName + " został zapisany");
+        }
+
+        private void buttonGenerujRobocze_Click(object sender, EventArgs e)
+        {
+            dataGridView1.EndEdit();
+            ReproPage.GenerujZamowienieRobocze(this, dokument);
+        }
+
+        private void buttonGenerujZamowienie_Click(object sender, EventArgs e)
+        {
+            dataGridView1.EndEdit();
+            new Common().EksportMercalysZamowienie(dokument.PozycjeDoMercalysa(), true);
         }
 
         private void buttonExit_Click(object sender, EventArgs e)
         {
+            dataGridView1.EndEdit();
             Close();
         }
 
@@ -45,6 +140,9 @@ namespace PriceChecker.Okna
         {
             this.dataGridView1 = new DataGridView();
             this.labelSuma = new Label();
+            this.buttonSaveToFile = new Button();
+            this.buttonGenerujRobocze = new Button();
+            this.buttonGenerujZamowienie = new Button();
             this.buttonExit = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.SuspendLayout();
@@ -55,25 +153,48 @@ namespace PriceChecker.Okna
             this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.dataGridView1.Location = new Point(12, 12);
             this.dataGridView1.Name = "dataGridView1";
-            this.dataGridView1.ReadOnly = true;
             this.dataGridView1.RowHeadersVisible = false;
-            this.dataGridView1.Size = new Size(860, 476);
+            this.dataGridView1.Size = new Size(960, 466);
             // labelSuma
             this.labelSuma.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.labelSuma.Location = new Point(12, 510);
+            this.labelSuma.Location = new Point(12, 486);
             this.labelSuma.Name = "labelSuma";
             this.labelSuma.Size = new Size(600, 20);
+            // buttonSaveToFile
+            this.buttonSaveToFile.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.buttonSaveToFile.Location = new Point(12, 510);
+            this.buttonSaveToFile.Name = "buttonSaveToFile";
+            this.buttonSaveToFile.Size = new Size(200, 40);
+            this.buttonSaveToFile.Text = "Zapisz do pliku tymczasowego REAPPRO";
+            this.buttonSaveToFile.Click += new EventHandler(this.buttonSaveToFile_Click);
+            // buttonGenerujRobocze
+            this.buttonGenerujRobocze.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.buttonGenerujRobocze.Location = new Point(218, 510);
+            this.buttonGenerujRobocze.Name = "buttonGenerujRobocze";
+            this.buttonGenerujRobocze.Size = new Size(200, 40);
+            this.buttonGenerujRobocze.Text = "Generuj zamówienie robocze";
+            this.buttonGenerujRobocze.Click += new EventHandler(this.buttonGenerujRobocze_Click);
+            // buttonGenerujZamowienie
+            this.buttonGenerujZamowienie.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.buttonGenerujZamowienie.Location = new Point(424, 510);
+            this.buttonGenerujZamowienie.Name = "buttonGenerujZamowienie";
+            this.buttonGenerujZamowienie.Size = new Size(200, 40);
+            this.buttonGenerujZamowienie.Text = "Generuj zamówienie do Mercalysa";
+            this.buttonGenerujZamowienie.Click += new EventHandler(this.buttonGenerujZamowienie_Click);
             // buttonExit
             this.buttonExit.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.buttonExit.Location = new Point(772, 498);
+            this.buttonExit.Location = new Point(872, 510);
             this.buttonExit.Name = "buttonExit";
             this.buttonExit.Size = new Size(100, 40);
             this.buttonExit.Text = "Powrót";
             this.buttonExit.Click += new EventHandler(this.buttonExit_Click);
             // SkanowanieWithPDFRepro
-            this.ClientSize = new Size(884, 550);
+            this.ClientSize = new Size(984, 562);
             this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.labelSuma);
+            this.Controls.Add(this.buttonSaveToFile);
+            this.Controls.Add(this.buttonGenerujRobocze);
+            this.Controls.Add(this.buttonGenerujZamowienie);
             this.Controls.Add(this.buttonExit);
             this.Name = "SkanowanieWithPDFRepro";
             this.StartPosition = FormStartPosition.CenterParent;

@@ -376,6 +376,7 @@ namespace PriceChecker.Okna
             this.buttonRUproszczone.Name = "buttonRUproszczone";
             this.buttonRUproszczone.Text = "REAPPRO uproszczone";
             this.buttonRUproszczone.Visible = false;
+            this.buttonRUproszczone.Click += new EventHandler(this.buttonRUproszczone_Click);
             this.button1.Location = new Point(572, 174);
             this.button1.Name = "button1";
             this.button1.Visible = false;

@@ -402,13 +402,6 @@ namespace PriceChecker.Okna
         ClassItemMEA GetItem8(string[] dArray, ClassItemMEA item) { return item; }
         #endregion
 
-        #region REAPPRO
-        private void buttonOpenReaproZPlikuPDF(object sender, EventArgs e)
-        {
-            MessageBox2.Show("Import pliku REAPPRO (PDF lub TXT) nie jest częścią tego programu.", "Informacja");
-        }
-        #endregion
-
         #region Okresy sprzedaży
         // Pliki okresów: arkusze Excel (*.xls, *.xlsx) w katalogach Parametry.ZamawiaczDirectory (tygodniowe) i
         // ZamawiaczDirectory2 (dzienne). Okres pliku wynika z dat w jego nazwie (rrrr-mm-dd): plik dzienny - dzień,

@@ -42,28 +42,49 @@ namespace PriceChecker
         /// <summary>Wartość zakupu wpisanej ilości: i1 COLI x sztCOLI x cena zakupu netto.</summary>
         public decimal Wartosc { get { return i1 > 0 ? i1 * sztCOLI * CenaZKNMEA : 0; } }
 
-        /// <summary>Towar jest w zamówieniu z datą realizacji jutro.</summary>
+        /// <summary>Towar jest w zamówieniu (ilość większa od zera) z datą realizacji dziś lub jutro.</summary>
         public bool WystepujeJutro()
         {
-            return IleZamowien("date(d.data_end)=date(@od)", DateTime.Today.AddDays(1), DateTime.Today.AddDays(1)) > 0;
+            return IleZamowien("date(d.data_end)>=date(@od) AND date(d.data_end)<=date(@do) AND p.ilosc>0", DateTime.Today, DateTime.Today.AddDays(1)) > 0;
         }
 
-        /// <summary>Towar jest w zamówieniu z ilością większą od zera, realizowanym w ciągu najbliższych dni.</summary>
+        /// <summary>Towar jest w zamówieniu z ilością większą od zera, realizowanym w ciągu najbliższych dni (ale nie dziś i jutro).</summary>
         public bool WystepujePrzyszlosc(int dni)
         {
-            return IleZamowien("date(d.data_end)>date(@od) AND date(d.data_end)<=date(@do) AND p.ilosc>0", DateTime.Today, DateTime.Today.AddDays(dni)) > 0;
+            return IleZamowien("date(d.data_end)>date(@od) AND date(d.data_end)<=date(@do) AND p.ilosc>0", DateTime.Today.AddDays(1), DateTime.Today.AddDays(dni)) > 0;
         }
 
         /// <summary>Towar jest w zamówieniu z ilością zero, realizowanym w ciągu najbliższych dni.</summary>
         public bool WystepujePrzyszloscIloscZero(int dni)
         {
-            return IleZamowien("date(d.data_end)>date(@od) AND date(d.data_end)<=date(@do) AND p.ilosc=0", DateTime.Today, DateTime.Today.AddDays(dni)) > 0;
+            return IleZamowien("date(d.data_end)>=date(@od) AND date(d.data_end)<=date(@do) AND p.ilosc=0", DateTime.Today, DateTime.Today.AddDays(dni)) > 0;
         }
 
-        /// <summary>Towar był w zamówieniu promocyjnym z ostatnich dni, które nie zostało wysłane (zrealizowane).</summary>
+        /// <summary>Towar był w zamówieniu promocyjnym z datą realizacji w ostatnich dniach, które nie zostało wysłane do Mercalysa.</summary>
         public bool Niezrealizowano2(int dni)
         {
-            return IleZamowien("date(d.data_end)>=date(@od) AND date(d.data_end)<=date(@do) AND d.typ=" + (int)enumTypZamowienia.Promocyjne + " AND (d.flaga & " + (int)enumFlaga.WyslanyDokument + ")=0", DateTime.Today.AddDays(-dni), DateTime.Today) > 0;
+            return IleZamowien("date(d.data_end)>=date(@od) AND date(d.data_end)<date(@do) AND d.typ=" + (int)enumTypZamowienia.Promocyjne + " AND (ifnull(d.flaga,0) & " + (int)enumFlaga.WyslaneDoVelvirena + ")=0", DateTime.Today.AddDays(-dni), DateTime.Today) > 0;
+        }
+
+        /// <summary>
+        /// Szuka towaru w bazie towarów (po EAN, potem po ITM8): zidentyfikowany, brakujące ITM8 / nazwa / marka / VAT / COLI
+        /// i różnica ceny zakupu z dokumentu względem ceny zakupu z kartoteki towaru [%].
+        /// </summary>
+        public void UzupelnijZBazy()
+        {
+            ClassItemZamawiacz towar = ClassSearch.SearchEANITM8(ean, itm8);
+            zidentyfikowany = towar.Found;
+            if (!towar.Found)
+                return;
+            if (itm8 == "") itm8 = towar.ITM8;
+            if (ean == "") ean = towar.EAN;
+            if (nazwa == "") nazwa = towar.Nazwa;
+            if (marka == "") marka = towar.Marka;
+            if (vat == 0) vat = towar.vat;
+            if (sztCOLI == 0) int.TryParse(towar.COLI, out sztCOLI);
+            if (CenaSPBMEA == 0) CenaSPBMEA = towar.CenaSprzedazy;
+            if (towar.CenaZakupu > 0 && CenaZKNMEA > 0)
+                RoznicaCenZakupuProcent = Math.Round((CenaZKNMEA - towar.CenaZakupu) * 100 / towar.CenaZakupu, 2);
         }
 
         int IleZamowien(string warunek, DateTime od, DateTime _do)
