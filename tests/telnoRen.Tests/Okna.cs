@@ -59,7 +59,7 @@ namespace telnoRen.Tests
     /// <summary>
     /// While it lives, a timer answers the program's modal windows: MessageBox2 with "TAK" or "OK" (its text
     /// is kept in Komunikaty), Mono's file dialog with the next path of Pliki (cancelled when none is left),
-    /// any other window is handed to Obsluga.
+    /// any other window (also Mono's print dialog) is handed to Obsluga.
     /// </summary>
     sealed class Dialogi : IDisposable
     {
@@ -82,7 +82,7 @@ namespace telnoRen.Tests
                         Komunikaty.Add(f.Controls.OfType<Label>().First().Text);
                         f.Controls.OfType<Button>().First(b => b.Visible && (b.Text == "TAK" || b.Text == "OK")).PerformClick();
                     }
-                    else if (f.GetType().Name == "DialogForm")
+                    else if (f.GetType().Name == "DialogForm" && Okna.Pole<object>(f, "owner") is FileDialog)
                     {
                         object dialog = Okna.Pole<object>(f, "owner");
                         if (Pliki.Count == 0)

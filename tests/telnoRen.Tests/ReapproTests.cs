@@ -242,11 +242,11 @@ namespace telnoRen.Tests
         }
 
         [Fact]
-        public void SzukajPrzechodziNaStroneTowaru_TowarSpozaDokumentuDodaje()
+        public void SzukajIWyszukiwarkaPrzechodzaNaStroneTowaru_TowarSpozaDokumentuDodaje()
         {
             Przygotuj();
             Parametry.ReaproPageSize = 4;
-            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, itm8, nazwa, czakupu) VALUES ('5900000000099', '10000099', 'Spoza', 1.00)");
+            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, itm8, nazwa, czakupu) VALUES ('5900000000099', '10000099', 'Spoza', 1.00), ('" + Ean(7) + "', '10000007', 'Towar 7', 2.00)");
             ClassDokREAPRO dm = Zamawiacz.AnalizujReapproTekst(Tekst(9));
             using (Dialogi d = new Dialogi())
             using (ReproPage p = Strona(dm))
@@ -270,6 +270,16 @@ namespace telnoRen.Tests
                 Okna.Pole<TextBox>(p, "textBox1").Text = "123";
                 Okna.Kliknij(p, "button_search_Click");
                 Assert.Contains("Nie znaleziono towaru 123", d.Komunikaty);
+
+                d.Obsluga = f => f.BeginInvoke(new Action(() =>
+                {
+                    DataGridView g = Okna.Pole<DataGridView>(f, "dataGridViewSearchResult");
+                    g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["EAN"].Value.ToString() == Ean(7)).Cells["EAN"];
+                    Okna.Kliknij(f, "buttonUzyj_Click");
+                }));
+                Okna.Kliknij(p, "buttonLornetka_Click");
+                Assert.Equal("2/3", Okna.Pole<Label>(p, "label_page").Text);
+                Assert.Equal(System.Drawing.Color.LightGreen, Wiersze(p).Single(w => w.labelLP.Text == "7").BackColor);
             }
         }
 

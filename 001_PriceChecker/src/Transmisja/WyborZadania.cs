@@ -966,7 +966,6 @@ namespace Transmisja
             catch (Exception ex) { MessageBox2.Show(ex.Message); }
             form.Dispose();
         }
-
         private void button1_Click(object sender, EventArgs e)
         {
             PriceChecker.Okna.Zamawiacz form = new PriceChecker.Okna.Zamawiacz(false);
@@ -1000,7 +999,16 @@ namespace Transmisja
             form.Dispose();
         }
 
-        private void buttonWyszukiwarka_Click(object sender, EventArgs e) { }
+        private void buttonWyszukiwarka_Click(object sender, EventArgs e)
+        {
+            PriceChecker.Okna.SearchByName form = new PriceChecker.Okna.SearchByName();
+            try
+            {
+                form.ShowDialog();
+            }
+            catch (Exception ex) { MessageBox2.Show(ex.Message); }
+            form.Dispose();
+        }
         private void buttonZALVERO_Click(object sender, EventArgs e)
         {
             ZalveroLista form = new ZalveroLista();
