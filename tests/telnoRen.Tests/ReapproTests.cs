@@ -187,7 +187,7 @@ namespace telnoRen.Tests
         }
 
         [Fact]
-        public void SzczegolyTowaru_HistoriaZamowienPromocjeIlosciDodatkoweOkresyIDostawy()
+        public void SzczegolyTowaru_HistoriaZamowienPromocjeIlosciDodatkoweOkresyDostawyIZdjecie()
         {
             string folder = Przygotuj();
             string ean = Ean(2), dzis = DateTime.Today.ToString("yyyy-MM-dd"), pon = DateTime.Today.AddDays(-14 - ((int)DateTime.Today.DayOfWeek + 6) % 7).ToString("yyyy-MM-dd");
@@ -201,8 +201,11 @@ namespace telnoRen.Tests
             Start.Sql(Program.SqlConnOkresyDzienne, "INSERT INTO pozycje_okresy (IdPlik, ean, itm8, ilosc, cena) VALUES (1, '" + ean + "', '10000002', 4, 8), (2, '" + ean + "', '10000002', 6, 24)");
             Start.Sql(Program.SqlConnHPrice, "INSERT INTO pliki (id, numer, hasz, data, data_bl) VALUES (1, 'BL1', '', '" + dzis + "', '" + dzis + "')");
             Start.Sql(Program.SqlConnHPrice, "INSERT INTO pozycje (idPliku, itm8, termin, dlv, nrzamitm, itm8z) VALUES (1, '10000002', '" + dzis + "', 30, 'Z1', '')");
+            Directory.CreateDirectory(Path.Combine(folder, "zdjecia"));
+            new System.Drawing.Bitmap(40, 30).Save(Path.Combine(folder, "zdjecia", ean + ".png"), System.Drawing.Imaging.ImageFormat.Png);
             Queue<string> wpisy = new Queue<string>(new[] { "1", "5", "3" });
             DataTable dostawy = null;
+            int zdjecie = 0;
             using (Dialogi d = new Dialogi())
             using (ReproPage p = Strona(Zamawiacz.AnalizujReapproTekst(Tekst(3))))
             {
@@ -230,13 +233,19 @@ namespace telnoRen.Tests
                         ((InputBoxSimple)f).button2.PerformClick();
                         return;
                     }
-                    dostawy = (DataTable)f.Controls.OfType<DataGridView>().Single().DataSource;
+                    if (f is FormInfo)
+                        zdjecie = ((FormInfo)f).pictureBox1.Image.Width;
+                    else
+                        dostawy = (DataTable)f.Controls.OfType<DataGridView>().Single().DataSource;
                     f.Close();
                 }));
                 Okna.Kliknij(p, "labelDodatkowe_Click");
                 Assert.Equal("MIN:1 MAX:5 OPT:3 ", Okna.Pole<Label>(p, "labelDodatkowe").Text);
                 Okna.Kliknij(p, "linkLabelCenyZakupu_Click");
+                Assert.True(Okna.Pole<PictureBox>(p, "pictureBoxFoto").Visible);
+                Okna.Kliknij(p, "pictureBoxFoto_Click");
             }
+            Assert.Equal(40, zdjecie);
             Assert.Equal(5m, new JalvezoSQLite().GetDecimal("SELECT ilosc_max FROM dodatkowe WHERE ean='" + ean + "'", Program.SqlConnZamowienia));
             Assert.Equal("BL1 Z1", dostawy.Rows[0]["Plik"] + " " + dostawy.Rows[0]["Nr zamówienia"]);
         }
