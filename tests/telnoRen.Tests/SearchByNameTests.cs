@@ -203,25 +203,25 @@ namespace telnoRen.Tests
         {
             string plik = Path.Combine(folder, "lista.lst");
             Zaznacz(E2, E4);
-            Odpowiadaj(() => Kliknij(okno, "toolStripMenuItemEksportToLSTRows_Click"), PlikDialogu(plik));
+            ZPlikiem(plik, () => Kliknij(okno, "toolStripMenuItemEksportToLSTRows_Click"));
             Assert.Equal(new[] { E4, E2 }, File.ReadAllLines(plik));
 
             File.AppendAllText(plik, "103;Ser\r\n");
             Pole<CheckBox>(okno, "checkBoxAkt").Checked = true;
-            Odpowiadaj(() => Kliknij(okno, "buttonImportLST_Click"), PlikDialogu(plik));
+            ZPlikiem(plik, () => Kliknij(okno, "buttonImportLST_Click"));
             Assert.Equal(new[] { E2, E3, E4 }, Eany());
             Assert.Equal("Import LST: 3", Pole<Label>(okno, "label1").Text);
         }
 
         /// <summary>Okno wyboru pliku Mono: wpisuje ścieżkę i zatwierdza.</summary>
-        static Action<Form> PlikDialogu(string plik)
+        /// <summary>Akcja z oknem pliku Mono odpowiadanym ścieżką plik (Dialogi.Pliki).</summary>
+        static void ZPlikiem(string plik, Action akcja)
         {
-            return f =>
+            using (Dialogi d = new Dialogi())
             {
-                object dialog = Pole<object>(f, "owner");
-                Pole<ComboBox>(dialog, "fileNameComboBox").Text = plik;
-                Pole<Button>(dialog, "openSaveButton").PerformClick();
-            };
+                d.Pliki.Enqueue(plik);
+                akcja();
+            }
         }
 
         [Fact]
@@ -269,7 +269,7 @@ namespace telnoRen.Tests
             Assert.False(Tabela.Columns["Marka"].Visible);
 
             string plik = Path.Combine(folder, "towary.xlsx");
-            Odpowiadaj(() => Kliknij(okno, "toolStripMenuItemExport2Excel_Click"), PlikDialogu(plik));
+            ZPlikiem(plik, () => Kliknij(okno, "toolStripMenuItemExport2Excel_Click"));
             using (OfficeOpenXml.ExcelPackage p = new OfficeOpenXml.ExcelPackage(new FileInfo(plik)))
             {
                 Assert.Equal("EAN", p.Workbook.Worksheets[1].Cells["A1"].Text);
