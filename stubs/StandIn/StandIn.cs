@@ -13,7 +13,10 @@
 //                                 is the rest of the name without extension, e.g. doc_zam_T1.txt -> "T1";
 //                                 data and data_transferu are the file's last write time
 //   api_keys.txt                  lines "key;secret;PDV" for POST /api/token/ and the ZALVERO API
-//   mea/<PDV>.json                JSON array of {numer, rezerwacja_do, telnoren, zamowienie, sent}
+//   mea/<PDV>.json                JSON array of {numer, rezerwacja_do, telnoren, zamowienie, sent} and, once sent, the
+//                                 leaflet's Athos figures {coli, pozycje}; POST /api/mea/ with day=N gives the rows whose
+//                                 rezerwacja_do is within N days from today, without day all rows
+//   mea/<PDV>/<numer>.xls(x)      the leaflet's sheet, POST /api/mea/plik/ with token and numer
 //   zalvero/<PDV>/formularze.json the shop's current ZALVERO forms, {"form":{"<id>":{id, nazwa, typ{id,nazwa},
 //                                 start, stop, cats, rozrzut{k:v}, status_formularza{id,nazwa}, status_zamowienia{id,nazwa}}}}
 //   zalvero/<PDV>/archiwum.json   archived forms, same shape (sent too when archiwum=1)
@@ -133,6 +136,15 @@ namespace StandIn
                 {
                     if (!Tokeny.TryGetValue(form["token"] ?? "", out string pdv)) { Odpowiedz(res, 401, ""); return; }
                     Odpowiedz(res, 200, new JObject { ["mea"] = ListaMea(pdv, form["day"]) }.ToString(Formatting.None));
+                }
+                else if (req.HttpMethod == "POST" && sciezka == "/api/mea/plik/")
+                {
+                    if (!Tokeny.TryGetValue(form["token"] ?? "", out string pdv)) { Odpowiedz(res, 401, ""); return; }
+                    string katalog = Path.Combine(Dane, "mea", pdv);
+                    string plik = Directory.Exists(katalog) ? Directory.GetFiles(katalog).FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == Path.GetFileName(form["numer"] ?? "")) : null;
+                    if (plik == null) { Odpowiedz(res, 404, ""); return; }
+                    res.ContentType = "application/octet-stream";
+                    Odpowiedz(res, 200, File.ReadAllBytes(plik));
                 }
                 else if (req.HttpMethod == "GET" && sciezka.StartsWith("/api/zalvero/img/"))
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.IO.Compression;
@@ -121,6 +122,113 @@ namespace Transmisja
             catch { }
             com.Dispose();
             return data;
+        }
+
+        /// <summary>
+        /// Zapisuje czas sprawdzenia statusów gazetek (Athos) w parametrach mea.db (MEALastAthosCheck).
+        /// </summary>
+        public void MEAZapiszLastAthosCheck(DateTime data)
+        {
+            SQLiteCommand com = new SQLiteCommand("DELETE FROM parametry WHERE nazwa='MEALastAthosCheck'", Program.SqlConnMEA);
+            try
+            {
+                com.ExecuteNonQuery();
+                com.CommandText = "INSERT INTO parametry (nazwa,datevalue) VALUES ('MEALastAthosCheck',@data)";
+                com.Parameters.AddWithValue("@data", data);
+                com.ExecuteNonQuery();
+            }
+            catch { }
+            com.Dispose();
+        }
+
+        /// <summary>
+        /// Zamówienie w zamawiaczu (numer gazetki w nrmea) z pozycji gazetki z zamówionymi COLI; realizacja w dniu pierwszego
+        /// rozrzutu, bez rozrzutów - pierwszego dnia promocji. Gazetka w historii dostaje przetworzone = Zamowienie.
+        /// Zwraca IdDok zamówienia, 0 gdy żadna pozycja nie ma zamówionych COLI.
+        /// </summary>
+        public int MEAUtworzZamowienie(ClassDokMEA dok)
+        {
+            List<ClassItemMEA> pozycje = dok.pozycje.FindAll(p => p.ilecoli > 0);
+            if (pozycje.Count == 0)
+                return 0;
+            DateTime realizacja = dok.r1 != DateTime.Parse("2000-01-01") ? dok.r1 : dok.Od;
+            ClassDokumentZamawiacz zam = UtworzDokumntZamawiacz(DateTime.Today, realizacja, enumTypZamowienia.Promocyjne, "MEA " + dok.numer, 0, dok.numer);
+            if (zam.IdDok == 0)
+                return 0;
+            SQLiteCommand com = new SQLiteCommand("INSERT INTO pozycje (IdDok,ean,nazwa,ilosc,ilecoli,ilewcoli,minilosc,itmdostawy,cn,cb,dvl,infod,cd) VALUES (@IdDok,@ean,@nazwa,@ilosc,@ilecoli,@ilewcoli,0,@itm,@cn,@cb,@dvl,@infod,0)", Program.SqlConnZamawiacz);
+            foreach (ClassItemMEA p in pozycje)
+            {
+                com.Parameters.Clear();
+                com.Parameters.AddWithValue("@IdDok", zam.IdDok);
+                com.Parameters.AddWithValue("@ean", p.ean);
+                com.Parameters.AddWithValue("@nazwa", p.nazwa);
+                com.Parameters.AddWithValue("@ilosc", p.ilecoli * p.sztCOLI);
+                com.Parameters.AddWithValue("@ilecoli", p.ilecoli);
+                com.Parameters.AddWithValue("@ilewcoli", p.sztCOLI);
+                com.Parameters.AddWithValue("@itm", p.itm8);
+                com.Parameters.AddWithValue("@cn", p.CenaZKNMEA);
+                com.Parameters.AddWithValue("@cb", p.CenaSPBMEA);
+                com.Parameters.AddWithValue("@dvl", p.TerminPrzyd);
+                com.Parameters.AddWithValue("@infod", p.infod);
+                com.ExecuteNonQuery();
+            }
+            com.Dispose();
+            com = new SQLiteCommand("UPDATE gazetki SET przetworzone=@przetworzone WHERE numer=@numer", Program.SqlConnMEA);
+            com.Parameters.AddWithValue("@przetworzone", (int)enumStatusMEAPrzetworzono.Zamowienie);
+            com.Parameters.AddWithValue("@numer", dok.numer);
+            try
+            {
+                com.ExecuteNonQuery();
+            }
+            catch { }
+            com.Dispose();
+            return zam.IdDok;
+        }
+
+        /// <summary>
+        /// Drukarka etykiet (ustawienia z BarcodePrinterSettings: drukarka_etykiet.txt - drukarka i rozmiar etykiety):
+        /// etykiety trafiają jako tekst do nowego pliku w katalogu drukarka_etykiet obok programu (zastępstwo drukarki kodów
+        /// kreskowych). Zwraca ścieżkę pliku, "" gdy nie ma etykiet albo zapis się nie udał.
+        /// </summary>
+        public string DrukujEtykiety(List<structDaneEtykietyDoWydruku> etykiety)
+        {
+            if (etykiety.Count == 0)
+                return "";
+            string drukarka = "", rozmiar = enumRozmiarEtykiety.E52x38.ToString();
+            string ustawienia = Program.StartupPath + "\\drukarka_etykiet.txt";
+            if (File.Exists(ustawienia))
+            {
+                string[] linie = File.ReadAllLines(ustawienia);
+                if (linie.Length > 0) drukarka = linie[0];
+                if (linie.Length > 1) rozmiar = linie[1];
+            }
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            sb.AppendLine("Drukarka: " + drukarka + "; etykieta: " + rozmiar);
+            foreach (structDaneEtykietyDoWydruku et in etykiety)
+            {
+                sb.AppendLine("--- " + et.rodzaj);
+                sb.AppendLine(et.printitem.Nazwa);
+                sb.AppendLine(et.printitem.MarkaNaWydruk);
+                sb.AppendLine("CENA: " + et.printitem.CenaSprzedazy.ToString("0.00") + " zł");
+                if (et.ipromo != null && et.ipromo.IsPromo)
+                    sb.AppendLine("PROMOCJA: " + et.ipromo.data_start.ToString("yyyy-MM-dd") + " - " + et.ipromo.data_end.ToString("yyyy-MM-dd"));
+                if (et.rodzaj != enumRodzajEtykiety.Standardowa)
+                    sb.AppendLine(et.printitem.NajnizszaCena30DniTextNaEtykiete());
+                sb.AppendLine("EAN: " + et.printitem.EAN + "  ITM8: " + et.printitem.ITM8);
+            }
+            try
+            {
+                string katalog = Path.Combine(Program.StartupPath, "drukarka_etykiet");
+                Directory.CreateDirectory(katalog);
+                string plik = Path.Combine(katalog, "etykiety_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".txt");
+                File.WriteAllText(plik, sb.ToString(), System.Text.Encoding.UTF8);
+                return plik;
+            }
+            catch (Exception ex)
+            {
+                MessageBox2.Show(ex.Message);
+                return "";
+            }
         }
 
         byte[] MEADaneDokumentu(ClassDokMEA dok)

@@ -348,18 +348,18 @@ namespace PriceChecker.Okna
 
                             for (int j = numbers[i]; j < numbers[i + 1]; j++)
                             {
-                                if (dDok[j].Contains(""))
+                                if (dDok[j].Contains("\uF0AB"))
                                 {
-                                    tableArray[j - numbers[i] - 1] = dDok[j - 1] + " " + dDok[j + 1].Replace("", " ");
+                                    tableArray[j - numbers[i] - 1] = dDok[j - 1] + " " + dDok[j + 1].Replace("\uF0AB", " ");
                                     tableArray[j - numbers[i]] = null;
                                     j++;
                                     duzyOpis = true;
                                 }
-                                else if (dDok[j].Contains(""))
+                                else if (dDok[j].Contains("\uF0FD"))
                                 {
                                     //Różowy dedykowany
                                     duzyOpis = true;
-                                    tableArray[j - numbers[i] - 1] = dDok[j - 1] + " " + dDok[j + 1].Replace("", " ");
+                                    tableArray[j - numbers[i] - 1] = dDok[j - 1] + " " + dDok[j + 1].Replace("\uF0FD", " ");
                                     tableArray[j - numbers[i]] = null;
                                     j++;
                                 }
@@ -391,10 +391,10 @@ namespace PriceChecker.Okna
                                     tableArray[j - numbers[i]] = null;
                                     duzyOpis = true;
                                 }
-                                else if (dDok[j].Contains(""))
+                                else if (dDok[j].Contains("\uF0A8"))
                                 {
                                     duzyOpis = true;
-                                    tableArray[j - numbers[i] - 1] = dDok[j - 1] + " " + dDok[j + 1].Replace("", " ");
+                                    tableArray[j - numbers[i] - 1] = dDok[j - 1] + " " + dDok[j + 1].Replace("\uF0A8", " ");
                                     tableArray[j - numbers[i]] = null;
                                     j++;
 

@@ -280,11 +280,13 @@ namespace PriceChecker.Okna
             this.linkLabelGetMeaList.Name = "linkLabelGetMeaList";
             this.linkLabelGetMeaList.Text = "Pobierz listę gazetek MEA";
             this.linkLabelGetMeaList.Visible = false;
+            this.linkLabelGetMeaList.Click += new EventHandler(this.linkLabelGetMeaList_Click);
             this.linkLabelSprawdzStatusy.AutoSize = true;
             this.linkLabelSprawdzStatusy.Location = new Point(200, 20);
             this.linkLabelSprawdzStatusy.Name = "linkLabelSprawdzStatusy";
             this.linkLabelSprawdzStatusy.Text = "Sprawdź statusy gazetek (Athos)";
             this.linkLabelSprawdzStatusy.Visible = false;
+            this.linkLabelSprawdzStatusy.Click += new EventHandler(this.linkLabelSprawdzStatusy_Click);
             this.labelSprawdzStatusy.AutoSize = true;
             this.labelSprawdzStatusy.Location = new Point(200, 40);
             this.labelSprawdzStatusy.Name = "labelSprawdzStatusy";
@@ -299,11 +301,13 @@ namespace PriceChecker.Okna
             this.textBoxSearchMEA.Name = "textBoxSearchMEA";
             this.textBoxSearchMEA.Size = new Size(200, 20);
             this.textBoxSearchMEA.Visible = false;
+            this.textBoxSearchMEA.KeyDown += new KeyEventHandler(this.textBoxSearchMEA_KeyDown);
             this.pictureBoxSearchMEA.Image = PriceChecker.Properties.Resources.understanding;
             this.pictureBoxSearchMEA.Location = new Point(705, 20);
             this.pictureBoxSearchMEA.Name = "pictureBoxSearchMEA";
             this.pictureBoxSearchMEA.Size = new Size(20, 20);
             this.pictureBoxSearchMEA.Visible = false;
+            this.pictureBoxSearchMEA.Click += new EventHandler(this.pictureBoxSearchMEA_Click);
             // 
             // tabControl1
             // 
@@ -372,6 +376,7 @@ namespace PriceChecker.Okna
             this.buttonMeaOnline.Location = new Point(572, 123);
             this.buttonMeaOnline.Name = "buttonMeaOnline";
             this.buttonMeaOnline.Text = "MEA online";
+            this.buttonMeaOnline.Click += new EventHandler(this.buttonMeaOnline_Click);
             this.buttonRUproszczone.Location = new Point(572, 123);
             this.buttonRUproszczone.Name = "buttonRUproszczone";
             this.buttonRUproszczone.Text = "REAPPRO uproszczone";
@@ -545,10 +550,13 @@ namespace PriceChecker.Okna
             this.toolStripSeparator6.Name = "toolStripSeparator6";
             this.toolStripMenuItemPrzedrukEtykiet.Name = "toolStripMenuItemPrzedrukEtykiet";
             this.toolStripMenuItemPrzedrukEtykiet.Text = "Przedruk etykiet";
+            this.toolStripMenuItemPrzedrukEtykiet.Click += new EventHandler(this.toolStripMenuItemPrzedrukEtykiet_Click);
             this.toolStripMenuItemPokazSprzedaz.Name = "toolStripMenuItemPokazSprzedaz";
             this.toolStripMenuItemPokazSprzedaz.Text = "Pokaż sprzedaż";
+            this.toolStripMenuItemPokazSprzedaz.Click += new EventHandler(this.toolStripMenuItemPokazSprzedaz_Click);
             this.zestawienieZaplanowanychDostawWWybranymOkresiePromocjiToolStripMenuItem.Name = "zestawienieZaplanowanychDostawWWybranymOkresiePromocjiToolStripMenuItem";
             this.zestawienieZaplanowanychDostawWWybranymOkresiePromocjiToolStripMenuItem.Text = "Zestawienie zaplanowanych dostaw w wybranym okresie promocji";
+            this.zestawienieZaplanowanychDostawWWybranymOkresiePromocjiToolStripMenuItem.Click += new EventHandler(this.zestawienieZaplanowanychDostawWWybranymOkresiePromocjiToolStripMenuItem_Click);
             this.toolStripSeparator7.Name = "toolStripSeparator7";
             this.toolStripMenuItemEksport2Excel.Image = PriceChecker.Properties.Resources.excel;
             this.toolStripMenuItemEksport2Excel.Name = "toolStripMenuItemEksport2Excel";
@@ -558,9 +566,11 @@ namespace PriceChecker.Okna
             this.toolStripMenuItemEksportAsInwentura.Text = "Eksport jako inwentura";
             this.toolStripMenuItemSaveAsPDF.Name = "toolStripMenuItemSaveAsPDF";
             this.toolStripMenuItemSaveAsPDF.Text = "Zapisz jako PDF";
+            this.toolStripMenuItemSaveAsPDF.Click += new EventHandler(this.toolStripMenuItemSaveAsPDF_Click);
             this.toolStripSeparator8.Name = "toolStripSeparator8";
             this.wygenerujToolStripMenuItem.Name = "wygenerujToolStripMenuItem";
             this.wygenerujToolStripMenuItem.Text = "Wygeneruj zamówienie";
+            this.wygenerujToolStripMenuItem.Click += new EventHandler(this.wygenerujToolStripMenuItem_Click);
             // 
             // dataGridViewTemp (pomocnicza, niewidoczna)
             // 

@@ -387,19 +387,6 @@ namespace PriceChecker.Okna
             buttonOpenMEAZTymczasowego(sender, e);
         }
 
-        // Dalsze próby odczytu pozycji z nietypowego układu strony PDF (AnalizujPDFMEA). GetItem2 to odczyt
-        // podstawowy (GetItem); pozostałe zostawiają pozycję bez zmian - ich układy należą do modułu MEA.
-        ClassItemMEA GetItem2(string[] dArray)
-        {
-            return GetItem(dArray);
-        }
-
-        ClassItemMEA GetItem3(string[] dArray, ClassItemMEA item) { return item; }
-        ClassItemMEA GetItem4(string[] dArray, ClassItemMEA item) { return item; }
-        ClassItemMEA GetItem5(string[] dArray, ClassItemMEA item) { return item; }
-        ClassItemMEA GetItem6(string[] dArray, ClassItemMEA item) { return item; }
-        ClassItemMEA GetItem7(string[] dArray, ClassItemMEA item) { return item; }
-        ClassItemMEA GetItem8(string[] dArray, ClassItemMEA item) { return item; }
         #endregion
 
         #region REAPPRO

@@ -36,6 +36,8 @@ namespace PriceChecker
         public string infod = "";
         public bool Szczyt = false;
         public bool NiezgodnePakowanie = false;
+        /// <summary>Zamówione COLI (dokument MEA, SkanowanieWithPDF); z nich powstaje zamówienie w zamawiaczu.</summary>
+        public int ilecoli = 0;
         public List<Image> Obrazki = null;
 
         /// <summary>Pozycja ma już listę zdjęć (z arkusza "foto-info").</summary>
