@@ -15,7 +15,7 @@ namespace telnoRen.Tests
         {
             for (Type t = obiekt.GetType(); t != null; t = t.BaseType)
             {
-                FieldInfo f = t.GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                FieldInfo f = t.GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
                 if (f != null)
                     return (T)f.GetValue(obiekt);
             }
@@ -40,6 +40,45 @@ namespace telnoRen.Tests
                 Application.DoEvents();
                 Thread.Sleep(50);
             }
+        }
+
+        /// <summary>
+        /// Pages of a print document drawn by its own print code onto a bitmap (without a printer Mono
+        /// draws no preview).
+        /// </summary>
+        public static int StronyDokumentu(System.Drawing.Printing.PrintDocument pd)
+        {
+            int strony = 0;
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(850, 1100))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b))
+            {
+                Wywolaj(pd, "OnBeginPrint", new System.Drawing.Printing.PrintEventArgs());
+                System.Drawing.Printing.PrintPageEventArgs e;
+                do
+                {
+                    e = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(50, 50, 750, 1000), new System.Drawing.Rectangle(0, 0, 850, 1100), pd.DefaultPageSettings);
+                    Wywolaj(pd, "OnPrintPage", e);
+                    strony++;
+                } while (e.HasMorePages);
+            }
+            return strony;
+        }
+
+        /// <summary>Pages of the print preview that akcja opens (-1 when it opens none).</summary>
+        public static int StronyWydruku(Action akcja)
+        {
+            int strony = -1;
+            Odpowiadaj(akcja, f =>
+            {
+                if (f is PrintPreviewDialog p)
+                {
+                    System.Drawing.Printing.PrintDocument pd = p.Document;
+                    p.Document = null;
+                    strony = StronyDokumentu(pd);
+                }
+                f.DialogResult = DialogResult.Cancel;
+            });
+            return strony;
         }
 
         /// <summary>

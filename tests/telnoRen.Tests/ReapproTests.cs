@@ -251,6 +251,19 @@ namespace telnoRen.Tests
         }
 
         [Fact]
+        public void EtykietyTowaruZOknaStron_PrzedrukIEtykietaPolkowa()
+        {
+            Przygotuj();
+            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, itm8, nazwa, csprzedazy) VALUES ('" + Ean(2) + "', '10000002', 'Towar 2', 3.49)");
+            using (ReproPage p = Strona(Zamawiacz.AnalizujReapproTekst(Tekst(3))))
+            {
+                Wiersze(p)[1].UserControl1_Enter(null, null);
+                Assert.Equal(1, Okna.StronyWydruku(() => Okna.Kliknij(p, "linkLabelPrzedruk_Click")));
+                Assert.Equal(1, Okna.StronyWydruku(() => Okna.Kliknij(p, "pictureBoxWydrukPolki_Click")));
+            }
+        }
+
+        [Fact]
         public void SzukajIWyszukiwarkaPrzechodzaNaStroneTowaru_TowarSpozaDokumentuDodaje()
         {
             Przygotuj();

@@ -325,19 +325,7 @@ namespace telnoRen.Tests
                     // Bez drukarki Mono nie rysuje podglądu (komunikat "No printers are installed"): strony rysuje test.
                     PrintDocument pd = p.Document;
                     p.Document = null;
-                    strony = 0;
-                    using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(850, 1100))
-                    using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b))
-                    {
-                        Wywolaj(pd, "OnBeginPrint", new PrintEventArgs());
-                        PrintPageEventArgs e;
-                        do
-                        {
-                            e = new PrintPageEventArgs(g, new System.Drawing.Rectangle(50, 50, 750, 1000), new System.Drawing.Rectangle(0, 0, 850, 1100), pd.DefaultPageSettings);
-                            Wywolaj(pd, "OnPrintPage", e);
-                            strony++;
-                        } while (e.HasMorePages);
-                    }
+                    strony = StronyDokumentu(pd);
                 }
                 f.DialogResult = DialogResult.Cancel;
             });

@@ -128,10 +128,10 @@ namespace PriceChecker.Okna
 		private int pierwszyWiersz = 0;
 		private List<string> ukryteKolumny = new List<string>();
 		private int wydrukWiersz = 0;
-		private List<structDaneEtykietyDoWydruku> etykiety = new List<structDaneEtykietyDoWydruku>();
-		private int etykietaNr = 0;
-		private string etykietaNaglowek = "";
-		private bool etykietaCena = true;
+		private static List<structDaneEtykietyDoWydruku> etykiety = new List<structDaneEtykietyDoWydruku>();
+		private static int etykietaNr = 0;
+		private static string etykietaNaglowek = "";
+		private static bool etykietaCena = true;
 
 		const string Kolumny = "SELECT ean AS EAN,itm8 AS ITM8,nazwa AS Nazwa,marka AS Marka,stan AS Stan,rotacja AS Rotacja,rotacjasiec AS [Rotacja sieć],coli AS COLI,csprzedazy AS [Cena sprzedaży],czakupu AS [Cena zakupu],vat AS VAT,nom AS Nomenklatura,dostawca AS Dostawca,aktywny AS Aktywny,pnm AS PNM,alert AS Alert,priorytet AS Priorytet,dlv AS DLV FROM towary";
 
@@ -1186,13 +1186,21 @@ namespace PriceChecker.Okna
 		/// </summary>
 		private void DrukujEtykiety(List<DataGridViewRow> wiersze, string naglowek, bool cena, decimal nowaCena = -1)
 		{
-			if (wiersze.Count == 0)
+			DrukujEtykiety(wiersze.ConvertAll(Towar), naglowek, cena, nowaCena);
+		}
+
+		/// <summary>
+		/// Etykiety towarów na drukarce kodów kreskowych, jak z wierszy tabeli; także dla okna REAPPRO.
+		/// </summary>
+		internal static void DrukujEtykiety(List<ClassItemZamawiacz> towary, string naglowek, bool cena, decimal nowaCena = -1)
+		{
+			if (towary.Count == 0)
 				return;
 			etykiety.Clear();
-			foreach (DataGridViewRow r in wiersze)
+			foreach (ClassItemZamawiacz towar in towary)
 			{
 				structDaneEtykietyDoWydruku d = new structDaneEtykietyDoWydruku();
-				d.printitem = Towar(r);
+				d.printitem = towar;
 				d.ipromo = ClassSearch.CheckPromo(d.printitem.EAN, d.printitem.ITM8);
 				d.rodzaj = d.ipromo.IsPromo ? enumRodzajEtykiety.Promocyjna : enumRodzajEtykiety.Standardowa;
 				if (nowaCena >= 0)
@@ -1233,7 +1241,7 @@ namespace PriceChecker.Okna
 		/// Jedna etykieta na stronę: nagłówek, nazwa i marka, cena (w promocji z datą końca i najniższą ceną z 30 dni)
 		/// i cena za jednostkę albo ITM8, na dole kod kreskowy EAN.
 		/// </summary>
-		private void Etykieta_PrintPage(object sender, PrintPageEventArgs e)
+		private static void Etykieta_PrintPage(object sender, PrintPageEventArgs e)
 		{
 			structDaneEtykietyDoWydruku d = etykiety[etykietaNr];
 			ClassItemZamawiacz t = d.printitem;
