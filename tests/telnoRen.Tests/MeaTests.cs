@@ -64,13 +64,14 @@ namespace telnoRen.Tests
             Parametry.APISKey = "sekret";
             Parametry.APISPDV = "12345";
             Program.DemoZamawiacz = true;
-            File.WriteAllText(Path.Combine(S.Dane, "api_keys.txt"), "klucz;sekret;12345\n");
+            S.Plik("api_keys.txt", "klucz;sekret;12345\n");
         }
 
         public void Dispose()
         {
             Thread.CurrentThread.CurrentCulture = kultura;
             Parametry.APIKey = Parametry.APISKey = Parametry.APISPDV = "";
+            Parametry.LoadGazetka = Parametry.LoadSzczyty = false;
             Application.ThreadException -= BladOkna;
             Assert.Empty(bledyOkien);
         }
