@@ -23,40 +23,9 @@ namespace PriceChecker.Okna
     {
         private void buttonAlternativeLicenceCode4_Click(object sender, EventArgs e)
         {
-            InputBoxSimple Wpisz = new InputBoxSimple("Podaj alternatywny kod aktywacyjny", Parametry.ZamawiaczKod4, "Podaj kod aktywacyjny", true, false, false, false, true);
-            if (Wpisz.ShowDialog() == DialogResult.OK)
-            {
-                Parametry.ZamawiaczKod4 = Wpisz.textBox1.Text.Replace(" ", "");
-
-                Parametry.SaveParameters();
-
-                if (Parametry.ZamawiaczKod4 != "")
-                {
-                    if (Parametry.ZamawiaczKod4.Replace("-", "").Replace(" ", "") == new Transmisja.Common().getMd5Hash(textBoxIdentyfikatorKlienta.Text.Replace("-", "").Replace(" ", "") + "ZAMAWIACZ"))
-                        Program.DemoZamawiacz = false;
-
-                    linkLabel1.Visible = false;
-
-                    labelInfoWersja.Text = "Zarejestrowana wersja modułu Zamawiacz + MEA";
-                    labelInfoWersja.BackColor = Color.Transparent;
-                    labelInfoWersja.ForeColor = Color.Black;
-                    if (Parametry.UseSkin)
-                    {
-                        labelInfoWersja.ForeColor = Color.White;
-                        labelInfoWersja.ForeColor = Color.White;
-                    }
-                    else
-                    {
-                        labelInfoWersja.ForeColor = Color.Black;
-                        labelInfoWersja.ForeColor = Color.Black;
-                    }
-
-                    textBoxIdentyfikatorKlienta.Enabled = false;
-                    textBoxKodAktywacyjny.Enabled = false;
-                    textBoxDaneFirmy.Enabled = false;
-                }
-            }
+            AlternatywnyKod(ref Parametry.ZamawiaczKod4);
         }
+
 
         private void linkLabelCopyEmailToClipboard_Click(object sender, EventArgs e)
         {
@@ -897,7 +866,7 @@ namespace PriceChecker.Okna
         }
 
         /// <summary>
-        /// Alternatywny kod aktywacyjny jak buttonAlternativeLicenceCode4_Click, zapisany w podanym polu Parametry.
+        /// Alternatywny kod aktywacyjny zapisany w podanym polu Parametry; wersję zarejestrowaną daje tylko kod zgodny z identyfikatorem klienta.
         /// </summary>
         private void AlternatywnyKod(ref string kod)
         {
