@@ -67,6 +67,34 @@ namespace telnoRen.Tests
         }
 
         [Fact]
+        public void DokumentZRepozytoriumJestPobieranyIImportowanyWOknieZamowien()
+        {
+            string folder = Start.Polacz();
+            File.WriteAllText(Path.Combine(S.Dane, "klienci.txt"), "SN-TEST-3;54321\n");
+            string repo = Directory.CreateDirectory(Path.Combine(S.Dane, "storage", "telnoren_ftp", "54321")).FullName;
+            ZamowieniaTests.ZapiszDokumentXml(Path.Combine(repo, "doc_zam_T3.txt"), "Gazetka online");
+
+            Urzadzenie("SN-TEST-3");
+            Parametry.APISPDV = "54321";
+            Parametry.TrybTransmisji = enumTrybTransmisji.FTP;
+            Program.NazwaKolektor = Path.Combine(folder, "pobrane.txt");
+            List<string> komunikaty;
+            using (Zamowienia okno = new Zamowienia())
+            {
+                okno.Show();
+                komunikaty = Okna.Odpowiadaj(() => Okna.Kliknij(okno, "linkLabelGetSingleDoc_Click"), f => f.BeginInvoke(new Action(() =>
+                {
+                    ((Button)f.Controls["buttonGetFilesList"]).PerformClick();
+                    DataGridView grid = (DataGridView)f.Controls["dataGridViewPliki"];
+                    grid.CurrentCell = grid.Rows[0].Cells["alias"];
+                    ((Button)f.Controls["buttonPobierz"]).PerformClick();
+                })));
+            }
+            Assert.Equal(new[] { "Zaimportowano zamówienie\nGazetka online" }, komunikaty);
+            Assert.Equal(36m, Convert.ToDecimal(new SQLiteCommand("SELECT ilosc FROM pozycje WHERE ean='5901234123457'", Program.SqlConnZamowienia).ExecuteScalar()));
+        }
+
+        [Fact]
         public void UrzadzenieSpozaRepozytoriumDostajeKomunikat_BezPdvListaNieJestPobierana()
         {
             string dane = S.Dane;
@@ -92,30 +120,40 @@ namespace telnoRen.Tests
         // ---------- Cenniki ----------
 
         [Fact]
-        public void CennikJestDodawanyZapisywanyIUsuwany()
+        public void CennikJestDodawanyZapisywanyIUsuwany_ZModuluREAPPRO()
         {
-            OtworzBazeTowarow();
-            using (Cenniki okno = new Cenniki())
+            Start.Polacz();
+            Parametry.UseSkin = false;
+            string nazwa = null;
+            using (Zamawiacz z = new Zamawiacz(true))
+            using (Dialogi d = new Dialogi())
             {
-                okno.Show();
-                Okna.Kliknij(okno, "pictureBoxAdd_Click");
-                ucCennik uc = Wiersze(okno).Single();
-                uc.textBoxNazwa.Text = "Cennik dostawcy";
-                uc.textBoxEAN.Text = "A";
-                uc.textBoxCENA.Text = "D";
-                Okna.Kliknij(okno, "pictureBoxExit_Click");
+                z.Show();
+                d.Obsluga = f => f.BeginInvoke(new Action(() =>
+                {
+                    Cenniki okno = (Cenniki)f;
+                    if (nazwa == null)
+                    {
+                        Okna.Kliknij(okno, "pictureBoxAdd_Click");
+                        Wypelnij(Wiersze(okno).Single(), "Cennik dostawcy", "A", "D");
+                    }
+                    else
+                    {
+                        nazwa = Wiersze(okno).Single().textBoxNazwa.Text;
+                        ((Button)Wiersze(okno)[0].Controls["buttonUsun"]).PerformClick();
+                    }
+                    Okna.Kliknij(okno, "pictureBoxExit_Click");
+                    Okna.Kliknij(okno, "pictureBoxClose_Click");
+                }));
+                Button cenniki = Okna.Pole<Button>(z, "button1");
+                Assert.True(cenniki.Visible);
+                Assert.Equal("Cenniki", cenniki.Text);
+                cenniki.PerformClick();
+                Assert.Equal(new[] { "1|Cennik dostawcy|A|D" }, CennikiWBazie());
+                nazwa = "";
+                cenniki.PerformClick();
             }
-            Assert.Equal(new[] { "1|Cennik dostawcy|A|D" }, CennikiWBazie());
-
-            using (Cenniki okno = new Cenniki())
-            {
-                okno.Show();
-                ucCennik uc = Wiersze(okno).Single();
-                Assert.Equal("Cennik dostawcy", uc.textBoxNazwa.Text);
-                ((Button)uc.Controls["buttonUsun"]).PerformClick();
-                Assert.Empty(Wiersze(okno));
-                Okna.Kliknij(okno, "pictureBoxExit_Click");
-            }
+            Assert.Equal("Cennik dostawcy", nazwa);
             Assert.Empty(CennikiWBazie());
         }
 
@@ -149,6 +187,32 @@ namespace telnoRen.Tests
         }
 
         // ---------- InwentaryzacjaStacjaPaliw ----------
+
+        [Fact]
+        public void InwentaryzacjaStacjiZWybranejPZWOknieZamowien_SumujeIlosciTowaru()
+        {
+            Start.Polacz();
+            Program.StacjaPaliw = true;
+            ClassDokumentSp sp = new Common().UtworzDokumntSp(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, "PZ stacji", 0);
+            sp.DodajPozycje(new ClassItem { EAN = "5901234123457", StanMag = 5 }, 2, 1, "", "", 3, 4, 23);
+            sp.DodajPozycje(new ClassItem { EAN = "5901234123457", StanMag = 5 }, 1, 1, "", "", 3, 4, 23);
+            string wiersz = null, kod = null;
+            using (Zamowienia okno = new Zamowienia())
+            {
+                okno.Show();
+                DataGridView pz = Okna.Pole<DataGridView>(okno, "dataGridViewStacjaPaliw");
+                pz.Rows[0].Selected = true;
+                Okna.Odpowiadaj(() => Okna.Kliknij(okno, "InwentaryzacjaSPToolStripMenuItem_Click"), f => f.BeginInvoke(new Action(() =>
+                {
+                    DataGridViewRow r = ((DataGridView)f.Controls["dataGridView1"]).Rows.Cast<DataGridViewRow>().Single();
+                    wiersz = string.Join("|", new[] { "staninw", "stansp", "roznica", "wartosc" }.Select(k => Convert.ToDecimal(r.Cells[k].Value)));
+                    kod = Odczytaj(r.Cells["img"].Value).Text;
+                    f.Close();
+                })));
+            }
+            Assert.Equal("3|5|-2|-6", wiersz);
+            Assert.Equal("5901234123457", kod);
+        }
 
         [Fact]
         public void InwentaryzacjaStacjiPokazujeWidokiZKodami_ZapisujePlikiCsv()

@@ -184,8 +184,8 @@ namespace telnoRen.Tests
             Assert.Equal(2L, Sql(Program.SqlConnZamowienia, "SELECT COUNT(*) FROM dokumenty"));
         }
 
-        [Fact]
-        public void PobierzPojedynczeZamowienie_ZPlikuXml()
+        /// <summary>Plik pojedynczego dokumentu (tabela "dokument" z nagłówkiem w ExtendedProperties): 3 kartony po 12 szt.</summary>
+        internal static void ZapiszDokumentXml(string plik, string opis)
         {
             DataTable dok = new DataTable("dokument");
             foreach (string k in new[] { "ean", "nazwa", "marka", "itmdostawy", "infod" })
@@ -196,9 +196,15 @@ namespace telnoRen.Tests
             dok.ExtendedProperties["datastart"] = DateTime.Today.ToString("yyyy-MM-dd");
             dok.ExtendedProperties["dataend"] = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
             dok.ExtendedProperties["typ"] = "1";
-            dok.ExtendedProperties["opis"] = "Gazetka 12";
+            dok.ExtendedProperties["opis"] = opis;
             dok.ExtendedProperties["flaga"] = "0";
-            dok.WriteXml(Path.Combine(folder, "kolektor", "pobrane.txt"), XmlWriteMode.WriteSchema);
+            dok.WriteXml(plik, XmlWriteMode.WriteSchema);
+        }
+
+        [Fact]
+        public void PobierzPojedynczeZamowienie_ZPlikuXml()
+        {
+            ZapiszDokumentXml(Path.Combine(folder, "kolektor", "pobrane.txt"), "Gazetka 12");
             Otworz();
 
             Assert.Equal(new[] { "Zaimportowano zamówienie\nGazetka 12" }, Odpowiadaj("linkLabelGetSingleDoc_Click"));

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using PriceChecker.Okna.EksportImport;
 using Transmisja;
 
 namespace PriceChecker.Okna
@@ -37,6 +38,14 @@ namespace PriceChecker.Okna
         private void buttonRUproszczone_Click(object sender, EventArgs e)
         {
             OtworzPlikReappro(true);
+        }
+
+        /// <summary>
+        /// "Cenniki": lista cenników (źródło REAPPRO zCennika) w tabeli cenniki.
+        /// </summary>
+        private void buttonCenniki_Click(object sender, EventArgs e)
+        {
+            new Cenniki().ShowDialog();
         }
 
         private void OtworzPlikReappro(bool uproszczony)

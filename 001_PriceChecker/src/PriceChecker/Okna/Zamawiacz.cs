@@ -276,6 +276,9 @@ namespace PriceChecker.Okna
                 buttonBaseOnPDF.Click += buttonOpenReaproZPlikuPDF;
                 buttonOpenMEA.Click += buttonOpenReaproZTymczasowego;
                 buttonRUproszczone.Visible = true;
+                button1.Text = "Cenniki";
+                button1.Visible = true;
+                button1.Click += buttonCenniki_Click;
                 Text = "Moduł REAPPRO";
             }
             else
