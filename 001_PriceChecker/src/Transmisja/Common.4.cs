@@ -335,5 +335,46 @@ namespace Transmisja
             ftp.Dispose();
             return ok;
         }
+
+        /// <summary>
+        /// Tabela tylko do odczytu (dataGridView1) w osobnym oknie; naWierzchu = okno niemodalne nad innymi,
+        /// kolumnaLinku = podwójne kliknięcie wiersza otwiera adres z tej kolumny.
+        /// </summary>
+        public void PokazTabele(Form wlasciciel, string tytul, DataTable dt, bool naWierzchu = false, string kolumnaLinku = null)
+        {
+            Form f = new Form();
+            f.Text = tytul;
+            f.Size = new System.Drawing.Size(900, 500);
+            f.StartPosition = FormStartPosition.CenterParent;
+            DataGridView dgv = new DataGridView();
+            dgv.Name = "dataGridView1";
+            dgv.Dock = DockStyle.Fill;
+            dgv.ReadOnly = true;
+            dgv.AllowUserToAddRows = false;
+            dgv.RowHeadersVisible = false;
+            dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+            dgv.DataSource = dt;
+            if (kolumnaLinku != null)
+                dgv.CellDoubleClick += (s, e) =>
+                {
+                    try { System.Diagnostics.Process.Start(dt.Rows[e.RowIndex][kolumnaLinku].ToString()); }
+                    catch { }
+                };
+            f.Controls.Add(dgv);
+            if (Parametry.UseSkin)
+            {
+                UstawSkin(f, Parametry.UseSkin);
+            }
+            if (naWierzchu)
+            {
+                f.TopMost = true;
+                f.Show(wlasciciel);
+            }
+            else
+            {
+                f.ShowDialog(wlasciciel);
+                f.Dispose();
+            }
+        }
     }
 }

@@ -883,31 +883,6 @@ namespace Transmisja
         }
 
         /// <summary>
-        /// Tabela w oknie do przeglądania; podwójne kliknięcie wiersza otwiera adres z kolumny kolumnaLinku.
-        /// </summary>
-        private void PokazTabele(DataTable dt, string tytul, string kolumnaLinku)
-        {
-            Form okno = new Form();
-            okno.Text = tytul;
-            okno.Size = new Size(900, 500);
-            okno.StartPosition = FormStartPosition.CenterParent;
-            DataGridView dgv = new DataGridView();
-            dgv.Dock = DockStyle.Fill;
-            dgv.ReadOnly = true;
-            dgv.AllowUserToAddRows = false;
-            dgv.DataSource = dt;
-            if (kolumnaLinku != null)
-                dgv.CellDoubleClick += (s, e) =>
-                {
-                    try { System.Diagnostics.Process.Start(dt.Rows[e.RowIndex][kolumnaLinku].ToString()); }
-                    catch { }
-                };
-            okno.Controls.Add(dgv);
-            okno.ShowDialog();
-            okno.Dispose();
-        }
-
-        /// <summary>
         /// Wersja programu dostępna na serwerze (pricechecker/wersja.txt); nowsza od bieżącej miga w menu.
         /// Gdy pokaz, wynik jest też pokazany w komunikacie.
         /// </summary>
@@ -1055,7 +1030,7 @@ namespace Transmisja
         private void button2_Click_3(object sender, EventArgs e) { NieWTymProgramie(); }
         private void pictureBoxMailing_Click(object sender, EventArgs e)
         {
-            PokazTabele(new Jalvezo.JalvezoSQLite().FillDataTableSQL(Program.SqlConnTowary, "SELECT data_start, data_end, temat, tresc FROM komunikaty ORDER BY data_start DESC"), "Komunikaty systemowe", null);
+            new Common().PokazTabele(this, "Komunikaty systemowe", new Jalvezo.JalvezoSQLite().FillDataTableSQL(Program.SqlConnTowary, "SELECT data_start, data_end, temat, tresc FROM komunikaty ORDER BY data_start DESC"));
         }
         private void pictureBoxFB_Click(object sender, EventArgs e) { NieWTymProgramie(); }
         private void linkLabel1_Click(object sender, EventArgs e) { NieWTymProgramie(); }
@@ -1075,7 +1050,7 @@ namespace Transmisja
         {
             DataTable dt = GetTutoriale();
             if (dt.Rows.Count > 0)
-                PokazTabele(dt, "Instrukcje on-line", "link");
+                new Common().PokazTabele(this, "Instrukcje on-line", dt, false, "link");
         }
         private void linkLabel10_Click(object sender, EventArgs e)
         {
@@ -1089,7 +1064,7 @@ namespace Transmisja
         private void linkLabelZmianyPDF_Click(object sender, EventArgs e) { NieWTymProgramie(); }
         private void linkLabelTopTenBrakDostepnosci_Click(object sender, EventArgs e)
         {
-            PokazTabele(new Common().StatystykiCadencierTopTenPozycjiBrakObrotu(), "Brak dostępności TOP 10", null);
+            new Common().PokazTabele(this, "Brak dostępności TOP 10", new Common().StatystykiCadencierTopTenPozycjiBrakObrotu());
         }
         private void linkLabelInstrukcjaKalibracji_Click(object sender, EventArgs e) { NieWTymProgramie(); }
         private void linkLabelSpecjalny_Click(object sender, EventArgs e) { NieWTymProgramie(); }

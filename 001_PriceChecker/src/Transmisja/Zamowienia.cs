@@ -1705,18 +1705,7 @@ namespace Transmisja
 			{
 				dt.Rows.Add(p.EAN, p.Nazwa, p.Ilosc, p.CenaSprzedazy, p.StanVelviren, p.StanVelviren < p.Ilosc ? "TAK" : "");
 			}
-			Form okno = new Form();
-			okno.Text = "Zamówienie DRIVE: " + Path.GetFileName(plik);
-			okno.Size = new Size(800, 500);
-			okno.StartPosition = FormStartPosition.CenterParent;
-			DataGridView dgv = new DataGridView();
-			dgv.Dock = DockStyle.Fill;
-			dgv.ReadOnly = true;
-			dgv.AllowUserToAddRows = false;
-			dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-			dgv.DataSource = dt;
-			okno.Controls.Add(dgv);
-			okno.ShowDialog();
+			new Common().PokazTabele(this, "Zamówienie DRIVE: " + Path.GetFileName(plik), dt);
 		}
 		#endregion
 	}

@@ -868,26 +868,6 @@ namespace PriceChecker.Okna
 
 		#region Raporty
 		/// <summary>
-		/// Tabela raportu w oknie do przeglądania.
-		/// </summary>
-		private void PokazTabele(DataTable dt, string tytul)
-		{
-			Form okno = new Form();
-			okno.Text = tytul;
-			okno.Size = new Size(900, 500);
-			okno.StartPosition = FormStartPosition.CenterParent;
-			DataGridView dgv = new DataGridView();
-			dgv.Dock = DockStyle.Fill;
-			dgv.ReadOnly = true;
-			dgv.AllowUserToAddRows = false;
-			dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-			dgv.DataSource = dt;
-			okno.Controls.Add(dgv);
-			okno.ShowDialog();
-			okno.Dispose();
-		}
-
-		/// <summary>
 		/// Towar wiersza tabeli z bazy towarów (z jednostką miary do etykiet).
 		/// </summary>
 		private ClassItemZamawiacz Towar(DataGridViewRow r)
@@ -944,7 +924,7 @@ namespace PriceChecker.Okna
 			}
 			cmd.Dispose();
 			dt.DefaultView.Sort = "[Termin ważności]";
-			PokazTabele(dt.DefaultView.ToTable(), "Raport terminów ważności");
+			new Common().PokazTabele(this, "Raport terminów ważności", dt.DefaultView.ToTable());
 		}
 
 		/// <summary>
@@ -965,7 +945,7 @@ namespace PriceChecker.Okna
 				MessageBox2.Show("Brak dostaw towaru " + dataGridViewSearchResult.CurrentRow.Cells["Nazwa"].Value.ToString());
 				return;
 			}
-			PokazTabele(dt, "Dostawy: " + dataGridViewSearchResult.CurrentRow.Cells["Nazwa"].Value.ToString());
+			new Common().PokazTabele(this, "Dostawy: " + dataGridViewSearchResult.CurrentRow.Cells["Nazwa"].Value.ToString(), dt);
 		}
 
 		private void toolStripMenuItemRaport30dni_Click(object sender, EventArgs e)
@@ -1004,7 +984,7 @@ namespace PriceChecker.Okna
 				com.ObliczNajnizszaCene();
 				dt.Rows.Add(ean, itm8, r.Cells["Nazwa"].Value, r.Cells["Cena sprzedaży"].Value, cip.IsPromo ? "TAK" : "", com.NajnizszaCena.cena, com.NajnizszaCena.data == DateTime.MinValue ? (object)DBNull.Value : com.NajnizszaCena.data);
 			}
-			PokazTabele(dt, "Najniższa cena z ostatnich 30 dni");
+			new Common().PokazTabele(this, "Najniższa cena z ostatnich 30 dni", dt);
 		}
 
 		/// <summary>
@@ -1036,7 +1016,7 @@ namespace PriceChecker.Okna
 			}
 			cmd.Dispose();
 			dt.Columns.Remove("id");
-			PokazTabele(dt, "Porównanie sprzedaży - " + od.rb[od.result].Text.ToLower());
+			new Common().PokazTabele(this, "Porównanie sprzedaży - " + od.rb[od.result].Text.ToLower(), dt);
 		}
 
 		private void toolStripMenuItemGenerujItmNoPrio_Click(object sender, EventArgs e)

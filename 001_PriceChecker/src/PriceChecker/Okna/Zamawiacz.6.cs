@@ -387,7 +387,7 @@ namespace PriceChecker.Okna
             {
                 r["w historii"] = new Common().MEAJestWBazie(r["numer"].ToString()) > 0 ? "TAK" : "NIE";
             }
-            PokazTabele("Lista gazetek MEA", dt);
+            new Common().PokazTabele(this, "Lista gazetek MEA", dt);
         }
 
         /// <summary>
@@ -666,7 +666,7 @@ namespace PriceChecker.Okna
                 dt.Rows.Add(p.lp, p.ean, p.itm8, p.nazwa, p.ilecoli, ilosc, wartosc);
             }
             com.Dispose();
-            PokazTabele("Sprzedaż w okresie promocji MEA " + dm.numer + ": " + dm.Od.ToString("yyyy-MM-dd") + " - " + dm.Do.ToString("yyyy-MM-dd"), dt);
+            new Common().PokazTabele(this, "Sprzedaż w okresie promocji MEA " + dm.numer + ": " + dm.Od.ToString("yyyy-MM-dd") + " - " + dm.Do.ToString("yyyy-MM-dd"), dt);
         }
 
         /// <summary>
@@ -709,7 +709,7 @@ namespace PriceChecker.Okna
                     dt.Rows.Add(itm8, p.ean, p.nazwa, termin.ToString("yyyy-MM-dd"), r["dlv"], r["nrzamitm"]);
                 }
             }
-            PokazTabele("Dostawy zaplanowane w okresie promocji MEA " + dm.numer + " (plik " + dostawa.numer + ")", dt);
+            new Common().PokazTabele(this, "Dostawy zaplanowane w okresie promocji MEA " + dm.numer + " (plik " + dostawa.numer + ")", dt);
         }
 
         private void toolStripMenuItemSaveAsPDF_Click(object sender, EventArgs e)
@@ -803,31 +803,6 @@ namespace PriceChecker.Okna
             MessageBox2.Show("Utworzono zamówienie z gazetki " + dm.numer);
         }
 
-        /// <summary>
-        /// Tabela wyników (lista gazetek, sprzedaż, dostawy) w osobnym oknie.
-        /// </summary>
-        private void PokazTabele(string tytul, DataTable dt)
-        {
-            Form f = new Form();
-            f.Text = tytul;
-            f.Size = new Size(900, 600);
-            f.StartPosition = FormStartPosition.CenterParent;
-            DataGridView dgv = new DataGridView();
-            dgv.Name = "dataGridView1";
-            dgv.Dock = DockStyle.Fill;
-            dgv.ReadOnly = true;
-            dgv.AllowUserToAddRows = false;
-            dgv.RowHeadersVisible = false;
-            dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-            dgv.DataSource = dt;
-            f.Controls.Add(dgv);
-            if (Parametry.UseSkin)
-            {
-                new Common().UstawSkin(f, Parametry.UseSkin);
-            }
-            f.ShowDialog(this);
-            f.Dispose();
-        }
         #endregion
     }
 }
