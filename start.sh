@@ -22,4 +22,4 @@ ustaw ZalveroWWW http://127.0.0.1:8080/api
 ustaw FilesFTP ftp://127.0.0.1:2121
 ustaw ftpUrlMS 127.0.0.1:2121
 cd "$dane"
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono telnoRen.exe
+LANG=pl_PL.UTF-8 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono telnoRen.exe

@@ -28,7 +28,6 @@ namespace telnoRen.Tests
     public class MeaTests : IClassFixture<Serwer>, IDisposable
     {
         readonly Serwer S;
-        readonly CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
         readonly string folder;
         static readonly DateTime Dzis = DateTime.Today;
 
@@ -46,7 +45,6 @@ namespace telnoRen.Tests
         {
             S = s;
             Application.ThreadException += BladOkna;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
             folder = Path.Combine(Path.GetTempPath(), "telnoRen_mea_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             foreach (string plik in Directory.GetFiles(FolderProgramu.Value, "*.db"))
@@ -69,7 +67,6 @@ namespace telnoRen.Tests
 
         public void Dispose()
         {
-            Thread.CurrentThread.CurrentCulture = kultura;
             Parametry.APIKey = Parametry.APISKey = Parametry.APISPDV = "";
             Parametry.LoadGazetka = Parametry.LoadSzczyty = false;
             Application.ThreadException -= BladOkna;
