@@ -22,4 +22,6 @@ ustaw ZalveroWWW http://127.0.0.1:8080/api
 ustaw FilesFTP ftp://127.0.0.1:2121
 ustaw ftpUrlMS 127.0.0.1:2121
 cd "$dane"
-LANG=pl_PL.UTF-8 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono telnoRen.exe
+# The X server stays up while a telnoRen or updater that telnoRen started ("Napraw instalację") runs from this folder.
+LANG=pl_PL.UTF-8 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" bash -c 'mono telnoRen.exe; sleep 2
+  while pgrep -f "^/usr/bin/mono-sgen $0/(telnoRen|TelnoRenUpdater)\.exe" >/dev/null; do sleep 1; done' "$dane"

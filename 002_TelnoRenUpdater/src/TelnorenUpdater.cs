@@ -90,8 +90,8 @@ namespace TelnoRenUpdater
                     string Nazwa = Path.GetFileName(Plik);
                     // The running updater and the loaded zip library are in use, so they always go
                     // to the staged name.
-                    bool Staged = Nazwa.Equals(Path.GetFileName(typeof(TelnorenUpdater).Assembly.Location), StringComparison.OrdinalIgnoreCase)
-                        || Nazwa.Equals(Path.GetFileName(typeof(ZipFile).Assembly.Location), StringComparison.OrdinalIgnoreCase);
+                    bool Biblioteka = Nazwa.Equals(Path.GetFileName(typeof(ZipFile).Assembly.Location), StringComparison.OrdinalIgnoreCase);
+                    bool Staged = Biblioteka || Nazwa.Equals(Path.GetFileName(typeof(TelnorenUpdater).Assembly.Location), StringComparison.OrdinalIgnoreCase);
                     if (!Staged)
                     {
                         try
@@ -108,7 +108,8 @@ namespace TelnoRenUpdater
                     {
                         try
                         {
-                            using (FileStream fs = File.Create(Plik.Substring(0, Plik.Length - 1) + "_"))
+                            // telnoRen's start looks for the zip library as "Dotnetzip.dl_" (names are case-sensitive here).
+                            using (FileStream fs = File.Create(Biblioteka ? Path.Combine(Katalog, "Dotnetzip.dl_") : Plik.Substring(0, Plik.Length - 1) + "_"))
                                 entry.Extract(fs);
                         }
                         catch (Exception ex)

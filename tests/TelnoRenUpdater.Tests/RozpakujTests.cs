@@ -31,7 +31,7 @@ namespace TelnoRenUpdater.Tests
             Assert.Equal("old", File.ReadAllText(Path.Combine(dir, "TelnoRenUpdater.exe")));
             Assert.Equal("new", File.ReadAllText(Path.Combine(dir, "TelnoRenUpdater.ex_")));
             Assert.Equal("old", File.ReadAllText(Path.Combine(dir, "DotNetZip.dll")));
-            Assert.Equal("new", File.ReadAllText(Path.Combine(dir, "DotNetZip.dl_")));
+            Assert.Equal("new", File.ReadAllText(Path.Combine(dir, "Dotnetzip.dl_")));
         }
 
         [Fact]

@@ -1,8 +1,7 @@
 using System;
 using System.IO;
-using System.Reflection;
+using System.Linq;
 using System.Threading;
-using System.Windows.Forms;
 using Ionic.Zip;
 using Transmisja;
 using Xunit;
@@ -15,35 +14,50 @@ namespace telnoRen.Tests
         readonly Serwer S;
         public AktualizacjaTests(Serwer s) { S = s; }
 
+        /// <summary>
+        /// "Napraw instalację programu" (settings, Narzędzia) in the running program: the package is downloaded,
+        /// the program ends, the updater unpacks it (the zip library staged under the name telnoRen's start swaps in)
+        /// and one new telnoRen runs.
+        /// </summary>
         [Fact]
-        public void NaprawInstalacjePobieraPaczkeIPrzekazujeJaAktualizatorowi()
+        public void NaprawInstalacjiKonczyProgramRozpakowujePaczkeIUruchamiaJedenNowy()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "telnoRen_akt_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            foreach (string plik in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
-                File.Copy(plik, Path.Combine(folder, Path.GetFileName(plik)));
+            string folder = Start.NowyFolder();
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TelnoRenUpdater.exe"), Path.Combine(folder, "TelnoRenUpdater.exe"));
             S.Plik("pricechecker/wersja.txt", "1.0.26.1214\r\n");
             using (ZipFile zip = new ZipFile())
             {
                 zip.AddEntry("nowy.txt", "nowa wersja");
+                zip.AddFile(Path.Combine(folder, "telnoRen.exe"), "");
+                zip.AddFile(Path.Combine(folder, "DotNetZip.dll"), "");
                 zip.Save(Path.Combine(S.Dane, "pricechecker", "telnoren.zip"));
             }
             Program.StartupPath = folder;
-
-            using (PriceChecker.Okna.Ustawienia okno = new PriceChecker.Okna.Ustawienia())
+            Parametry.SaveParameters();
+            string nowy = "-f " + folder + "/telnoRen.exe";
+            try
             {
-                okno.Show();
-                typeof(PriceChecker.Okna.Ustawienia).GetMethod("linkLabelNaprawInstalacje_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(okno, new object[] { null, EventArgs.Empty });
-                Assert.Equal(10180131, Parametry.WersjaBazyTowary);
-                for (int i = 0; i < 300 && !File.Exists(Path.Combine(folder, "nowy.txt")); i++)
+                Start.Uruchom(folder, stary =>
                 {
-                    Application.DoEvents();
-                    Thread.Sleep(100);
-                }
+                    Start.Polecenie("xdotool", "search --onlyvisible --name ^Ustawienia$ mousemove --window %1 20 20 click 1");
+                    Thread.Sleep(4000);
+                    Start.Polecenie("xdotool", "key ctrl+Tab ctrl+Tab ctrl+Tab ctrl+Tab ctrl+Tab");
+                    Thread.Sleep(1000);
+                    Start.Polecenie("xdotool", "search --onlyvisible --name \"^Napraw instal\" mousemove --window %1 20 8 click 1");
+                    Assert.True(stary.WaitForExit(60000));
+                    for (int i = 0; i < 120 && (Start.Polecenie("pgrep", nowy) == "" || File.Exists(Path.Combine(folder, "Dotnetzip.dl_"))); i++)
+                        Thread.Sleep(500);
+                    Thread.Sleep(3000);
+                });
+                Assert.Single(Start.Polecenie("pgrep", nowy).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
+                Assert.Equal("nowa wersja", File.ReadAllText(Path.Combine(folder, "nowy.txt")));
+                Assert.True(File.Exists(Path.Combine(folder, "DotNetZip.dll")));
+                Assert.Empty(Directory.GetFiles(folder, "*.dl_"));
             }
-            Assert.True(File.Exists(Path.Combine(folder, "telnoren_update.zip")));
-            Assert.Equal("nowa wersja", File.ReadAllText(Path.Combine(folder, "nowy.txt")));
+            finally
+            {
+                Start.Polecenie("pkill", nowy);
+            }
         }
     }
 }

@@ -33,6 +33,12 @@ namespace telnoRen.Tests
         /// </summary>
         public static List<string> Uruchom(string folder, params string[] nazwy)
         {
+            return Uruchom(folder, null, nazwy);
+        }
+
+        /// <summary>The same, with what a user does in the main menu (xdotool) before the windows are read.</summary>
+        public static List<string> Uruchom(string folder, Action<Process> wMenu, params string[] nazwy)
+        {
             ProcessStartInfo psi = new ProcessStartInfo("mono", "telnoRen.exe");
             psi.WorkingDirectory = folder;
             psi.UseShellExecute = false;
@@ -48,6 +54,7 @@ namespace telnoRen.Tests
                     if (okna.Contains("\"E-MEA"))
                     {
                         Thread.Sleep(3000);
+                        wMenu?.Invoke(p);
                         okna = Xwininfo("-root -tree");
                         break;
                     }
@@ -118,7 +125,13 @@ namespace telnoRen.Tests
 
         static string Xwininfo(string argumenty)
         {
-            ProcessStartInfo psi = new ProcessStartInfo("xwininfo", argumenty);
+            return Polecenie("xwininfo", argumenty);
+        }
+
+        /// <summary>Runs a command (xdotool, pgrep, ...) and returns what it printed.</summary>
+        public static string Polecenie(string program, string argumenty)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo(program, argumenty);
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
             using (Process p = Process.Start(psi))

@@ -148,6 +148,8 @@ namespace PriceChecker.Okna
 
                 System.Diagnostics.Process.Start(Path.Combine(Program.StartupPath, "TelnoRenUpdater.exe"), Parametr);
                 System.Windows.Forms.Application.Exit();
+                // Under Mono the main loop goes on when Exit comes from this dialog, holding the databases open.
+                Environment.Exit(0);
             });
         }
 
