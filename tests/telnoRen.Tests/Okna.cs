@@ -64,23 +64,6 @@ namespace telnoRen.Tests
             return strony;
         }
 
-        /// <summary>Pages of the print preview that akcja opens (-1 when it opens none).</summary>
-        public static int StronyWydruku(Action akcja)
-        {
-            int strony = -1;
-            Odpowiadaj(akcja, f =>
-            {
-                if (f is PrintPreviewDialog p)
-                {
-                    System.Drawing.Printing.PrintDocument pd = p.Document;
-                    p.Document = null;
-                    strony = StronyDokumentu(pd);
-                }
-                f.DialogResult = DialogResult.Cancel;
-            });
-            return strony;
-        }
-
         /// <summary>
         /// Runs akcja while Dialogi answers the modal windows it opens; returns the MessageBox2 texts.
         /// </summary>

@@ -251,16 +251,21 @@ namespace telnoRen.Tests
         }
 
         [Fact]
-        public void EtykietyTowaruZOknaStron_PrzedrukIEtykietaPolkowa()
+        public void EtykietyTowaruZOknaStron_PrzedrukIEtykietaPolkowaNaDrukarceEtykiet()
         {
-            Przygotuj();
+            string folder = Przygotuj();
+            File.WriteAllLines(Path.Combine(folder, "drukarka_etykiet.txt"), new[] { "Zebra", "E52x30" });
             Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, itm8, nazwa, csprzedazy) VALUES ('" + Ean(2) + "', '10000002', 'Towar 2', 3.49)");
             using (ReproPage p = Strona(Zamawiacz.AnalizujReapproTekst(Tekst(3))))
             {
                 Wiersze(p)[1].UserControl1_Enter(null, null);
-                Assert.Equal(1, Okna.StronyWydruku(() => Okna.Kliknij(p, "linkLabelPrzedruk_Click")));
-                Assert.Equal(1, Okna.StronyWydruku(() => Okna.Kliknij(p, "pictureBoxWydrukPolki_Click")));
+                Assert.Equal(new[] { "Wysłano do drukarki etykiet: 1" }, Okna.Odpowiadaj(() => Okna.Kliknij(p, "linkLabelPrzedruk_Click")));
+                Assert.Equal(new[] { "Wysłano do drukarki etykiet: 1" }, Okna.Odpowiadaj(() => Okna.Kliknij(p, "pictureBoxWydrukPolki_Click")));
             }
+            string[] etykiety = Directory.GetFiles(Path.Combine(folder, "drukarka_etykiet")).Select(File.ReadAllText).ToArray();
+            Assert.Equal(2, etykiety.Length);
+            Assert.All(etykiety, e => Assert.StartsWith("Drukarka: Zebra; etykieta: E52x30", e));
+            Assert.All(etykiety, e => Assert.Contains("Towar 2", e));
         }
 
         [Fact]

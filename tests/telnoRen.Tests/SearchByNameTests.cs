@@ -286,40 +286,48 @@ namespace telnoRen.Tests
         }
 
         [Fact]
-        public void Wydruki_PodgladTabeli_CenowkiIPrzecenaNaDrukarceEtykiet()
+        public void Wydruki_PodgladIWydrukTabeli()
         {
             Assert.Equal(1, Strony("toolStripMenuItemPrintPreview_Click"));
             Assert.Equal(new[] { "No printers are installed." }, Odpowiadaj(() => Kliknij(okno, "toolStripMenuItemPrint_Click"), f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick()));
+        }
 
+        [Fact]
+        public void CenowkiEtykietyIPrzecena_NaDrukarceEtykietZWybranaDrukarkaIRozmiarem()
+        {
+            string katalog = Path.Combine(folder, "drukarka_etykiet");
+            if (Directory.Exists(katalog))
+                Directory.Delete(katalog, true);
             Odpowiadaj(() => Kliknij(okno, "toolStripMenuItemPrinterSettings_Click"), f =>
             {
+                f.Controls.OfType<ComboBox>().First(c => c.Name == "comboBoxDrukarka").Text = "Zebra";
                 f.Controls.OfType<ComboBox>().First(c => c.Name == "comboBoxRozmiar").SelectedItem = "E72x50";
                 f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
             });
             Zaznacz(E1, E2, E4);
-            Assert.Equal(3, Strony("toolStripMenuItemCenowki_Click"));
-            Assert.Equal(3, Strony("toolStripMenuItemPrzedrukEtykiet_Click"));
+            Assert.Equal(new[] { "Wysłano do drukarki etykiet: 3" }, Odpowiadaj(() => Kliknij(okno, "toolStripMenuItemCenowki_Click")));
+            Assert.Equal(new[] { "Wysłano do drukarki etykiet: 3" }, Odpowiadaj(() => Kliknij(okno, "toolStripMenuItemPrzedrukEtykiet_Click")));
             Zaznacz(E2);
-            Assert.Equal(1, Strony("toolStripMenuItemWydrukPrzecena_Click"));
-            List<object> etykiety = Pole<System.Collections.IList>(okno, "etykiety").Cast<object>().ToList();
-            Assert.Equal(1.99m, ((structDaneEtykietyDoWydruku)etykiety.Single()).printitem.CenaSprzedazy);
+            Odpowiadaj(() => Kliknij(okno, "toolStripMenuItemWydrukPrzecena_Click"), f =>
+            {
+                ((InputBoxSimple)f).textBox1.Text = "1,99";
+                ((InputBoxSimple)f).button2.PerformClick();
+            });
+            List<string> etykiety = Directory.GetFiles(katalog).OrderBy(p => p).Select(p => File.ReadAllText(p).Replace("\r", "")).ToList();
+            Assert.All(etykiety, e => Assert.StartsWith("Drukarka: Zebra; etykieta: E72x50\n", e));
+            Assert.Equal(new[] { 3, 3, 1 }, etykiety.Select(e => e.Split(new[] { "--- " }, StringSplitOptions.None).Length - 1));
+            Assert.Contains("Mleko 3,2%\nMlekovita\nCENA: 1,99 zł", etykiety[2]);
         }
 
         /// <summary>
         /// Liczba stron dokumentu z podglądu wydruku, który otworzyła akcja, rysowanych kodem okna na bitmapie (bez drukarki
-        /// Mono nie tworzy podglądu); naklejka PRZECENA dostaje cenę 1,99.
+        /// Mono nie tworzy podglądu).
         /// </summary>
         int Strony(string handler)
         {
             int strony = -1;
             Odpowiadaj(() => Kliknij(okno, handler), f =>
             {
-                if (f is InputBoxSimple ib)
-                {
-                    ib.textBox1.Text = "1,99";
-                    ib.button2.PerformClick();
-                    return;
-                }
                 if (f is PrintPreviewDialog p)
                 {
                     // Bez drukarki Mono nie rysuje podglądu (komunikat "No printers are installed"): strony rysuje test.

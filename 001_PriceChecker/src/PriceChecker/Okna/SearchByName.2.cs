@@ -128,10 +128,6 @@ namespace PriceChecker.Okna
 		private int pierwszyWiersz = 0;
 		private List<string> ukryteKolumny = new List<string>();
 		private int wydrukWiersz = 0;
-		private static List<structDaneEtykietyDoWydruku> etykiety = new List<structDaneEtykietyDoWydruku>();
-		private static int etykietaNr = 0;
-		private static string etykietaNaglowek = "";
-		private static bool etykietaCena = true;
 
 		const string Kolumny = "SELECT ean AS EAN,itm8 AS ITM8,nazwa AS Nazwa,marka AS Marka,stan AS Stan,rotacja AS Rotacja,rotacjasiec AS [Rotacja sieć],coli AS COLI,csprzedazy AS [Cena sprzedaży],czakupu AS [Cena zakupu],vat AS VAT,nom AS Nomenklatura,dostawca AS Dostawca,aktywny AS Aktywny,pnm AS PNM,alert AS Alert,priorytet AS Priorytet,dlv AS DLV FROM towary";
 
@@ -1139,12 +1135,12 @@ namespace PriceChecker.Okna
 
 		private void toolStripMenuItemCenowki_Click(object sender, EventArgs e)
 		{
-			DrukujEtykiety(Wiersze(true), "", true);
+			DrukujEtykiety(Wiersze(true));
 		}
 
 		private void toolStripMenuItemPrzedrukEtykiet_Click(object sender, EventArgs e)
 		{
-			DrukujEtykiety(Wiersze(true), "", false);
+			DrukujEtykiety(Wiersze(true));
 		}
 
 		/// <summary>
@@ -1157,26 +1153,24 @@ namespace PriceChecker.Okna
 			InputBoxSimple ib = new InputBoxSimple("Nowa cena towaru " + dataGridViewSearchResult.CurrentRow.Cells["Nazwa"].Value.ToString(), "", "Wydruk naklejki PRZECENA", false, true, false, true);
 			if (ib.ShowDialog() != DialogResult.OK)
 				return;
-			DrukujEtykiety(new List<DataGridViewRow> { dataGridViewSearchResult.CurrentRow }, "PRZECENA", true, Convert.ToDecimal(ib.RetValue.Replace(",", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
+			DrukujEtykiety(new List<DataGridViewRow> { dataGridViewSearchResult.CurrentRow }, Convert.ToDecimal(ib.RetValue.Replace(",", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
 		}
 
 		/// <summary>
-		/// Etykiety wierszy na drukarce kodów kreskowych (BarcodePrinterSettings): cenówki (z ceną; w promocji
-		/// z najniższą ceną z 30 dni) albo etykiety z kodem ITM8. Bez dostępnej drukarki - podgląd wydruku.
+		/// Etykiety wierszy (cenówki, przedruk, naklejka PRZECENA z nową ceną) na drukarce etykiet.
 		/// </summary>
-		private void DrukujEtykiety(List<DataGridViewRow> wiersze, string naglowek, bool cena, decimal nowaCena = -1)
+		private void DrukujEtykiety(List<DataGridViewRow> wiersze, decimal nowaCena = -1)
 		{
-			DrukujEtykiety(wiersze.ConvertAll(Towar), naglowek, cena, nowaCena);
+			DrukujEtykiety(wiersze.ConvertAll(Towar), nowaCena);
 		}
 
 		/// <summary>
-		/// Etykiety towarów na drukarce kodów kreskowych, jak z wierszy tabeli; także dla okna REAPPRO.
+		/// Etykiety towarów (w promocji promocyjne) na drukarce etykiet (Common.DrukujEtykiety, drukarka i rozmiar
+		/// z BarcodePrinterSettings); także dla okna REAPPRO.
 		/// </summary>
-		internal static void DrukujEtykiety(List<ClassItemZamawiacz> towary, string naglowek, bool cena, decimal nowaCena = -1)
+		internal static void DrukujEtykiety(List<ClassItemZamawiacz> towary, decimal nowaCena = -1)
 		{
-			if (towary.Count == 0)
-				return;
-			etykiety.Clear();
+			List<structDaneEtykietyDoWydruku> etykiety = new List<structDaneEtykietyDoWydruku>();
 			foreach (ClassItemZamawiacz towar in towary)
 			{
 				structDaneEtykietyDoWydruku d = new structDaneEtykietyDoWydruku();
@@ -1187,78 +1181,8 @@ namespace PriceChecker.Okna
 					d.printitem.CenaSprzedazy = nowaCena;
 				etykiety.Add(d);
 			}
-			etykietaNaglowek = naglowek;
-			etykietaCena = cena;
-			PrintDocument pd = new PrintDocument();
-			pd.DocumentName = "Etykiety";
-			if (BarcodePrinterSettings.Drukarka != "")
-				pd.PrinterSettings.PrinterName = BarcodePrinterSettings.Drukarka;
-			string[] wymiary = BarcodePrinterSettings.Rozmiar.ToString().Substring(1).Split('_')[0].Split('x');
-			pd.DefaultPageSettings.PaperSize = new PaperSize(BarcodePrinterSettings.Rozmiar.ToString(), (int)(int.Parse(wymiary[0]) / 0.254), (int)(int.Parse(wymiary[1]) / 0.254));
-			pd.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
-			pd.BeginPrint += (s, e) => etykietaNr = 0;
-			pd.PrintPage += Etykieta_PrintPage;
-			try
-			{
-				if (pd.PrinterSettings.IsValid)
-				{
-					pd.Print();
-					return;
-				}
-			}
-			catch (Exception ex)
-			{
-				MessageBox2.Show(ex.Message);
-				return;
-			}
-			PrintPreviewDialog podglad = new PrintPreviewDialog();
-			podglad.Text = "Drukarka etykiet niedostępna - podgląd wydruku";
-			podglad.Document = pd;
-			podglad.ShowDialog();
-		}
-
-		/// <summary>
-		/// Jedna etykieta na stronę: nagłówek, nazwa i marka, cena (w promocji z datą końca i najniższą ceną z 30 dni)
-		/// i cena za jednostkę albo ITM8, na dole kod kreskowy EAN.
-		/// </summary>
-		private static void Etykieta_PrintPage(object sender, PrintPageEventArgs e)
-		{
-			structDaneEtykietyDoWydruku d = etykiety[etykietaNr];
-			ClassItemZamawiacz t = d.printitem;
-			Rectangle s = e.PageBounds;
-			float y = 2;
-			Font maly = new Font("Arial", 6), sredni = new Font("Arial", 7, FontStyle.Bold);
-			StringFormat srodek = new StringFormat();
-			srodek.Alignment = StringAlignment.Center;
-			if (etykietaNaglowek != "")
-			{
-				Font f = new Font("Arial", 12, FontStyle.Bold);
-				e.Graphics.DrawString(etykietaNaglowek, f, Brushes.Black, new RectangleF(0, y, s.Width, 22), srodek);
-				y += 22;
-			}
-			e.Graphics.DrawString(t.Nazwa + " " + t.Marka, sredni, Brushes.Black, new RectangleF(3, y, s.Width - 6, 26));
-			y += 26;
-			if (etykietaCena)
-			{
-				e.Graphics.DrawString(t.CenaSprzedazy.ToString("0.00") + " zł", new Font("Arial", 16, FontStyle.Bold), Brushes.Black, new RectangleF(0, y, s.Width, 28), srodek);
-				y += 28;
-				string info = t.CenaZaJM_Napis;
-				if (d.rodzaj == enumRodzajEtykiety.Promocyjna)
-					info = "PROMOCJA do " + d.ipromo.data_end.ToString("dd.MM.yyyy") + "  " + t.NajnizszaCena30DniTextNaEtykiete() + "  " + info;
-				e.Graphics.DrawString(info, maly, Brushes.Black, new RectangleF(3, y, s.Width - 6, 20));
-			}
-			else
-				e.Graphics.DrawString("ITM8: " + t.ITM8, sredni, Brushes.Black, new RectangleF(3, y, s.Width - 6, 14));
-			try
-			{
-				e.Graphics.DrawImage(Barcode.Create(t.EAN, s.Width - 20, 30), 10, s.Height - 34, s.Width - 20, 30);
-			}
-			catch
-			{
-				e.Graphics.DrawString(t.EAN, sredni, Brushes.Black, new RectangleF(0, s.Height - 16, s.Width, 14), srodek);
-			}
-			etykietaNr++;
-			e.HasMorePages = etykietaNr < etykiety.Count;
+			if (new Common().DrukujEtykiety(etykiety) != "")
+				MessageBox2.Show("Wysłano do drukarki etykiet: " + etykiety.Count);
 		}
 		#endregion
 	}
