@@ -320,12 +320,12 @@ namespace telnoRen.Tests
         }
 
         [Fact]
-        public void ZlyKluczApiDajePustaListe()
+        public void ZlyKluczApiPokazujeOdmoweSerwera()
         {
             Parametry.APISKey = "zly";
             ZalveroLista f = Lista("buttonStZamNNOtwarty_Click");
             Assert.Empty(Numery(f));
-            Assert.Equal("Formularze: 0", ((ToolStripStatusLabel)Pole(f, "toolStripStatusLabel1")).Text);
+            Assert.Contains("(401) Unauthorized", ((ToolStripStatusLabel)Pole(f, "toolStripStatusLabel1")).Text);
             f.Close();
         }
     }

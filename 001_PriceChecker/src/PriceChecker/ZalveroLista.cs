@@ -582,6 +582,8 @@ namespace PriceChecker
             // Filter 1 keeps only forms whose status_zamowienia id is "26". Filter 2 uses "36" and
             // filter 3 uses "27".
             WyswietlListeFormularzy(result.lista.FormList.Where(x => x.status_zamowienia.id == "26" ).ToList());
+            if (result.lista.Form == null)
+                toolStripStatusLabel1.Text = result.statusMessage;
             Cursor.Current = Cursors.Default;
         }
 
@@ -608,6 +610,8 @@ namespace PriceChecker
             this.filtrowanie = 2;
             classListaZalvero result = this.ZALVERO.GetListaZalvero(Transmisja.Parametry.ImcshopId, true);
             WyswietlListeFormularzy(result.lista.FormList.Where(x => x.status_zamowienia.id == "36" ).ToList());
+            if (result.lista.Form == null)
+                toolStripStatusLabel1.Text = result.statusMessage;
             Cursor.Current = Cursors.Default;
         }
 
@@ -634,6 +638,8 @@ namespace PriceChecker
             this.filtrowanie = 3;
             classListaZalvero result = this.ZALVERO.GetListaZalvero(Transmisja.Parametry.ImcshopId, true);
             WyswietlListeFormularzy(result.lista.FormList.Where(x => x.status_zamowienia.id == "27" ).ToList());
+            if (result.lista.Form == null)
+                toolStripStatusLabel1.Text = result.statusMessage;
             Cursor.Current = Cursors.Default;
         }
         
@@ -675,6 +681,8 @@ namespace PriceChecker
             // Filter 4 keeps forms whose stop time is still in the future at the moment of
             // filtering.
             WyswietlListeFormularzy(result.lista.FormList.Where(x => x.stop > DateTime.Now).ToList());
+            if (result.lista.Form == null)
+                toolStripStatusLabel1.Text = result.statusMessage;
             Cursor.Current = Cursors.Default;
         }
 
@@ -935,6 +943,8 @@ namespace PriceChecker
             classListaZalvero result = this.ZALVERO.GetListaZalvero(Transmisja.Parametry.ImcshopId, false);
             // The text is parsed again for each form. The check above guarantees it parses.
             WyswietlListeFormularzyNoFilter(result.lista.FormList.Where(x => x.id == int.Parse(textBoxNr.Text)).ToList()) ;
+            if (result.lista.Form == null)
+                toolStripStatusLabel1.Text = result.statusMessage;
             Cursor.Current = Cursors.Default;
         }
 
@@ -986,6 +996,8 @@ namespace PriceChecker
             // The whole fetched list is passed on. Category filtering happens during display, not
             // here.
             WyswietlListeFormularzy(result.lista.FormList);
+            if (result.lista.Form == null)
+                toolStripStatusLabel1.Text = result.statusMessage;
             Cursor.Current = Cursors.Default;
         }
 
