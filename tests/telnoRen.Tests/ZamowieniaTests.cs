@@ -214,6 +214,20 @@ namespace telnoRen.Tests
         }
 
         [Fact]
+        public void ListaDokumentow_SumaIlosciZCzesciaUlamkowa()
+        {
+            ClassDokumentInw ulamkowa = new Common().UtworzDokumntInw(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, "Ułamkowa", 0);
+            ulamkowa.DodajPozycje(new ClassItem { EAN = "5900000000001" }, 48m, 1, "", 0, 0, 0, "");
+            ulamkowa.DodajPozycje(new ClassItem { EAN = "5900000000002" }, 1.5m, 1, "", 0, 0, 0, "");
+            new Common().UtworzDokumntInw(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, "Całkowita", 0)
+                .DodajPozycje(new ClassItem { EAN = "5900000000003" }, 3m, 1, "", 0, 0, 0, "");
+            Otworz();
+
+            DataGridView lista = Pole<DataGridView>("dataGridViewInwentura");
+            Assert.Equal(new[] { "Całkowita|3", "Ułamkowa|49,5" }, lista.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Opis"].Value + "|" + r.Cells["Ilość"].FormattedValue));
+        }
+
+        [Fact]
         public void EksportDoMercalysa_ZamowienieInwentaryzacjaStraty_ZapisujaPliki()
         {
             ClassDokument zam = new Common().UtworzDokumnt(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, "Zam", 0, "");

@@ -951,7 +951,7 @@ namespace Transmisja
 		/// </summary>
 		private void Wypelnij(DataGridView dgv, string tabelaDok, string tabelaPoz, string warunek)
 		{
-			SQLiteCommand cmd = new SQLiteCommand("SELECT d.IdDok as idDok,date(d.data_start) as [Data utworzenia],date(d.data_end) as [Data realizacji],d.opis as [Opis],(CASE d.typ WHEN 1 THEN 'Promocyjne' ELSE 'Standardowe' END) as [Typ],(SELECT COUNT(*) FROM " + tabelaPoz + " p WHERE p.IdDok=d.IdDok) as [Pozycje],(SELECT ifnull(SUM(ilosc),0) FROM " + tabelaPoz + " p WHERE p.IdDok=d.IdDok) as [Ilość],(CASE WHEN ifnull(d.flaga,0)&8=8 THEN 'K' ELSE '' END)||(CASE WHEN ifnull(d.flaga,0)&32=32 THEN 'M' ELSE '' END) as [Wysłane] FROM " + tabelaDok + " d" + warunek + " ORDER BY d.data_start DESC,d.IdDok DESC", Program.SqlConnZamowienia);
+			SQLiteCommand cmd = new SQLiteCommand("SELECT d.IdDok as idDok,date(d.data_start) as [Data utworzenia],date(d.data_end) as [Data realizacji],d.opis as [Opis],(CASE d.typ WHEN 1 THEN 'Promocyjne' ELSE 'Standardowe' END) as [Typ],(SELECT COUNT(*) FROM " + tabelaPoz + " p WHERE p.IdDok=d.IdDok) as [Pozycje],(SELECT TOTAL(ilosc) FROM " + tabelaPoz + " p WHERE p.IdDok=d.IdDok) as [Ilość],(CASE WHEN ifnull(d.flaga,0)&8=8 THEN 'K' ELSE '' END)||(CASE WHEN ifnull(d.flaga,0)&32=32 THEN 'M' ELSE '' END) as [Wysłane] FROM " + tabelaDok + " d" + warunek + " ORDER BY d.data_start DESC,d.IdDok DESC", Program.SqlConnZamowienia);
 			dgv.DataSource = new JalvezoSQLite().FillDataTableSQL(cmd);
 			cmd.Dispose();
 			if (dgv.Columns["idDok"] != null)
