@@ -189,29 +189,45 @@ namespace telnoRen.Tests
         // ---------- InwentaryzacjaStacjaPaliw ----------
 
         [Fact]
-        public void InwentaryzacjaStacjiZWybranejPZWOknieZamowien_SumujeIlosciTowaru()
+        public void InwentaryzacjaStacjiZWybranejPZIDokumentowStacji_SumujeIlosciPZ_StanIFlagiZDokumentow()
         {
             Start.Polacz();
             Program.StacjaPaliw = true;
-            ClassDokumentSp sp = new Common().UtworzDokumntSp(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, "PZ stacji", 0);
-            sp.DodajPozycje(new ClassItem { EAN = "5901234123457", StanMag = 5 }, 2, 1, "", "", 3, 4, 23);
-            sp.DodajPozycje(new ClassItem { EAN = "5901234123457", StanMag = 5 }, 1, 1, "", "", 3, 4, 23);
-            string wiersz = null, kod = null;
+            ClassDokumentSp pz = new Common().UtworzDokumntSp(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, "PZ stacji", 0);
+            pz.DodajPozycje(new ClassItem { EAN = "5901234123457" }, 2, 1, "", "", 3, 4, 23);
+            pz.DodajPozycje(new ClassItem { EAN = "5901234123457" }, 1, 1, "", "", 3, 4, 23);
+            pz.DodajPozycje(new ClassItem { EAN = "40123455" }, 2, 1, "", "", 3, 4, 23);
+            foreach (string opis in new[] { "Stan stacji 1", "Stan stacji 2" })
+            {
+                ClassDokumentSp sp = new Common().UtworzDokumntSp(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, opis, 0);
+                sp.DodajPozycje(new ClassItem { EAN = "5901234123457", StanMag = 7 }, 0, 1, "", "", 3, 4, 23);
+                sp.DodajPozycje(new ClassItem { EAN = "5900000000008", StanMag = 4 }, 0, 1, "", "", 3, 4, 23);
+            }
+            List<string> wiersze = null;
+            int braki = 0, brakiZeskanowane = 0;
+            string kod = null;
             using (Zamowienia okno = new Zamowienia())
             {
                 okno.Show();
-                DataGridView pz = Okna.Pole<DataGridView>(okno, "dataGridViewStacjaPaliw");
-                pz.Rows[0].Selected = true;
+                DataGridView dokumenty = Okna.Pole<DataGridView>(okno, "dataGridViewStacjaPaliw");
+                dokumenty.SelectAll();
                 Okna.Odpowiadaj(() => Okna.Kliknij(okno, "InwentaryzacjaSPToolStripMenuItem_Click"), f => f.BeginInvoke(new Action(() =>
                 {
-                    DataGridViewRow r = ((DataGridView)f.Controls["dataGridView1"]).Rows.Cast<DataGridViewRow>().Single();
-                    wiersz = string.Join("|", new[] { "staninw", "stansp", "roznica", "wartosc" }.Select(k => Convert.ToDecimal(r.Cells[k].Value)));
-                    kod = Odczytaj(r.Cells["img"].Value).Text;
+                    DataGridView grid = (DataGridView)f.Controls["dataGridView1"];
+                    wiersze = grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", new[] { "ean", "sp", "pz" }.Select(k => r.Cells[k].Value.ToString())
+                        .Concat(new[] { "staninw", "stansp", "roznica", "wartosc" }.Select(k => Convert.ToDecimal(r.Cells[k].Value).ToString())))).OrderBy(w => w).ToList();
+                    kod = Odczytaj(grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ean"].Value.ToString() == "5901234123457").Cells["img"].Value).Text;
+                    ((RadioButton)f.Controls["radioButtonBraki"]).Checked = true;
+                    braki = grid.Rows.Count;
+                    ((RadioButton)f.Controls["radioButtonBrakiZeskanowane"]).Checked = true;
+                    brakiZeskanowane = grid.Rows.Count;
                     f.Close();
                 })));
             }
-            Assert.Equal("3|5|-2|-6", wiersz);
+            Assert.Equal(new[] { "40123455|N|T|2|0|2|6", "5900000000008|T|N|0|4|-4|-12", "5901234123457|T|T|3|7|-4|-12" }, wiersze);
             Assert.Equal("5901234123457", kod);
+            Assert.Equal(2, braki);
+            Assert.Equal(1, brakiZeskanowane);
         }
 
         [Fact]

@@ -1635,7 +1635,10 @@ namespace Transmisja
 			{
 				ClassDokumentSp dok = new ClassDokumentSp();
 				dok.Wczytaj(Convert.ToInt32(r.Cells["idDok"].Value), null);
-				foreach (DataRow p in dok.WszystkiePozycje(null).Rows)
+				DataTable pozycje = dok.WszystkiePozycje(null);
+				// Dokument niosący stan stacji (stanstacja) to dane ze stacji (sp), pozostałe to PZ zeskanowane (pz).
+				string dane = pozycje.Select("stanstacja<>0").Length > 0 ? "sp" : "pz";
+				foreach (DataRow p in pozycje.Rows)
 				{
 					DataRow[] jest = dt.Select("ean='" + p["ean"].ToString().Replace("'", "''") + "'");
 					DataRow w = jest.Length > 0 ? jest[0] : dt.NewRow();
@@ -1644,13 +1647,16 @@ namespace Transmisja
 						w["ean"] = p["ean"].ToString();
 						w["nazwa"] = p["nazwa"].ToString();
 						w["marka"] = ClassSearch.SearchEANITM8(p["ean"].ToString(), "").Marka;
-						w["sp"] = "T";
-						w["pz"] = "T";
+						w["sp"] = "N";
+						w["pz"] = "N";
 						w["cena zakupu"] = p["cn"] == DBNull.Value ? 0m : Convert.ToDecimal(p["cn"]);
 						w["staninw"] = 0m;
-						w["stansp"] = p["stanstacja"] == DBNull.Value ? 0m : Convert.ToDecimal(p["stanstacja"]);
+						w["stansp"] = 0m;
 						dt.Rows.Add(w);
 					}
+					if (dane == "sp" && w["sp"].ToString() == "N")
+						w["stansp"] = p["stanstacja"] == DBNull.Value ? 0m : Convert.ToDecimal(p["stanstacja"]);
+					w[dane] = "T";
 					w["staninw"] = Convert.ToDecimal(w["staninw"]) + Convert.ToDecimal(p["ilosc"]);
 					w["roznica"] = Convert.ToDecimal(w["staninw"]) - Convert.ToDecimal(w["stansp"]);
 					w["wartosc"] = Convert.ToDecimal(w["roznica"]) * Convert.ToDecimal(w["cena zakupu"]);
