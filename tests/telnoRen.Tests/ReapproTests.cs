@@ -82,14 +82,52 @@ namespace telnoRen.Tests
                     tabela = (DataTable)Okna.Pole<DataGridView>(f, "dataGridView1").DataSource;
                     f.Close();
                 }));
-                Okna.Kliknij(z, "buttonRUproszczone_Click");
+                Button uproszczone = Okna.Pole<Button>(z, "buttonRUproszczone");
+                Control naWierzchu = uproszczone.Parent.GetChildAtPoint(new System.Drawing.Point(uproszczone.Left + 5, uproszczone.Top + 5), GetChildAtPointSkip.Invisible);
+                Assert.Equal("REAPPRO uproszczone", naWierzchu.Text);
+                Assert.False(Okna.Pole<LinkLabel>(z, "linkLabelSprawdzStatusy").Visible);
+                ((Button)naWierzchu).PerformClick();
             }
             Assert.Equal("Dokument REAPPRO " + pdf, tytul);
             Assert.Equal(new[] { Ean(1), Ean(2), Ean(3) }, tabela.Rows.Cast<DataRow>().Select(r => r["EAN"].ToString()));
-            Assert.Equal(25m.ToString("+0.00;-0.00;0"), tabela.Rows[0]["Znetto a kartoteka [%]"]);
-            Assert.Equal("0", tabela.Rows[1]["Znetto a kartoteka [%]"]);
+            Assert.Equal(25m, tabela.Rows[0]["Znetto a kartoteka [%]"]);
+            Assert.Equal(0m, tabela.Rows[1]["Znetto a kartoteka [%]"]);
             Assert.Equal("", tabela.Rows[0]["Ilość"]);
             Assert.False(tabela.Columns.Contains("Propozycja"));
+        }
+
+        [Fact]
+        public void Edytor_StanSortujeLiczbowo_SumaCOLIZKolumnyIlosc_NieprawidlowaIloscWracaDoPropozycji()
+        {
+            string folder = Przygotuj();
+            string txt = Path.Combine(folder, "reappro.txt");
+            File.WriteAllText(txt, Tekst(10), Encoding.GetEncoding(1250));
+            List<string> sumy = new List<string>();
+            string[] stany = null;
+            string ilosc = null;
+            using (Zamawiacz z = new Zamawiacz(true))
+            using (Dialogi d = new Dialogi())
+            {
+                z.Show();
+                d.Pliki.Enqueue(txt);
+                d.Obsluga = f => f.BeginInvoke(new Action(() =>
+                {
+                    DataGridView g = Okna.Pole<DataGridView>(f, "dataGridView1");
+                    sumy.Add(Okna.Pole<Label>(f, "labelSuma").Text);
+                    g.Rows[1].Cells["Ilość"].Value = "5";
+                    sumy.Add(Okna.Pole<Label>(f, "labelSuma").Text);
+                    g.Rows[0].Cells["Ilość"].Value = "x";
+                    ilosc = g.Rows[0].Cells["Ilość"].Value.ToString();
+                    g.Sort(g.Columns["Stan"], System.ComponentModel.ListSortDirection.Ascending);
+                    stany = g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Stan"].FormattedValue.ToString()).ToArray();
+                    f.Close();
+                }));
+                Okna.Kliknij(z, "buttonOpenReaproZPlikuPDF");
+                Assert.Contains("Nieprawidłowa ilość: x", d.Komunikaty);
+            }
+            Assert.Equal(new[] { "Pozycje: 10   Suma COLI: 10   Wartość: " + 150m.ToString("0.00"), "Pozycje: 10   Suma COLI: 13   Wartość: " + 195m.ToString("0.00") }, sumy);
+            Assert.Equal("1", ilosc);
+            Assert.Equal(Enumerable.Range(1, 10).Select(i => i.ToString()), stany);
         }
 
         [Fact]
@@ -187,6 +225,31 @@ namespace telnoRen.Tests
         }
 
         [Fact]
+        public void OknoStron_SumyZaKazdaZmianaIlosci_DwaZaznaczoneUkryteZnikaja()
+        {
+            Przygotuj();
+            using (ReproPage p = Strona(Zamawiacz.AnalizujReapproTekst(Tekst(5))))
+            {
+                Label suma = Okna.Pole<Label>(p, "labelSumaCOLI"), wartosc = Okna.Pole<Label>(p, "labelWartoscPDF");
+                Assert.Equal("Suma COLI: 6", suma.Text);
+                ucREAPPRO w = Wiersze(p)[0];
+                w.UserControl1_Enter(null, null);
+                w.textBox1.Text = "7";
+                Okna.Wywolaj(w, "textBox1_KeyPress", w.textBox1, new KeyPressEventArgs('\r'));
+                Assert.Equal("Suma COLI: 12", suma.Text);
+                Okna.Kliknij(w, "buttonPlus_Click");
+                Assert.Equal("Suma COLI: 13 Wartość: " + 195m.ToString("0.00"), suma.Text + " " + wartosc.Text);
+                foreach (int i in new[] { 1, 3 })
+                {
+                    Wiersze(p)[i].UserControl1_Enter(null, null);
+                    Wiersze(p)[i].checkBoxUkryty.Checked = true;
+                }
+                Okna.Kliknij(p, "linkLabel1_Click");
+                Assert.Equal(new[] { "1", "3", "5" }, Wiersze(p).Select(x => x.labelLP.Text));
+            }
+        }
+
+        [Fact]
         public void SzczegolyTowaru_HistoriaZamowienPromocjeIlosciDodatkoweOkresyDostawyIZdjecie()
         {
             string folder = Przygotuj();
@@ -268,7 +331,7 @@ namespace telnoRen.Tests
         {
             Przygotuj();
             Parametry.ReaproPageSize = 4;
-            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, itm8, nazwa, czakupu) VALUES ('5900000000099', '10000099', 'Spoza', 1.00), ('" + Ean(7) + "', '10000007', 'Towar 7', 2.00)");
+            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, itm8, nazwa, czakupu, stan) VALUES ('5900000000099', '10000099', 'Spoza', 1.00, 8), ('" + Ean(7) + "', '10000007', 'Towar 7', 2.00, 0), ('5900000000777', '10000007', 'Towar 7', 2.00, 0)");
             ClassDokREAPRO dm = Zamawiacz.AnalizujReapproTekst(Tekst(9));
             using (Dialogi d = new Dialogi())
             using (ReproPage p = Strona(dm))
@@ -278,6 +341,11 @@ namespace telnoRen.Tests
                 Okna.Kliknij(p, "button_search_Click");
                 Assert.Equal("2/3", Okna.Pole<Label>(p, "label_page").Text);
                 Assert.Equal(System.Drawing.Color.LightGreen, Wiersze(p).Single(w => w.labelLP.Text == "6").BackColor);
+                Wiersze(p)[0].UserControl1_Enter(null, null);
+                Assert.Equal("ITM8: 10000005", Okna.Pole<Label>(p, "labelITM").Text);
+                Okna.Pole<TextBox>(p, "textBox1").Text = "5900000000777";
+                Okna.Kliknij(p, "button_search_Click");
+                Assert.Equal("ITM8: 10000007  multikod: 5900000000777", Okna.Pole<Label>(p, "labelITM").Text);
 
                 Okna.Pole<TextBox>(p, "textBox1").Text = "5900000000099";
                 Okna.Kliknij(p, "button_search_Click");
@@ -285,7 +353,7 @@ namespace telnoRen.Tests
                 Okna.Kliknij(p, "buttonDodaj_Click");
                 Assert.Equal("3/3", Okna.Pole<Label>(p, "label_page").Text);
                 Assert.Equal(new[] { "9", "10" }, Wiersze(p).Select(w => w.labelLP.Text));
-                Assert.Equal("Spoza", dm.pozycje.Last().nazwa);
+                Assert.Equal("Spoza 8 1", dm.pozycje.Last().nazwa + " " + dm.pozycje.Last().stanTeo.ToString("0.##") + " " + dm.pozycje.Last().CenaZKNMEA.ToString("0.##"));
 
                 Okna.Pole<TextBox>(p, "textBox1").Text = "5900000000099";
                 Okna.Kliknij(p, "button_search_Click");
@@ -351,6 +419,11 @@ namespace telnoRen.Tests
                 Assert.Equal("ILE", ile.Text);
                 Assert.Equal("Stan ˄", stan.Text);
                 Assert.Equal(new[] { 1, 2, 3, 4, 5 }, dm.pozycje.Select(x => x.lp));
+                string[] zapasy = { "10", "4", "30", "2,5", "7" };
+                for (int i = 0; i < 5; i++)
+                    dm.pozycje[i].Zapas = zapasy[i];
+                Okna.Wywolaj(p, "linkLabelSortZapas_Click", Okna.Pole<LinkLabel>(p, "linkLabelSortZapas"), EventArgs.Empty);
+                Assert.Equal(new[] { 4, 2, 5, 1, 3 }, Filtrowane(p));
             }
         }
 
@@ -379,6 +452,8 @@ namespace telnoRen.Tests
                 Assert.Equal(new[] { 1, 2 }, FiltrKolor(p, "checkBoxKolorBlue"));
                 Assert.Equal(new[] { 3, 5, 6 }, FiltrKolor(p, "checkBoxKolorBlack", "checkBoxKolorRed", "checkBoxKolorGreen"));
                 Assert.Equal(new[] { 4, 5, 7, 8, 9 }, FiltrKolor(p, "checkBoxKolorInvert"));
+                Okna.Kliknij(p, "linkLabel3_Click");
+                Assert.Equal(System.Drawing.SystemColors.Control, Okna.Pole<Button>(p, "buttonFiltrKolor").BackColor);
             }
         }
 

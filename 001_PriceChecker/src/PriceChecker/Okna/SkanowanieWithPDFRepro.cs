@@ -36,46 +36,65 @@ namespace PriceChecker.Okna
                 new Common().UstawSkin(this, Parametry.UseSkin);
             tabela = new DataTable();
             tabela.Columns.Add("LP", typeof(int));
-            foreach (string k in new[] { "EAN", "ITM8", "Nazwa", "Marka", "Nomenklatura", "COLI", "Cena zakupu", "Cena sprzedaży", "Stan" })
+            foreach (string k in new[] { "EAN", "ITM8", "Nazwa", "Marka", "Nomenklatura" })
                 tabela.Columns.Add(k);
+            tabela.Columns.Add("COLI", typeof(int));
+            foreach (string k in new[] { "Cena zakupu", "Cena sprzedaży", "Stan" })
+                tabela.Columns.Add(k, typeof(decimal));
             if (dokument.Uproszczony)
             {
-                tabela.Columns.Add("Znetto a kartoteka [%]");
+                tabela.Columns.Add("Znetto a kartoteka [%]", typeof(decimal));
                 tabela.Columns.Add("Opis");
             }
             else
             {
-                foreach (string k in new[] { "Dostawa", "Przesunięcia", "Rotacja", "Zapas", "Typ prognoz", "Propozycja", "Info" })
-                    tabela.Columns.Add(k);
+                foreach (string k in new[] { "Dostawa", "Przesunięcia", "Rotacja", "Zapas" })
+                    tabela.Columns.Add(k, typeof(decimal));
+                tabela.Columns.Add("Typ prognoz");
+                tabela.Columns.Add("Propozycja", typeof(int));
+                tabela.Columns.Add("Info");
             }
             tabela.Columns.Add("Ilość");
             foreach (ClassItemREAPRO p in dokument.pozycje)
             {
-                DataRow r = tabela.Rows.Add(p.lp, p.ean, p.itm8, p.nazwa, p.marka, p.nomenklatura, p.sztCOLI, p.CenaZKNMEA.ToString("0.00"), p.CenaSPBMEA.ToString("0.00"), p.stanTeo.ToString("0.##"));
+                DataRow r = tabela.Rows.Add(p.lp, p.ean, p.itm8, p.nazwa, p.marka, p.nomenklatura, p.sztCOLI, p.CenaZKNMEA, p.CenaSPBMEA, p.stanTeo);
                 if (dokument.Uproszczony)
                 {
-                    r["Znetto a kartoteka [%]"] = p.RoznicaCenZakupuProcent.ToString("+0.00;-0.00;0");
+                    r["Znetto a kartoteka [%]"] = p.RoznicaCenZakupuProcent;
                     r["Opis"] = p.infod;
                 }
                 else
                 {
-                    r["Dostawa"] = p.oczekDost.ToString("0.##");
-                    r["Przesunięcia"] = p.oczekPrzesZam.ToString("0.##");
-                    r["Rotacja"] = p.rotacjad.ToString("0.##");
-                    r["Zapas"] = p.Zapas;
+                    r["Dostawa"] = p.oczekDost;
+                    r["Przesunięcia"] = p.oczekPrzesZam;
+                    r["Rotacja"] = p.rotacjad;
+                    r["Zapas"] = ReproPage.Liczba(p.Zapas);
                     r["Typ prognoz"] = p.typeBl == "" ? p.typObliczen : p.typeBl + " " + p.typObliczen;
                     r["Propozycja"] = p.IloscProp;
                     r["Info"] = p.infod;
                 }
-                r["Ilość"] = p.i1 >= 0 ? p.i1.ToString() : (dokument.Uproszczony ? "" : p.IloscProp.ToString());
+                r["Ilość"] = IloscTekst(p);
             }
             tabela.AcceptChanges();
             dataGridView1.DataSource = tabela;
             foreach (DataGridViewColumn c in dataGridView1.Columns)
+            {
                 c.ReadOnly = c.Name != "Ilość";
+                c.DefaultCellStyle.Format = c.Name.StartsWith("Cena") ? "0.00" : "0.##";
+            }
+            if (dokument.Uproszczony)
+                dataGridView1.Columns["Znetto a kartoteka [%]"].DefaultCellStyle.Format = "+0.00;-0.00;0";
             dataGridView1.Columns["Ilość"].DefaultCellStyle.BackColor = Color.LightYellow;
             dataGridView1.CellValueChanged += dataGridView1_CellValueChanged;
             PokazSumy();
+        }
+
+        /// <summary>
+        /// Tekst kolumny "Ilość": wpisana, a bez wpisu - proponowana (w dokumencie uproszczonym pusty).
+        /// </summary>
+        string IloscTekst(ClassItemREAPRO p)
+        {
+            return p.i1 >= 0 ? p.i1.ToString() : (dokument.Uproszczony ? "" : p.IloscProp.ToString());
         }
 
         private void PokazSumy()
@@ -84,7 +103,7 @@ namespace PriceChecker.Okna
         }
 
         /// <summary>
-        /// Wpisana ilość COLI do pozycji dokumentu (puste = 0); nieprawidłowa wraca do poprzedniej.
+        /// Wpisana ilość COLI do pozycji dokumentu (puste = 0); nieprawidłowa wraca do poprzedniej (bez wpisu - do propozycji).
         /// </summary>
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
@@ -97,7 +116,7 @@ namespace PriceChecker.Okna
             if (tekst != "" && (!int.TryParse(tekst, out ilosc) || ilosc < 0))
             {
                 MessageBox2.Show("Nieprawidłowa ilość: " + tekst);
-                r["Ilość"] = p.i1 >= 0 ? p.i1.ToString() : "";
+                r["Ilość"] = IloscTekst(p);
                 return;
             }
             p.i1 = ilosc;

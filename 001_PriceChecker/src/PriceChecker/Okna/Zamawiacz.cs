@@ -486,10 +486,12 @@ namespace PriceChecker.Okna
                 linkLabelKonwertujMEA.Top = linkLabelKonwertujMEA.Top - 50;
                 linkLabelEksportOkresyTygodniowe.Visible = false;
                 // In REAPPRO mode the leaflet tab is disposed as well, so the handlers and grids
-                // set up in the else branch are attached only in MEA mode.
+                // set up in the else branch are attached only in MEA mode; the MEA online button
+                // and the Athos status link are hidden too.
                 if (reapro)
                 {
                     tabControl1.TabPages["tabPageGazetki"].Dispose();
+                    buttonMeaOnline.Visible = linkLabelSprawdzStatusy.Visible = labelSprawdzStatusy.Visible = false;
                 }
                 else
                 {

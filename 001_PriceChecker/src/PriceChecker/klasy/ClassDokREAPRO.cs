@@ -21,11 +21,11 @@ namespace PriceChecker
 
         public int Count { get { return pozycje.Count; } }
 
-        /// <summary>Suma wpisanych ilości COLI.</summary>
-        public int COLICount { get { return pozycje.Where(x => x.i1 > 0).Sum(x => x.i1); } }
+        /// <summary>Suma ilości COLI do zamówienia (IloscZamawiana).</summary>
+        public int COLICount { get { return pozycje.Select(IloscZamawiana).Where(x => x > 0).Sum(); } }
 
-        /// <summary>Wartość zakupu wpisanych ilości.</summary>
-        public decimal Wartosc { get { return pozycje.Sum(x => x.Wartosc); } }
+        /// <summary>Wartość zakupu ilości do zamówienia: COLI x sztCOLI x cena zakupu netto.</summary>
+        public decimal Wartosc { get { return pozycje.Where(x => IloscZamawiana(x) > 0).Sum(x => IloscZamawiana(x) * x.sztCOLI * x.CenaZKNMEA); } }
 
         /// <summary>
         /// Ilość COLI do zamówienia: wpisana, a bez wpisu - proponowana (w dokumencie uproszczonym bez wpisu nic).

@@ -67,8 +67,8 @@ namespace PriceChecker
         }
 
         /// <summary>
-        /// Szuka towaru w bazie towarów (po EAN, potem po ITM8): zidentyfikowany, brakujące ITM8 / nazwa / marka / VAT / COLI
-        /// i różnica ceny zakupu z dokumentu względem ceny zakupu z kartoteki towaru [%].
+        /// Szuka towaru w bazie towarów (po EAN, potem po ITM8): zidentyfikowany, brakujące ITM8 / nazwa / marka / VAT / COLI /
+        /// stan / ceny i różnica ceny zakupu z dokumentu względem ceny zakupu z kartoteki towaru [%].
         /// </summary>
         public void UzupelnijZBazy()
         {
@@ -83,6 +83,8 @@ namespace PriceChecker
             if (vat == 0) vat = towar.vat;
             if (sztCOLI == 0) int.TryParse(towar.COLI, out sztCOLI);
             if (CenaSPBMEA == 0) CenaSPBMEA = towar.CenaSprzedazy;
+            if (stanTeo == 0) stanTeo = towar.StanMag;
+            if (CenaZKNMEA == 0) CenaZKNMEA = towar.CenaZakupu;
             if (towar.CenaZakupu > 0 && CenaZKNMEA > 0)
                 RoznicaCenZakupuProcent = Math.Round((CenaZKNMEA - towar.CenaZakupu) * 100 / towar.CenaZakupu, 2);
         }
