@@ -103,11 +103,11 @@ namespace telnoRen.Tests
         }
 
         [Fact]
-        public void KontrolaOkresowDziennychUzupelniaItm8IDopisujeDoTygodniowych()
+        public void KontrolaOkresowDziennychUzupelniaItm8IDopisujeDoTygodniowych_DrugieUruchomienieWTymSamymOknie()
         {
             Przygotuj();
             Arkusz(Path.Combine(Parametry.ZamawiaczDirectory, "tydzien_2024-03-04.xlsx"), new object[] { "5900000000017", "11111111", 5, 10 });
-            Arkusz(Path.Combine(Parametry.ZamawiaczDirectory2, "dzien_2024-03-06.xlsx"), new object[] { "5900000000031", "", 4, 8 });
+            Arkusz(Path.Combine(Parametry.ZamawiaczDirectory2, "dzien_2024-03-06.xlsx"), new object[] { "5900000000017", "", 2, 4 }, new object[] { "5900000000031", "", 4, 8 });
 
             using (Dialogi dialogi = new Dialogi())
             using (Zamawiacz okno = Otworz(new Zamawiacz(false) { WidokOkresy = true }))
@@ -116,11 +116,12 @@ namespace telnoRen.Tests
                 Assert.True(Kontrolka(okno, "linkLabelCheckOkresyDzienne").Visible);
                 Towar("5900000000031", "33333333");
                 dialogi.Kontrola = true;
+                dialogi.PrzedDrugim = () => Towar("5900000000017", "11111111");
                 Klik(okno, "linkLabelCheckOkresyDzienne_Click");
                 Assert.Contains("Pozycje poprawione przez optymalizację: 1", dialogi.Raport);
             }
-            Assert.Equal("33333333", Lista("SELECT itm8 FROM pozycje_okresy", Program.SqlConnOkresyDzienne).Single());
-            Assert.Equal(new[] { "11111111;5", "33333333;4" }, Lista("SELECT itm8||';'||ilosc FROM pozycje_okresy ORDER BY itm8", Program.SqlConnOkresyTygodniowe));
+            Assert.Equal(new[] { "11111111", "33333333" }, Lista("SELECT itm8 FROM pozycje_okresy ORDER BY itm8", Program.SqlConnOkresyDzienne));
+            Assert.Equal(new[] { "11111111;7;14", "33333333;4;8" }, Lista("SELECT itm8||';'||ilosc||';'||cena FROM pozycje_okresy ORDER BY itm8", Program.SqlConnOkresyTygodniowe));
         }
 
         [Fact]
@@ -292,13 +293,14 @@ namespace telnoRen.Tests
 
         /// <summary>
         /// Odpowiada na okna modalne: MessageBox2 - TAK/OK (treść do Komunikaty), GeneratorZamownienINC - opis i Utwórz,
-        /// KontrolaOkresowDziennych - uruchomienie (gdy Kontrola), raport do Raport, Powrót.
+        /// KontrolaOkresowDziennych - uruchomienie (gdy Kontrola; z PrzedDrugim po nim drugie w tym samym oknie), raport do Raport, Powrót.
         /// </summary>
         sealed class Dialogi : IDisposable
         {
             public readonly List<string> Komunikaty = new List<string>();
             public string Opis = "";
             public bool Kontrola;
+            public Action PrzedDrugim;
             public string Raport = "";
             readonly Timer timer = new Timer { Interval = 200 };
 
@@ -330,6 +332,11 @@ namespace telnoRen.Tests
                         {
                             Kontrola = false;
                             ((Button)f.Controls["buttonOptymalizacja"]).PerformClick();
+                            if (PrzedDrugim != null)
+                            {
+                                PrzedDrugim();
+                                ((Button)f.Controls["buttonOptymalizacja"]).PerformClick();
+                            }
                             Raport = f.Controls["labelReport"].Text;
                         }
                         ((Button)f.Controls["buttonOK"]).PerformClick();

@@ -179,7 +179,7 @@ namespace PriceChecker.Okna.MeaReappro
                     sqlCmdOkresyTygodniowe.Parameters.AddWithValue("@dtrans", dtrans);
                     sqlCmdOkresyTygodniowe.Parameters.AddWithValue("@ean", row["ean"].ToString());
 
-                    sqlCmdOkresyTygodniowe.CommandText = "SELECT idplik from pozycje_okresy WHERE idplik=(select Id FROM pliki where okres_start>=@dtrans AND okres_end<=@dtrans) AND itm8=@itm8";
+                    sqlCmdOkresyTygodniowe.CommandText = "SELECT idplik from pozycje_okresy WHERE idplik=(select Id FROM pliki where okres_start<=@dtrans AND okres_end>=@dtrans) AND itm8=@itm8";
                     try
                     {
                         // Convert.ToInt32(null) gives 0, so no match leads to the insert branch
@@ -259,7 +259,7 @@ namespace PriceChecker.Okna.MeaReappro
             
             // Re-read from the database, so the percentage and the export link reflect rows that
             // still have an empty itm8.
-            orphans = new JalvezoSQLite().FillDataTableSQL(Program.SqlConnOkresyDzienne, "SELECT id, ean, itm8 from pozycje_okresy WHERE itm8='' order by ean");
+            orphans = new JalvezoSQLite().FillDataTableSQL(Program.SqlConnOkresyDzienne, "SELECT p.id, p.ean, p.itm8, p.ilosc, p.cena, f.okres_start from pozycje_okresy p JOIN pliki f ON p.IdPlik=f.id WHERE p.itm8='' order by p.ean");
 
             string raport = "";
             raport += "Niezidentyfikowane pozycje przed optymalizacją: " + aktualizacja.ToString() + " z " + OkresyDzienneCount.ToString() + " (" + Decimal.Round(Decimal.Divide(aktualizacja, Math.Max(OkresyDzienneCount, 1)) * 100, 2).ToString("0.00") + "%)\r\n";
