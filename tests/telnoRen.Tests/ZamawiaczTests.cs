@@ -125,6 +125,30 @@ namespace telnoRen.Tests
         }
 
         [Fact]
+        public void EksportOkresowIPozycjiDoExcela_DatyJakoDaty()
+        {
+            Przygotuj();
+            Arkusz(Path.Combine(Parametry.ZamawiaczDirectory, "tydzien_2024-03-04.xlsx"), new object[] { "5900000000017", "11111111", 5, 10 });
+            string lista = Path.Combine(Program.StartupPath, "lista.xlsx"), pozycje = Path.Combine(Program.StartupPath, "pozycje.xlsx");
+
+            using (telnoRen.Tests.Dialogi dialogi = new telnoRen.Tests.Dialogi())
+            using (Zamawiacz okno = Otworz(new Zamawiacz(false) { WidokOkresy = true }))
+            {
+                Klik(okno, "linkLabelProcessNewFiles_Click");
+                dialogi.Pliki.Enqueue(lista);
+                dialogi.Pliki.Enqueue(pozycje);
+                Klik(okno, "linkLabelEksportOkresyTygodniowe_Click");
+                Menu(okno, "contextMenuStrip2", "toolStripMenuTygodnioweAll");
+            }
+            foreach (string plik in new[] { lista, pozycje })
+                using (ExcelPackage p = new ExcelPackage(new FileInfo(plik)))
+                {
+                    Assert.Equal(new DateTime(2024, 3, 10), DateTime.FromOADate((double)p.Workbook.Worksheets[1].Cells["B2"].Value));
+                    Assert.Equal("2024-03-10", p.Workbook.Worksheets[1].Cells["B2"].Text);
+                }
+        }
+
+        [Fact]
         public void OkresyTygodnioweZDziennych_TylkoZakonczoneTygodnieIRozpoznanePozycje()
         {
             Przygotuj();

@@ -129,8 +129,8 @@ namespace Transmisja
         }
 
         /// <summary>
-        /// Zapisuje tabelę do pliku Excel (xlsx); pusta nazwa pliku - okno wyboru pliku. Gdy otworz, plik
-        /// jest otwierany po zapisaniu.
+        /// Zapisuje tabelę do pliku Excel (xlsx); pusta nazwa pliku - okno wyboru pliku. Daty z formatem daty
+        /// (z godziną, gdy ją mają). Gdy otworz, plik jest otwierany po zapisaniu.
         /// </summary>
         public void ZapiszTabeleDoExcel(DataTable dt, string plik, string arkusz, bool otworz)
         {
@@ -144,7 +144,11 @@ namespace Transmisja
             }
             using (ExcelPackage pck = new ExcelPackage())
             {
-                pck.Workbook.Worksheets.Add(arkusz == "" ? "Arkusz1" : arkusz).Cells["A1"].LoadFromDataTable(dt, true);
+                ExcelWorksheet ws = pck.Workbook.Worksheets.Add(arkusz == "" ? "Arkusz1" : arkusz);
+                ws.Cells["A1"].LoadFromDataTable(dt, true);
+                foreach (ExcelRangeBase k in ws.Cells)
+                    if (k.Value is DateTime d)
+                        k.Style.Numberformat.Format = d.TimeOfDay.Ticks == 0 ? "yyyy-mm-dd" : "yyyy-mm-dd hh:mm";
                 File.WriteAllBytes(plik, pck.GetAsByteArray());
             }
             if (otworz)
@@ -155,21 +159,24 @@ namespace Transmisja
         }
 
         /// <summary>
-        /// Zapisuje widoczne kolumny tabeli (bez kolumn z obrazkami) do pliku Excel.
+        /// Zapisuje widoczne kolumny tabeli (bez kolumn z obrazkami) do pliku Excel: daty jako daty, reszta jako tekst.
         /// </summary>
         public void ZapiszTabeleDoExcel(DataGridView dgv, string plik, string arkusz, bool otworz)
         {
             DataTable dt = new DataTable();
             foreach (DataGridViewColumn c in dgv.Columns)
                 if (c.Visible && c.ValueType != typeof(Bitmap) && c.ValueType != typeof(Image) && !(c is DataGridViewImageColumn))
-                    dt.Columns.Add(c.HeaderText == "" ? c.Name : c.HeaderText).ExtendedProperties["kolumna"] = c.Index;
+                    dt.Columns.Add(c.HeaderText == "" ? c.Name : c.HeaderText, typeof(object)).ExtendedProperties["kolumna"] = c.Index;
             foreach (DataGridViewRow r in dgv.Rows)
             {
                 if (r.IsNewRow)
                     continue;
                 DataRow dr = dt.NewRow();
                 foreach (DataColumn c in dt.Columns)
-                    dr[c] = Convert.ToString(r.Cells[(int)c.ExtendedProperties["kolumna"]].Value);
+                {
+                    object v = r.Cells[(int)c.ExtendedProperties["kolumna"]].Value;
+                    dr[c] = v is DateTime ? v : Convert.ToString(v);
+                }
                 dt.Rows.Add(dr);
             }
             ZapiszTabeleDoExcel(dt, plik, arkusz, otworz);
