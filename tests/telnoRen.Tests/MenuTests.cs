@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -129,17 +130,61 @@ namespace telnoRen.Tests
         }
 
         [Fact]
-        public void IlosciDodatkoweZapisywaneWBazie()
+        public void IlosciDodatkoweWpisaneWSiatce_ZapisanePoprawionePoPonownymOtwarciu()
         {
             Start.Polacz();
             using (DodatkoweForm okno = new DodatkoweForm())
             {
                 okno.Show();
-                DataTable dt = (DataTable)Okna.Pole<DataGridView>(okno, "dataGridView1").DataSource;
-                dt.Rows.Add(null, "5900001", "A", 2, 10, 5, "półka", 0);
-                okno.Zapisz();
+                Przycisk(okno, "Dodaj").PerformClick();
+                Wpisz(okno, 0, "ean", "5900001");
+                Wpisz(okno, 0, "nazwa", "A");
+                Wpisz(okno, 0, "ilosc_max", "10");
+                Assert.Empty(Okna.Odpowiadaj(() => Przycisk(okno, "Zapisz").PerformClick()));
             }
-            Assert.Equal(10m, new JalvezoSQLite().GetDecimal("SELECT ilosc_max FROM dodatkowe WHERE ean='5900001'", Program.SqlConnZamowienia));
+            using (DodatkoweForm okno = new DodatkoweForm())
+            {
+                okno.Show();
+                Wpisz(okno, 0, "ilosc_max", "12,5");
+                Assert.Empty(Okna.Odpowiadaj(() => Przycisk(okno, "Zapisz").PerformClick()));
+            }
+            Assert.Equal("A", new JalvezoSQLite().GetString("SELECT nazwa FROM dodatkowe WHERE ean='5900001'", Program.SqlConnZamowienia));
+            Assert.Equal(12.5m, new JalvezoSQLite().GetDecimal("SELECT ilosc_max FROM dodatkowe WHERE ean='5900001'", Program.SqlConnZamowienia));
+        }
+
+        [Fact]
+        public void ListaStrat_WierszZapisanyUsuwanyOdRazu()
+        {
+            Start.Polacz();
+            using (StratyForm okno = new StratyForm())
+            {
+                okno.Show();
+                Przycisk(okno, "Dodaj").PerformClick();
+                Wpisz(okno, 0, "ean", "5900001");
+                Wpisz(okno, 0, "data", "2026-12-01");
+                Assert.Empty(Okna.Odpowiadaj(() => Przycisk(okno, "Zapisz").PerformClick()));
+                Assert.Equal(1, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM przeceny WHERE ean='5900001'", Program.SqlConnZamowienia));
+
+                DataGridView grid = Okna.Pole<DataGridView>(okno, "dataGridView1");
+                grid.Rows[0].Selected = true;
+                Okna.Wywolaj(grid, "ProcessDeleteKey", Keys.Delete);
+                Assert.Empty(Okna.Odpowiadaj(() => Przycisk(okno, "Zapisz").PerformClick()));
+            }
+            Assert.Equal(0, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM przeceny", Program.SqlConnZamowienia));
+        }
+
+        static Button Przycisk(Form okno, string tekst)
+        {
+            return okno.Controls.OfType<Button>().First(b => b.Text == tekst);
+        }
+
+        /// <summary>Types tekst into a cell of the window's grid as a user does (the edit is left open).</summary>
+        static void Wpisz(Form okno, int wiersz, string kolumna, string tekst)
+        {
+            DataGridView grid = Okna.Pole<DataGridView>(okno, "dataGridView1");
+            grid.CurrentCell = grid.Rows[wiersz].Cells[kolumna];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = tekst;
         }
     }
 }

@@ -7,7 +7,8 @@ using System.Windows.Forms;
 namespace PriceChecker.Okna.Pomocnicze
 {
     /// <summary>
-    /// Okno z tabelą bazy danych do przeglądania i edycji: zmiany zapisuje przycisk "Zapisz".
+    /// Okno z tabelą bazy danych do przeglądania i edycji: wiersz dodaje przycisk "Dodaj", zmiany zapisuje
+    /// przycisk "Zapisz" (po zapisie tabela jest czytana od nowa, z Id nowych wierszy).
     /// Wspólna podstawa okien StratyForm i DodatkoweForm.
     /// </summary>
     public class TabelaForm : Form
@@ -22,13 +23,19 @@ namespace PriceChecker.Okna.Pomocnicze
             Size = new Size(900, 600);
             StartPosition = FormStartPosition.CenterParent;
             dataGridView1.Dock = DockStyle.Fill;
-            dataGridView1.AllowUserToAddRows = true;
+            // Mono gubi wiersz wpisany w wiersz nowy siatki związanej z tabelą: nowy wiersz dodaje "Dodaj".
+            dataGridView1.AllowUserToAddRows = false;
+            Button buttonDodaj = new Button();
+            buttonDodaj.Text = "Dodaj";
+            buttonDodaj.Dock = DockStyle.Bottom;
+            buttonDodaj.Click += (s, e) => tabela.Rows.Add();
             Button buttonZapisz = new Button();
             buttonZapisz.Text = "Zapisz";
             buttonZapisz.Dock = DockStyle.Bottom;
             buttonZapisz.Click += (s, e) => Zapisz();
             Controls.Add(dataGridView1);
             Controls.Add(buttonZapisz);
+            Controls.Add(buttonDodaj);
             adapter = new SQLiteDataAdapter(select, conn);
             new SQLiteCommandBuilder(adapter);
             adapter.Fill(tabela);
@@ -39,8 +46,12 @@ namespace PriceChecker.Okna.Pomocnicze
         {
             try
             {
+                dataGridView1.Focus(); // Mono: edycja kończona z przycisku bez fokusu siatki odcina ją od klawiatury
                 dataGridView1.EndEdit();
+                BindingContext[tabela].EndCurrentEdit();
                 adapter.Update(tabela);
+                tabela.Clear();
+                adapter.Fill(tabela);
             }
             catch (Exception ex) { MessageBox2.Show(ex.Message); }
         }
