@@ -116,16 +116,17 @@ namespace telnoRen.Tests
         public void PorownanieStanowZOstatniejInwentury()
         {
             Start.Polacz();
-            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, nazwa, stan) VALUES ('5900001', 'A', 10), ('5900002', 'B', 3)");
+            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, nazwa, stan) VALUES ('5900001', 'A', 10), ('5900002', 'B', 3), ('5900004', 'D', NULL)");
             Start.Sql(Program.SqlConnZamowienia, "INSERT INTO dokumentyinw (IdDok, opis) VALUES (1, 'stara'), (2, 'nowa')");
-            Start.Sql(Program.SqlConnZamowienia, "INSERT INTO pozycjeinw (IdDok, ean, nazwa, ilosc) VALUES (1, '5900001', 'A', 99), (2, '5900001', 'A', 4), (2, '5900001', 'A', 2), (2, '5900003', 'C', 1)");
+            Start.Sql(Program.SqlConnZamowienia, "INSERT INTO pozycjeinw (IdDok, ean, nazwa, ilosc) VALUES (1, '5900001', 'A', 99), (2, '5900001', 'A', 4), (2, '5900001', 'A', 2), (2, '5900003', 'C', 1), (2, '5900004', 'D', 2)");
             using (PorownanieStanow okno = new PorownanieStanow())
             {
                 DataRow[] a = okno.tabela.Select("ean='5900001'");
                 Assert.Equal(6m, Convert.ToDecimal(a[0]["ilosc"]));
                 Assert.Equal(-4m, a[0]["roznica"]);
                 Assert.Equal(1m, okno.tabela.Select("ean='5900003'")[0]["roznica"]);
-                Assert.Equal(2, okno.tabela.Rows.Count);
+                Assert.Equal(2m, okno.tabela.Select("ean='5900004'")[0]["roznica"]);
+                Assert.Equal(3, okno.tabela.Rows.Count);
             }
         }
 

@@ -34,7 +34,7 @@ namespace Transmisja
             tabela = new JalvezoSQLite().FillDataTableSQL(cmd);
             tabela.Columns.Add("stan_teoretyczny", typeof(decimal));
             tabela.Columns.Add("roznica", typeof(decimal));
-            SQLiteCommand stan = new SQLiteCommand("SELECT stan FROM towary WHERE ean=@ean", Program.SqlConnTowary);
+            SQLiteCommand stan = new SQLiteCommand("SELECT IFNULL(stan, 0) FROM towary WHERE ean=@ean", Program.SqlConnTowary);
             foreach (DataRow dr in tabela.Rows)
             {
                 stan.Parameters.Clear();
