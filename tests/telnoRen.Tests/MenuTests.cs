@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -40,22 +41,52 @@ namespace telnoRen.Tests
         public void PlikZmianCenWKatalogu_MonitorWczytujeIAktualizujeEtykiete()
         {
             string folder = Start.Polacz();
+            string katalog = Directory.CreateDirectory(Path.Combine(folder, "traceart")).FullName;
+            string multikody = DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd");
+            Start.Sql(Program.SqlConnTowary, "INSERT INTO parametry (nazwa, datevalue) VALUES ('aktualizacja_multikody', '" + multikody + "')");
+            Parametry.DziennaAktualizacjaCen = true;
             using (WyborZadania menu = new WyborZadania())
             {
                 menu.Show();
-                string katalog = Directory.CreateDirectory(Path.Combine(folder, "traceart")).FullName;
-                MonitorZmian.Uruchom(katalog);
+                Okna.Czekaj(() => MonitorZmian.Aktywny);
                 File.WriteAllText(Path.Combine(katalog, "zmiany.txt"), "5900001;9,99;7,49;2026-12-01;2026-12-31\n5900002;5.00;4.00;2026-12-01;2026-12-14\nzly wiersz\n");
                 Okna.Czekaj(() => MonitorZmian.LicznikPlikow == 1 && Okna.Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText.Contains("programu: 1"));
                 Assert.Contains("Stan: Aktywny", Okna.Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText);
                 Assert.Contains("Pliki przetworzone od uruchomienia programu: 1", Okna.Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText);
+                Assert.Contains("Data multikodów: " + multikody + " 00:00 (10 dni)", Okna.Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText);
                 Assert.Equal(2, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje_traceart", Program.SqlConnTowary));
                 Assert.Equal(7.49m, new JalvezoSQLite().GetDecimal("SELECT c_promocyjna FROM pozycje_traceart WHERE ean='5900001'", Program.SqlConnTowary));
                 Assert.True(File.Exists(Path.Combine(katalog, "zmiany.txt.ok")));
-                MonitorZmian.Aktywny = false;
-                MonitorZmian.watcher.Dispose();
-                MonitorZmian.watcher = null;
+                ZatrzymajMonitor();
             }
+        }
+
+        [Fact]
+        public void ZlyPlikZmianCen_BazaOtwartaANastepnyPlikZapisany()
+        {
+            string folder = Start.Polacz();
+            string katalog = Directory.CreateDirectory(Path.Combine(folder, "traceart")).FullName;
+            File.WriteAllText(Path.Combine(katalog, "zly.txt"), "5900001;abc;7,49;2026-12-01;2026-12-31\n");
+            MonitorZmian.Uruchom(katalog);
+            File.WriteAllText(Path.Combine(katalog, "dobry.txt"), "5900002;5.00;4.00;2026-12-01;2026-12-14\n");
+            Okna.Czekaj(() => MonitorZmian.LicznikPlikow == 1);
+            ZatrzymajMonitor();
+            using (SQLiteConnection inne = new SQLiteConnection("Data Source=" + Path.Combine(folder, "pricechecker.db")))
+            {
+                inne.Open();
+                Start.Sql(inne, "INSERT INTO parametry (nazwa, intvalue) VALUES ('zapis', 1)");
+                Assert.Equal(1, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje_traceart WHERE ean='5900002'", inne));
+                Assert.Equal(0, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje_traceart WHERE ean='5900001'", inne));
+            }
+        }
+
+        static void ZatrzymajMonitor()
+        {
+            Parametry.DziennaAktualizacjaCen = false;
+            MonitorZmian.Aktywny = false;
+            MonitorZmian.watcher.Dispose();
+            MonitorZmian.watcher = null;
+            MonitorZmian.LicznikPlikow = 0;
         }
 
         [Fact]

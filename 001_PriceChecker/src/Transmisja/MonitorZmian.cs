@@ -73,7 +73,8 @@ namespace Transmisja
         static void Wczytaj(string plik)
         {
             string[] linie = File.ReadAllLines(plik);
-            SQLiteTransaction tr = Program.SqlConnTowary.BeginTransaction();
+            // Zły wiersz przerywa plik przed Commit: using wycofuje wtedy transakcję, baza nie zostaje zablokowana.
+            using SQLiteTransaction tr = Program.SqlConnTowary.BeginTransaction();
             SQLiteCommand cmd = new SQLiteCommand("INSERT INTO traceart (creationtime) VALUES (@data)", Program.SqlConnTowary, tr);
             cmd.Parameters.AddWithValue("@data", File.GetLastWriteTime(plik));
             cmd.ExecuteNonQuery();

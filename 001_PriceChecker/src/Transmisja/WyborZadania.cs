@@ -519,6 +519,7 @@ namespace Transmisja
 
 
             toolStripStatusLabelInfo.Text = new Common().InfoOAktualizacjach();
+            MonitorZmian.OstatniaAktualizacjaMultikody = new Common().InfoOstatniaAktualizacjaMultikody();
             if (!MonitorZmian.Aktywny)
             {
                 toolStripStatusMonitorZmian.BackColor = Color.White;
@@ -717,7 +718,7 @@ namespace Transmisja
             timerAnalizaCen.Interval = 3600000;
             timerAnalizaCen.Tick += new EventHandler(timerAnalizaCen_Tick);
             backgroundWorker = new System.ComponentModel.BackgroundWorker();
-            backgroundWorker.DoWork += (s, e) => MonitorZmian.Uruchom(Program.DataPath + "\\traceart");
+            backgroundWorker.DoWork += (s, e) => MonitorZmian.Uruchom(System.IO.Path.Combine(Program.DataPath, "traceart"));
             backgroundWorker.RunWorkerCompleted += (s, e) => UstawStatusMonitoraZmian();
             przekazZmianyCen = (s, e) => BeginInvoke(new EventHandler(MonitorZmian_wykrytoNowyTraceArt), s, e);
             MonitorZmian.wykrytoNowyTraceArt += przekazZmianyCen;
