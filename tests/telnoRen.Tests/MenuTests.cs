@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -39,22 +41,52 @@ namespace telnoRen.Tests
         public void PlikZmianCenWKatalogu_MonitorWczytujeIAktualizujeEtykiete()
         {
             string folder = Start.Polacz();
+            string katalog = Directory.CreateDirectory(Path.Combine(folder, "traceart")).FullName;
+            string multikody = DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd");
+            Start.Sql(Program.SqlConnTowary, "INSERT INTO parametry (nazwa, datevalue) VALUES ('aktualizacja_multikody', '" + multikody + "')");
+            Parametry.DziennaAktualizacjaCen = true;
             using (WyborZadania menu = new WyborZadania())
             {
                 menu.Show();
-                string katalog = Directory.CreateDirectory(Path.Combine(folder, "traceart")).FullName;
-                MonitorZmian.Uruchom(katalog);
+                Okna.Czekaj(() => MonitorZmian.Aktywny);
                 File.WriteAllText(Path.Combine(katalog, "zmiany.txt"), "5900001;9,99;7,49;2026-12-01;2026-12-31\n5900002;5.00;4.00;2026-12-01;2026-12-14\nzly wiersz\n");
                 Okna.Czekaj(() => MonitorZmian.LicznikPlikow == 1 && Okna.Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText.Contains("programu: 1"));
                 Assert.Contains("Stan: Aktywny", Okna.Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText);
                 Assert.Contains("Pliki przetworzone od uruchomienia programu: 1", Okna.Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText);
+                Assert.Contains("Data multikodów: " + multikody + " 00:00 (10 dni)", Okna.Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText);
                 Assert.Equal(2, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje_traceart", Program.SqlConnTowary));
                 Assert.Equal(7.49m, new JalvezoSQLite().GetDecimal("SELECT c_promocyjna FROM pozycje_traceart WHERE ean='5900001'", Program.SqlConnTowary));
                 Assert.True(File.Exists(Path.Combine(katalog, "zmiany.txt.ok")));
-                MonitorZmian.Aktywny = false;
-                MonitorZmian.watcher.Dispose();
-                MonitorZmian.watcher = null;
+                ZatrzymajMonitor();
             }
+        }
+
+        [Fact]
+        public void ZlyPlikZmianCen_BazaOtwartaANastepnyPlikZapisany()
+        {
+            string folder = Start.Polacz();
+            string katalog = Directory.CreateDirectory(Path.Combine(folder, "traceart")).FullName;
+            File.WriteAllText(Path.Combine(katalog, "zly.txt"), "5900001;abc;7,49;2026-12-01;2026-12-31\n");
+            MonitorZmian.Uruchom(katalog);
+            File.WriteAllText(Path.Combine(katalog, "dobry.txt"), "5900002;5.00;4.00;2026-12-01;2026-12-14\n");
+            Okna.Czekaj(() => MonitorZmian.LicznikPlikow == 1);
+            ZatrzymajMonitor();
+            using (SQLiteConnection inne = new SQLiteConnection("Data Source=" + Path.Combine(folder, "pricechecker.db")))
+            {
+                inne.Open();
+                Start.Sql(inne, "INSERT INTO parametry (nazwa, intvalue) VALUES ('zapis', 1)");
+                Assert.Equal(1, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje_traceart WHERE ean='5900002'", inne));
+                Assert.Equal(0, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje_traceart WHERE ean='5900001'", inne));
+            }
+        }
+
+        static void ZatrzymajMonitor()
+        {
+            Parametry.DziennaAktualizacjaCen = false;
+            MonitorZmian.Aktywny = false;
+            MonitorZmian.watcher.Dispose();
+            MonitorZmian.watcher = null;
+            MonitorZmian.LicznikPlikow = 0;
         }
 
         [Fact]
@@ -115,31 +147,76 @@ namespace telnoRen.Tests
         public void PorownanieStanowZOstatniejInwentury()
         {
             Start.Polacz();
-            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, nazwa, stan) VALUES ('5900001', 'A', 10), ('5900002', 'B', 3)");
+            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, nazwa, stan) VALUES ('5900001', 'A', 10), ('5900002', 'B', 3), ('5900004', 'D', NULL)");
             Start.Sql(Program.SqlConnZamowienia, "INSERT INTO dokumentyinw (IdDok, opis) VALUES (1, 'stara'), (2, 'nowa')");
-            Start.Sql(Program.SqlConnZamowienia, "INSERT INTO pozycjeinw (IdDok, ean, nazwa, ilosc) VALUES (1, '5900001', 'A', 99), (2, '5900001', 'A', 4), (2, '5900001', 'A', 2), (2, '5900003', 'C', 1)");
+            Start.Sql(Program.SqlConnZamowienia, "INSERT INTO pozycjeinw (IdDok, ean, nazwa, ilosc) VALUES (1, '5900001', 'A', 99), (2, '5900001', 'A', 4), (2, '5900001', 'A', 2), (2, '5900003', 'C', 1), (2, '5900004', 'D', 2)");
             using (PorownanieStanow okno = new PorownanieStanow())
             {
                 DataRow[] a = okno.tabela.Select("ean='5900001'");
                 Assert.Equal(6m, Convert.ToDecimal(a[0]["ilosc"]));
                 Assert.Equal(-4m, a[0]["roznica"]);
                 Assert.Equal(1m, okno.tabela.Select("ean='5900003'")[0]["roznica"]);
-                Assert.Equal(2, okno.tabela.Rows.Count);
+                Assert.Equal(2m, okno.tabela.Select("ean='5900004'")[0]["roznica"]);
+                Assert.Equal(3, okno.tabela.Rows.Count);
             }
         }
 
         [Fact]
-        public void IlosciDodatkoweZapisywaneWBazie()
+        public void IlosciDodatkoweWpisaneWSiatce_ZapisanePoprawionePoPonownymOtwarciu()
         {
             Start.Polacz();
             using (DodatkoweForm okno = new DodatkoweForm())
             {
                 okno.Show();
-                DataTable dt = (DataTable)Okna.Pole<DataGridView>(okno, "dataGridView1").DataSource;
-                dt.Rows.Add(null, "5900001", "A", 2, 10, 5, "półka", 0);
-                okno.Zapisz();
+                Przycisk(okno, "Dodaj").PerformClick();
+                Wpisz(okno, 0, "ean", "5900001");
+                Wpisz(okno, 0, "nazwa", "A");
+                Wpisz(okno, 0, "ilosc_max", "10");
+                Assert.Empty(Okna.Odpowiadaj(() => Przycisk(okno, "Zapisz").PerformClick()));
             }
-            Assert.Equal(10m, new JalvezoSQLite().GetDecimal("SELECT ilosc_max FROM dodatkowe WHERE ean='5900001'", Program.SqlConnZamowienia));
+            using (DodatkoweForm okno = new DodatkoweForm())
+            {
+                okno.Show();
+                Wpisz(okno, 0, "ilosc_max", "12,5");
+                Assert.Empty(Okna.Odpowiadaj(() => Przycisk(okno, "Zapisz").PerformClick()));
+            }
+            Assert.Equal("A", new JalvezoSQLite().GetString("SELECT nazwa FROM dodatkowe WHERE ean='5900001'", Program.SqlConnZamowienia));
+            Assert.Equal(12.5m, new JalvezoSQLite().GetDecimal("SELECT ilosc_max FROM dodatkowe WHERE ean='5900001'", Program.SqlConnZamowienia));
+        }
+
+        [Fact]
+        public void ListaStrat_WierszZapisanyUsuwanyOdRazu()
+        {
+            Start.Polacz();
+            using (StratyForm okno = new StratyForm())
+            {
+                okno.Show();
+                Przycisk(okno, "Dodaj").PerformClick();
+                Wpisz(okno, 0, "ean", "5900001");
+                Wpisz(okno, 0, "data", "2026-12-01");
+                Assert.Empty(Okna.Odpowiadaj(() => Przycisk(okno, "Zapisz").PerformClick()));
+                Assert.Equal(1, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM przeceny WHERE ean='5900001'", Program.SqlConnZamowienia));
+
+                DataGridView grid = Okna.Pole<DataGridView>(okno, "dataGridView1");
+                grid.Rows[0].Selected = true;
+                Okna.Wywolaj(grid, "ProcessDeleteKey", Keys.Delete);
+                Assert.Empty(Okna.Odpowiadaj(() => Przycisk(okno, "Zapisz").PerformClick()));
+            }
+            Assert.Equal(0, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM przeceny", Program.SqlConnZamowienia));
+        }
+
+        static Button Przycisk(Form okno, string tekst)
+        {
+            return okno.Controls.OfType<Button>().First(b => b.Text == tekst);
+        }
+
+        /// <summary>Types tekst into a cell of the window's grid as a user does (the edit is left open).</summary>
+        static void Wpisz(Form okno, int wiersz, string kolumna, string tekst)
+        {
+            DataGridView grid = Okna.Pole<DataGridView>(okno, "dataGridView1");
+            grid.CurrentCell = grid.Rows[wiersz].Cells[kolumna];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = tekst;
         }
     }
 }
