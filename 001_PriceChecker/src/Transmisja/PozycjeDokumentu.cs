@@ -18,7 +18,7 @@ namespace Transmisja
                 dataGridView1.Columns["Id"].ReadOnly = true;
             if (dataGridView1.Columns["IdDok"] != null)
                 dataGridView1.Columns["IdDok"].Visible = false;
-            dataGridView1.AllowUserToAddRows = false;
+            dataGridView1.AllowUserToAddRows = buttonDodaj.Visible = false;
         }
     }
 }

@@ -16,6 +16,7 @@ namespace PriceChecker.Okna.Pomocnicze
         protected DataGridView dataGridView1 = new DataGridView();
         protected SQLiteDataAdapter adapter;
         protected DataTable tabela = new DataTable();
+        protected Button buttonDodaj = new Button();
 
         public TabelaForm(string tytul, string select, SQLiteConnection conn)
         {
@@ -25,7 +26,6 @@ namespace PriceChecker.Okna.Pomocnicze
             dataGridView1.Dock = DockStyle.Fill;
             // Mono gubi wiersz wpisany w wiersz nowy siatki związanej z tabelą: nowy wiersz dodaje "Dodaj".
             dataGridView1.AllowUserToAddRows = false;
-            Button buttonDodaj = new Button();
             buttonDodaj.Text = "Dodaj";
             buttonDodaj.Dock = DockStyle.Bottom;
             buttonDodaj.Click += (s, e) => tabela.Rows.Add();
