@@ -864,22 +864,11 @@ namespace PriceChecker.Okna
 
 		#region Raporty
 		/// <summary>
-		/// Towar wiersza tabeli z bazy towarów (z jednostką miary do etykiet).
+		/// Towar wiersza tabeli z bazy towarów.
 		/// </summary>
 		private ClassItemZamawiacz Towar(DataGridViewRow r)
 		{
-			ClassItemZamawiacz t = ClassSearch.SearchEANITM8(r.Cells["EAN"].Value.ToString(), r.Cells["ITM8"].Value.ToString());
-			SQLiteCommand cmd = new SQLiteCommand("SELECT ifnull(jm,''),ifnull(przelicznik,1),ifnull(altjm,'') FROM towary WHERE ean=@ean", Program.SqlConnTowary);
-			cmd.Parameters.AddWithValue("@ean", t.EAN);
-			DataTable dt = new JalvezoSQLite().FillDataTableSQL(cmd);
-			cmd.Dispose();
-			if (dt.Rows.Count > 0)
-			{
-				t.jm = dt.Rows[0][0].ToString();
-				t.przelicznik = Convert.ToDecimal(dt.Rows[0][1]);
-				t.altjm = dt.Rows[0][2].ToString();
-			}
-			return t;
+			return ClassSearch.SearchEANITM8(r.Cells["EAN"].Value.ToString(), r.Cells["ITM8"].Value.ToString());
 		}
 
 		private void buttonRaportTerminow_Click(object sender, EventArgs e)

@@ -429,12 +429,11 @@ namespace PriceChecker.Okna
         /// Nowe pliki z katalogu: takie, których pierwszej daty nie ma wśród początków okresów w bazie.
         /// Etykiety: plików w katalogu, nowych, okresów w bazie.
         /// </summary>
-        private List<string> NowePliki(string katalog, SQLiteConnection conn, out FileInfo[] _pliki, out List<string> _baza, Label wKatalogu, Label nowe, Label wBazie)
+        private List<string> NowePliki(string katalog, SQLiteConnection conn, Label wKatalogu, Label nowe, Label wBazie)
         {
             List<string> lista = new List<string>();
-            _pliki = new FileInfo[0];
             SQLiteCommand com = new SQLiteCommand("SELECT okres_start FROM pliki", conn);
-            _baza = new JalvezoSQLite().FillListOfDateTimeToStringShort(com, 0);
+            List<string> baza = new JalvezoSQLite().FillListOfDateTimeToStringShort(com, 0);
             com.Dispose();
             wBazie.Text = new JalvezoSQLite().GetInt("SELECT COUNT(id) FROM pliki WHERE stan=0", conn).ToString();
             if (katalog == "" || !Directory.Exists(katalog))
@@ -443,34 +442,32 @@ namespace PriceChecker.Okna
                 nowe.Text = "0";
                 return lista;
             }
-            _pliki = new DirectoryInfo(katalog).GetFiles("*.xls*").OrderBy(f => f.Name).ToArray();
+            FileInfo[] plikiKatalogu = new DirectoryInfo(katalog).GetFiles("*.xls*").OrderBy(f => f.Name).ToArray();
             List<string> daty = new List<string>();
-            foreach (FileInfo f in _pliki)
+            foreach (FileInfo f in plikiKatalogu)
             {
                 List<DateTime> d = DatyZNazwyPliku(f.Name);
                 if (d.Count == 0)
                     continue;
                 string dzien = d[0].ToString("yyyy-MM-dd");
-                if (_baza.Contains(dzien) || daty.Contains(dzien))
+                if (baza.Contains(dzien) || daty.Contains(dzien))
                     continue;
                 daty.Add(dzien);
                 lista.Add(f.FullName);
             }
-            wKatalogu.Text = _pliki.Length.ToString();
+            wKatalogu.Text = plikiKatalogu.Length.ToString();
             nowe.Text = lista.Count.ToString();
             return lista;
         }
 
         private void ObliczPlikiTygodniowe()
         {
-            pliki_nowe = NowePliki(Parametry.ZamawiaczDirectory, Program.SqlConnOkresyTygodniowe, out pliki, out pliki_baza, label3, label4, label6);
-            pliki_katalogu = pliki.Select(f => f.FullName).ToArray();
+            pliki_nowe = NowePliki(Parametry.ZamawiaczDirectory, Program.SqlConnOkresyTygodniowe, label3, label4, label6);
         }
 
         private void ObliczPlikiDzienne()
         {
-            pliki_nowe2 = NowePliki(Parametry.ZamawiaczDirectory2, Program.SqlConnOkresyDzienne, out pliki_excel, out pliki_baza2, label8, label9, label10);
-            pliki_katalogu_excel = pliki_excel.Select(f => f.FullName).ToArray();
+            pliki_nowe2 = NowePliki(Parametry.ZamawiaczDirectory2, Program.SqlConnOkresyDzienne, label8, label9, label10);
         }
 
         /// <summary>
