@@ -4,7 +4,7 @@ using Newtonsoft.Json.Linq;
 namespace PriceChecker.Okna.API
 {
     /// <summary>
-    /// The MEA API's list of leaflets: {"mea":[{"numer", "rezerwacja_do", "telnoren", "zamowienie", "sent"}, ...]}.
+    /// Lista gazetek z API MEA: {"mea":[{"numer", "rezerwacja_do", "telnoren", "zamowienie", "sent"}, ...]}.
     /// </summary>
     public class ClassApiListaMEA
     {

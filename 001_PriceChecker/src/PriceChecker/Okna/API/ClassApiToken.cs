@@ -7,8 +7,8 @@ using Transmisja;
 namespace PriceChecker.Okna.API
 {
     /// <summary>
-    /// The MEA API's access token, asked for with the shop's API keys (Parametry.APIKey, APISKey) and
-    /// kept for the rest of the session; PDV is the shop number the token was given for.
+    /// Token API MEA, pobierany kluczami API sklepu (Parametry.APIKey, APISKey) i pamiętany do końca sesji;
+    /// PDV to numer sklepu, dla którego wydano token.
     /// </summary>
     public class ClassApiToken
     {
