@@ -1,4 +1,3 @@
-using System.Data.SQLite;
 using PriceChecker.Okna.Pomocnicze;
 
 namespace Transmisja
@@ -18,7 +17,7 @@ namespace Transmisja
                 dataGridView1.Columns["Id"].ReadOnly = true;
             if (dataGridView1.Columns["IdDok"] != null)
                 dataGridView1.Columns["IdDok"].Visible = false;
-            dataGridView1.AllowUserToAddRows = buttonDodaj.Visible = false;
+            buttonDodaj.Visible = false;
         }
     }
 }

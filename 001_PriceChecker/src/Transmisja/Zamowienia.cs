@@ -1144,7 +1144,7 @@ namespace Transmisja
 			int idDok = Convert.ToInt32(dgv.CurrentRow.Cells["idDok"].Value);
 			if (dgv == this.dataGridViewDetaliczne)
 			{
-				PriceChecker.klasy.ClassDokumentDetaliczny detal = new PriceChecker.klasy.ClassDokumentDetaliczny();
+				ClassDokumentDetaliczny detal = new ClassDokumentDetaliczny();
 				detal.Wczytaj(idDok);
 				detal.SetOpis(okno.RetValue);
 			}
@@ -1299,7 +1299,7 @@ namespace Transmisja
 		{
 			if (!this.PobierzZKolektora(Program.NazwaWszystkieDokumentyKolektor, "z_kolektora.db", "all_zam", "Zbiorcze pobieranie inwentur"))
 				return;
-			int ile_dodano = this.ImportujZBazyKolektora("dokumentyinw", "pozycjeinw", new ClassDokumentInw());
+			int ile_dodano = this.ImportujZBazyKolektora(new ClassDokumentInw());
 			this.WypelnijZamowienia("inw");
 			MessageBox2.Show("Dodane inwentury:" + ile_dodano.ToString());
 		}
@@ -1311,7 +1311,7 @@ namespace Transmisja
 		{
 			if (!this.PobierzZKolektora(Program.NazwaWszystkieDokumentyKolektor, "z_kolektora.db", "all_zam", "Zbiorcze pobieranie zamówień stacji paliw"))
 				return;
-			int ile_dodano = this.ImportujZBazyKolektora("dokumentysp", "pozycjesp", new ClassDokumentSp());
+			int ile_dodano = this.ImportujZBazyKolektora(new ClassDokumentSp());
 			this.WypelnijZamowienia("sp");
 			MessageBox2.Show("Dodane dokumenty:" + ile_dodano.ToString());
 		}
@@ -1320,7 +1320,7 @@ namespace Transmisja
 		/// Przepisuje z bazy z kolektora dokumenty, których nie ma w bazie zamówień (ten sam dzień, typ i opis),
 		/// z flagą 8 (pobrane z kolektora); w wersji demonstracyjnej po 11 pozycji. Zwraca liczbę dodanych.
 		/// </summary>
-		private int ImportujZBazyKolektora(string tabelaDok, string tabelaPoz, ClassDokument wzor)
+		private int ImportujZBazyKolektora(ClassDokument wzor)
 		{
 			int ile_dodano = 0;
 			SQLiteConnection conn = new SQLiteConnection("Data Source=" + Program.NazwaWszystkieDokumentyKolektor + ";");
@@ -1328,7 +1328,7 @@ namespace Transmisja
 			{
 				conn.Open();
 				Cursor.Current = Cursors.WaitCursor;
-				foreach (int idDok in new JalvezoSQLite().FillListOfInt32(new SQLiteCommand("SELECT IdDok FROM " + tabelaDok, conn), 0, true))
+				foreach (int idDok in new JalvezoSQLite().FillListOfInt32(new SQLiteCommand("SELECT IdDok FROM " + wzor.TabelaDokumentow, conn), 0, true))
 				{
 					wzor.Wczytaj(idDok, conn);
 					bool istnieje = wzor is ClassDokumentInw ? new Common().DokumentIstniejeNowyInw(wzor.DataUtworzenia, wzor.TypEnum, wzor.Opis) : new Common().DokumentIstniejeNowySP(wzor.DataUtworzenia, wzor.TypEnum, wzor.Opis);
@@ -1352,7 +1352,7 @@ namespace Transmisja
 							wartosci += ",@" + c.ColumnName;
 							cmd.Parameters.AddWithValue("@" + c.ColumnName, r[c]);
 						}
-						cmd.CommandText = "INSERT INTO " + tabelaPoz + " (" + kolumny + ") VALUES (" + wartosci + ")";
+						cmd.CommandText = "INSERT INTO " + wzor.TabelaPozycji + " (" + kolumny + ") VALUES (" + wartosci + ")";
 						cmd.ExecuteNonQuery();
 					}
 					cmd.Dispose();
@@ -1479,7 +1479,7 @@ namespace Transmisja
 					DateTime data = Convert.ToDateTime(d["data_start"]);
 					if (new Common().DokumentIstniejeDetal(data, d["opis"].ToString()))
 						continue;
-					PriceChecker.klasy.ClassDokumentDetaliczny dok = new Common().UtworzDokumntDetal(data, d["opis"].ToString(), 0);
+					ClassDokumentDetaliczny dok = new Common().UtworzDokumntDetal(data, d["opis"].ToString(), 0);
 					dok.SetFlaga(8);
 					SQLiteCommand cmd = new SQLiteCommand("SELECT ean,itm8,nazwa,ilosc,cb FROM pozycje_detal WHERE IdDok=@IdDok", conn);
 					cmd.Parameters.AddWithValue("@IdDok", Convert.ToInt32(d["IdDok"]));
@@ -1668,8 +1668,8 @@ namespace Transmisja
 		}
 
 		/// <summary>
-		/// "Otwórz zamówienie DRIVE": arkusz EXCEL zamówienia ze sklepu internetowego (kolumny EAN, ilość, opcjonalnie
-		/// nazwa i cena) zestawiony ze stanem i nomenklaturą z bazy towarów.
+		/// "Otwórz zamówienie DRIVE": arkusz EXCEL zamówienia ze sklepu internetowego (kolumny EAN i ilość) zestawiony
+		/// z nazwą, ceną i stanem z bazy towarów; "Brak" - stan mniejszy niż zamówiona ilość.
 		/// </summary>
 		private void linkLabelTransformDrive_Click(object sender, EventArgs e)
 		{
@@ -1695,9 +1695,7 @@ namespace Transmisja
 				p.EAN = r[kolumnaEan].ToString();
 				p.Nazwa = towar.Nazwa;
 				p.CenaSprzedazy = towar.CenaSprzedazy;
-				p.NOM = towar.nom;
 				p.StanVelviren = towar.StanMag;
-				p.Sciezka = plik;
 				lista.Add(p);
 			}
 			DataTable dt = new DataTable();
