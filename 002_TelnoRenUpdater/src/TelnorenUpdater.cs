@@ -47,7 +47,7 @@ namespace TelnoRenUpdater
             }
             catch (Exception ex)
             {
-                Program.WriteLog(ex.InnerException != null ? ex.InnerException.Message : "", ex.Message, ex.StackTrace != null ? ex.StackTrace : "");
+                Loguj(ex);
             }
 
             label1.Text = "Rozpakowywanie...";
@@ -58,7 +58,7 @@ namespace TelnoRenUpdater
             }
             catch (Exception ex)
             {
-                Program.WriteLog(ex.InnerException != null ? ex.InnerException.Message : "", ex.Message, ex.StackTrace != null ? ex.StackTrace : "");
+                Loguj(ex);
             }
 
             label1.Text = "Uruchamianie telnoRen...";
@@ -69,9 +69,17 @@ namespace TelnoRenUpdater
             }
             catch (Exception ex)
             {
-                Program.WriteLog(ex.InnerException != null ? ex.InnerException.Message : "", ex.Message, ex.StackTrace != null ? ex.StackTrace : "");
+                Loguj(ex);
             }
             Close();
+        }
+
+        /// <summary>
+        /// Writes the error to the updater's log.txt as Program's handlers do.
+        /// </summary>
+        private static void Loguj(Exception ex)
+        {
+            Program.WriteLog(ex.InnerException != null ? ex.InnerException.Message : "", ex.Message, ex.StackTrace != null ? ex.StackTrace : "");
         }
 
         /// <summary>
@@ -100,7 +108,7 @@ namespace TelnoRenUpdater
                         }
                         catch (Exception ex)
                         {
-                            Program.WriteLog(ex.InnerException != null ? ex.InnerException.Message : "", ex.Message, ex.StackTrace != null ? ex.StackTrace : "");
+                            Loguj(ex);
                             Staged = true;
                         }
                     }
@@ -114,7 +122,7 @@ namespace TelnoRenUpdater
                         }
                         catch (Exception ex)
                         {
-                            Program.WriteLog(ex.InnerException != null ? ex.InnerException.Message : "", ex.Message, ex.StackTrace != null ? ex.StackTrace : "");
+                            Loguj(ex);
                         }
                     }
                     progressBar1.Value++;

@@ -124,9 +124,7 @@ namespace StandIn
                     Odpowiedz(res, 200, ListaPlikow(form["sn"] ?? "", form["typ"] ?? ""));
                 else if (req.HttpMethod == "POST" && sciezka == "/api/token/")
                 {
-                    string plik = Path.Combine(Dane, "api_keys.txt");
-                    string[] wiersz = (File.Exists(plik) ? File.ReadAllLines(plik) : new string[0]).Select(l => l.Trim().Split(';'))
-                        .FirstOrDefault(k => k.Length >= 3 && k[0] == form["key"] && k[1] == form["secret"] && k[0] != "");
+                    string[] wiersz = KluczeApi(form).FirstOrDefault();
                     if (wiersz == null) { Odpowiedz(res, 401, ""); return; }
                     string token = Guid.NewGuid().ToString("N");
                     Tokeny[token] = wiersz[2];
@@ -186,9 +184,7 @@ namespace StandIn
         // "<PDV>" + (char)0x10 + JSON array of the shop's files of the asked typ, newest first.
         static string ListaPlikow(string sn, string typ)
         {
-            string klienci = Path.Combine(Dane, "klienci.txt");
-            string pdv = (File.Exists(klienci) ? File.ReadAllLines(klienci) : new string[0]).Select(l => l.Trim().Split(';'))
-                .Where(k => k.Length >= 2 && k[0].Trim() == sn && sn != "").Select(k => k[1].Trim()).FirstOrDefault() ?? "00000";
+            string pdv = Wiersze("klienci.txt").Where(k => k.Length >= 2 && k[0].Trim() == sn && sn != "").Select(k => k[1].Trim()).FirstOrDefault() ?? "00000";
             var lista = new JArray();
             string katalog = Path.Combine(Dane, "storage", "telnoren_ftp", pdv);
             if (pdv != "00000" && Typy.Contains(typ) && Directory.Exists(katalog))
@@ -226,13 +222,24 @@ namespace StandIn
             }));
         }
 
+        // Lines of a ';'-separated file of the data folder, split (none when the file is missing).
+        static IEnumerable<string[]> Wiersze(string nazwa)
+        {
+            string plik = Path.Combine(Dane, nazwa);
+            return (File.Exists(plik) ? File.ReadAllLines(plik) : new string[0]).Select(l => l.Trim().Split(';'));
+        }
+
+        // Rows "key;secret;PDV" of api_keys.txt with the sent key and secret.
+        static IEnumerable<string[]> KluczeApi(NameValueCollection form)
+        {
+            return Wiersze("api_keys.txt").Where(k => k.Length >= 3 && k[0] != "" && k[0] == form["key"] && k[1] == form["secret"]);
+        }
+
         // zalvero/<PDV> of the api_keys.txt row with the sent key and secret whose PDV is shopID as a number; else null.
         static string ZalveroSklep(NameValueCollection form)
         {
-            string plik = Path.Combine(Dane, "api_keys.txt");
             int.TryParse(form["shopID"], out int sklep);
-            string[] wiersz = (File.Exists(plik) ? File.ReadAllLines(plik) : new string[0]).Select(l => l.Trim().Split(';'))
-                .FirstOrDefault(k => k.Length >= 3 && k[0] != "" && k[0] == form["key"] && k[1] == form["secret"] && int.TryParse(k[2], out int pdv) && pdv == sklep);
+            string[] wiersz = KluczeApi(form).FirstOrDefault(k => int.TryParse(k[2], out int pdv) && pdv == sklep);
             return wiersz == null ? null : Path.Combine(Dane, "zalvero", wiersz[2]);
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -11,7 +10,6 @@ using System.Windows.Forms;
 using OfficeOpenXml;
 using PriceChecker;
 using PriceChecker.Okna;
-using PriceChecker.Okna.MeaReappro;
 using Transmisja;
 using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Writer;
@@ -45,17 +43,7 @@ namespace telnoRen.Tests
         {
             S = s;
             Application.ThreadException += BladOkna;
-            folder = Path.Combine(Path.GetTempPath(), "telnoRen_mea_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            foreach (string plik in Directory.GetFiles(FolderProgramu.Value, "*.db"))
-                File.Copy(plik, Path.Combine(folder, Path.GetFileName(plik)));
-            Program.StartupPath = folder;
-            Program.SqlConnTowary = Baza("pricechecker.db");
-            Program.SqlConnZamawiacz = Baza("zamawiacz.db");
-            Program.SqlConnOkresyTygodniowe = Baza("okresy_tygodniowe.db");
-            Program.SqlConnOkresyDzienne = Baza("okresy_dzienne.db");
-            Program.SqlConnMEA = Baza("mea.db");
-            Program.SqlConnHPrice = Baza("hprice.db");
+            folder = Start.Polacz();
             Parametry.ZamawiaczPrzechowujDokumentyDni = 0;
             Parametry.UseSkin = Parametry.LoadGazetka = Parametry.LoadSzczyty = false;
             Parametry.APIKey = "klucz";
@@ -91,7 +79,7 @@ namespace telnoRen.Tests
             Assert.Equal(Dzis.AddDays(3), dok.RezerwacjaDo);
             Assert.Equal(new[] { Dzis.AddDays(10), Dzis.AddDays(13) }, new[] { dok.r1, dok.r2 });
             Assert.Equal(new[] { "poniedziałek", "czwartek" }, new[] { dok.d1, dok.d2 });
-            Assert.Contains("Pobrano z pliku", Lista("SELECT tresc FROM log", Program.SqlConnMEA).Single());
+            Assert.Contains("Pobrano z pliku", Start.Lista("SELECT tresc FROM log", Program.SqlConnMEA).Single());
         }
 
         [Fact]
@@ -122,7 +110,7 @@ namespace telnoRen.Tests
             Assert.Equal("Forma Promocji: Rabat naliczany przy kasie\r\rRodzaj MEGAPROMOCJI: Rabat naliczany przy kasie\r\rCena cesji do rozliczeń: 2,00\r\rCena dla klienta: 2,49\r\r", dok.pozycje[0].GazetkaOpis);
             Assert.Equal("RnK S:2,49 Z:2,00", dok.pozycje[0].infod);
             Assert.Equal(new[] { false, true, false }, dok.pozycje.Take(3).Select(p => p.Szczyt));
-            Assert.Equal("1", Lista("SELECT COUNT(*) FROM gazetki WHERE numer='MEA-2406'", Program.SqlConnMEA).Single());
+            Assert.Equal("1", Start.Lista("SELECT COUNT(*) FROM gazetki WHERE numer='MEA-2406'", Program.SqlConnMEA).Single());
         }
 
         [Fact]
@@ -141,7 +129,7 @@ namespace telnoRen.Tests
                 });
             Assert.Equal(new[] { "61000001", "61000002", "61000003" }, dok.pozycje.Select(p => p.itm8));
             Assert.Equal(Dzis.AddDays(4), dok.RezerwacjaDo);
-            Assert.Equal("Pobrano z MEA online", Lista("SELECT tresc FROM log WHERE nrmea='MEA-ON1'", Program.SqlConnMEA).Single());
+            Assert.Equal("Pobrano z MEA online", Start.Lista("SELECT tresc FROM log WHERE nrmea='MEA-ON1'", Program.SqlConnMEA).Single());
         }
 
         // ---------- dokument MEA ----------
@@ -189,7 +177,7 @@ namespace telnoRen.Tests
                 Assert.True(okno.DataWyslania > DateTime.Now.AddMinutes(-1));
                 Assert.Contains("Wysłano:", Okna.Pole<Label>(okno, "labelNaglowek").Text);
             }
-            Assert.Equal("MEA-W1;" + Dzis.AddDays(10).ToString("yyyy-MM-dd") + ";5901234567890;24;2;12", Lista("SELECT d.nrmea||';'||date(d.data_end)||';'||p.ean||';'||p.ilosc||';'||p.ilecoli||';'||p.ilewcoli FROM dokumenty d JOIN pozycje p ON p.IdDok=d.IdDok").Single());
+            Assert.Equal("MEA-W1;" + Dzis.AddDays(10).ToString("yyyy-MM-dd") + ";5901234567890;24;2;12", Start.Lista("SELECT d.nrmea||';'||date(d.data_end)||';'||p.ean||';'||p.ilosc||';'||p.ilecoli||';'||p.ilewcoli FROM dokumenty d JOIN pozycje p ON p.IdDok=d.IdDok").Single());
             using (Zamawiacz okno = Otworz())
             {
                 Assert.Equal("MEA-W1", Komorka(okno, "dataGridViewWyslane", "numer"));
@@ -207,7 +195,7 @@ namespace telnoRen.Tests
             using (Dialogi d = new Dialogi())
             {
                 d.Obsluga = f => { dok = (SkanowanieWithPDF)f; zapis = Okna.Pole<Button>(f, "buttonZapisz").Enabled; f.Close(); };
-                DataGridView grid = (DataGridView)Kontrolka(okno, "dataGridViewWyslane");
+                DataGridView grid = (DataGridView)Okna.Kontrolka(okno, "dataGridViewWyslane");
                 Okna.Wywolaj(okno, "dataGridViewGazetki_CellDoubleClick", grid, new DataGridViewCellEventArgs(1, 0));
             }
             Assert.Equal(2, Okna.Pole<ClassDokMEA>(dok, "dokument").Count);
@@ -249,17 +237,17 @@ namespace telnoRen.Tests
             DataTable lista = null;
             using (Zamawiacz okno = Otworz())
             {
-                Assert.True(Kontrolka(okno, "linkLabelGetMeaList").Visible);
+                Assert.True(Okna.Kontrolka(okno, "linkLabelGetMeaList").Visible);
                 Okna.Odpowiadaj(() => Okna.Kliknij(okno, "linkLabelGetMeaList_Click"), f => { lista = (DataTable)((DataGridView)f.Controls["dataGridView1"]).DataSource; f.Close(); });
                 List<string> komunikaty = Okna.Odpowiadaj(() => Okna.Kliknij(okno, "linkLabelSprawdzStatusy_Click"));
                 Assert.Contains("Zaktualizowano statusy gazetek: 1", komunikaty);
-                DataGridViewRow r = ((DataGridView)Kontrolka(okno, "dataGridViewWyslane")).Rows[0];
+                DataGridViewRow r = ((DataGridView)Okna.Kontrolka(okno, "dataGridViewWyslane")).Rows[0];
                 Assert.Equal("7", r.Cells["acoli"].Value.ToString());
                 Assert.Equal(System.Drawing.Color.Red, r.Cells["acoli"].Style.ForeColor);
-                Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), Kontrolka(okno, "labelSprawdzStatusy").Text.Substring(0, 10));
+                Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), Okna.Kontrolka(okno, "labelSprawdzStatusy").Text.Substring(0, 10));
             }
             Assert.Equal(new[] { "MEA-S2;NIE" }, lista.Rows.Cast<DataRow>().Select(r => r["numer"] + ";" + r["w historii"]));
-            Assert.Equal("2;1", Lista("SELECT apozycje||';'||astatus FROM gazetki", Program.SqlConnMEA).Single());
+            Assert.Equal("2;1", Start.Lista("SELECT apozycje||';'||astatus FROM gazetki", Program.SqlConnMEA).Single());
         }
 
         [Fact]
@@ -271,11 +259,11 @@ namespace telnoRen.Tests
             new Common().MEAZapiszDoBazy(inna, false);
             using (Zamawiacz okno = Otworz())
             {
-                DataGridView grid = (DataGridView)Kontrolka(okno, "dataGridViewDoWyslania");
-                Kontrolka(okno, "textBoxSearchMEA").Text = "61234567";
+                DataGridView grid = (DataGridView)Okna.Kontrolka(okno, "dataGridViewDoWyslania");
+                Okna.Kontrolka(okno, "textBoxSearchMEA").Text = "61234567";
                 Okna.Kliknij(okno, "pictureBoxSearchMEA_Click");
                 Assert.Equal(new[] { "MEA-Q1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["numer"].Value.ToString()));
-                Kontrolka(okno, "textBoxSearchMEA").Text = "";
+                Okna.Kontrolka(okno, "textBoxSearchMEA").Text = "";
                 Okna.Kliknij(okno, "pictureBoxSearchMEA_Click");
                 Assert.Equal(2, grid.Rows.Count);
             }
@@ -331,7 +319,7 @@ namespace telnoRen.Tests
             }
             using (var p = UglyToad.PdfPig.PdfDocument.Open(pdf))
                 Assert.Equal(1, p.NumberOfPages);
-            Assert.Equal("5907777000011;80", Lista("SELECT ean||';'||ilosc FROM pozycje").Single());
+            Assert.Equal("5907777000011;80", Start.Lista("SELECT ean||';'||ilosc FROM pozycje").Single());
         }
 
         // ---------- reguły odczytu ----------
@@ -429,20 +417,6 @@ namespace telnoRen.Tests
 
         // ---------- pomocnicze ----------
 
-        static readonly Lazy<string> FolderProgramu = new Lazy<string>(() =>
-        {
-            string f = Start.NowyFolder();
-            Start.Uruchom(f);
-            return f;
-        });
-
-        SQLiteConnection Baza(string plik)
-        {
-            SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(folder, plik));
-            c.Open();
-            return c;
-        }
-
         static Zamawiacz Otworz()
         {
             Zamawiacz okno = new Zamawiacz(false);
@@ -467,30 +441,16 @@ namespace telnoRen.Tests
             }
         }
 
-        static Control Kontrolka(Control okno, string nazwa)
-        {
-            return okno.Controls.Find(nazwa, true).Single();
-        }
-
         static string Komorka(Zamawiacz okno, string grid, string kolumna)
         {
-            return ((DataGridView)Kontrolka(okno, grid)).Rows[0].Cells[kolumna].Value.ToString();
+            return ((DataGridView)Okna.Kontrolka(okno, grid)).Rows[0].Cells[kolumna].Value.ToString();
         }
 
         static void Menu(Zamawiacz okno, string pozycja)
         {
-            ((TabControl)Kontrolka(okno, "tabControl1")).SelectedTab = (TabPage)Kontrolka(okno, "tabPageGazetki");
+            ((TabControl)Okna.Kontrolka(okno, "tabControl1")).SelectedTab = (TabPage)Okna.Kontrolka(okno, "tabPageGazetki");
             Application.DoEvents();
             Okna.Pole<ContextMenuStrip>(okno, "contextMenuStripGazetki").Items[pozycja].PerformClick();
-        }
-
-        static List<string> Lista(string sql, SQLiteConnection c = null)
-        {
-            List<string> lista = new List<string>();
-            using (SQLiteDataReader r = new SQLiteCommand(sql, c ?? Program.SqlConnZamawiacz).ExecuteReader())
-                while (r.Read())
-                    lista.Add(Convert.ToString(r.GetValue(0), CultureInfo.InvariantCulture));
-            return lista;
         }
 
         static ClassDokMEA ZHistorii(string numer)

@@ -33,6 +33,12 @@ namespace telnoRen.Tests
             Wywolaj(obiekt, handler, null, EventArgs.Empty);
         }
 
+        /// <summary>The control of that name anywhere in the window.</summary>
+        public static Control Kontrolka(Control okno, string nazwa)
+        {
+            return okno.Controls.Find(nazwa, true).Single();
+        }
+
         public static void Czekaj(Func<bool> warunek)
         {
             for (int i = 0; i < 200 && !warunek(); i++)

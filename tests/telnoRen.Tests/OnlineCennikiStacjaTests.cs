@@ -2,17 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
-using PriceChecker;
 using PriceChecker.Okna;
 using PriceChecker.Okna.EksportImport;
 using PriceChecker.UserControls;
@@ -160,7 +154,7 @@ namespace telnoRen.Tests
         [Fact]
         public void NiepoprawnyCennikNieJestZapisywany_UsuniecieNumerujePozostale()
         {
-            OtworzBazeTowarow();
+            Start.Polacz();
             using (Dialogi dialogi = new Dialogi())
             using (Cenniki okno = new Cenniki())
             {
@@ -318,27 +312,6 @@ namespace telnoRen.Tests
         static Result Odczytaj(object obraz)
         {
             return new BarcodeReader().Decode((Bitmap)obraz);
-        }
-
-        static readonly Lazy<string> FolderProgramu = new Lazy<string>(() =>
-        {
-            string folder = Start.NowyFolder();
-            Start.Uruchom(folder);
-            return folder;
-        });
-
-        static readonly Lazy<SQLiteConnection> BazaTowarow = new Lazy<SQLiteConnection>(() =>
-        {
-            SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(FolderProgramu.Value, Program.SQLLITEFile));
-            c.Open();
-            return c;
-        });
-
-        static void OtworzBazeTowarow()
-        {
-            Program.StartupPath = FolderProgramu.Value;
-            Program.SqlConnTowary = BazaTowarow.Value;
-            new SQLiteCommand("DELETE FROM cenniki", Program.SqlConnTowary).ExecuteNonQuery();
         }
 
         static List<string> CennikiWBazie()

@@ -213,7 +213,6 @@ namespace telnoRen.Tests
             Assert.Equal("Import LST: 3", Pole<Label>(okno, "label1").Text);
         }
 
-        /// <summary>Okno wyboru pliku Mono: wpisuje ścieżkę i zatwierdza.</summary>
         /// <summary>Akcja z oknem pliku Mono odpowiadanym ścieżką plik (Dialogi.Pliki).</summary>
         static void ZPlikiem(string plik, Action akcja)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using PriceChecker.Okna.API;
 using Transmisja;
 using Xunit;

@@ -111,6 +111,16 @@ namespace telnoRen.Tests
             new SQLiteCommand(sql, c).ExecuteNonQuery();
         }
 
+        /// <summary>The first column of the query's rows as invariant text (by default from the Zamawiacz database).</summary>
+        public static List<string> Lista(string sql, SQLiteConnection c = null)
+        {
+            List<string> lista = new List<string>();
+            using (SQLiteDataReader r = new SQLiteCommand(sql, c ?? Program.SqlConnZamawiacz).ExecuteReader())
+                while (r.Read())
+                    lista.Add(Convert.ToString(r.GetValue(0), System.Globalization.CultureInfo.InvariantCulture));
+            return lista;
+        }
+
         /// <summary>True when a window named exactly so is shown on screen.</summary>
         static bool Widoczne(string okna, string nazwa)
         {

@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using OfficeOpenXml;
 using PriceChecker;
@@ -28,14 +26,14 @@ namespace telnoRen.Tests
             {
                 Assert.Equal("Moduł MEA", mea.Text);
                 Assert.Equal(new[] { "tabPageDokumenty", "tabPageGazetki" }, Zakladki(mea));
-                DataGridView doWyslania = (DataGridView)Kontrolka(mea, "dataGridViewDoWyslania");
+                DataGridView doWyslania = (DataGridView)Okna.Kontrolka(mea, "dataGridViewDoWyslania");
                 Assert.Equal("MEA-T1", doWyslania.Rows[0].Cells["numer"].Value);
             }
             using (Zamawiacz reappro = Otworz(new Zamawiacz(true)))
             {
                 Assert.Equal("Moduł REAPPRO", reappro.Text);
                 Assert.Equal(new[] { "tabPageDokumenty" }, Zakladki(reappro));
-                Assert.Equal("Otwórz tymczasowy plik REAPPRO", Kontrolka(reappro, "buttonOpenMEA").Text);
+                Assert.Equal("Otwórz tymczasowy plik REAPPRO", Okna.Kontrolka(reappro, "buttonOpenMEA").Text);
             }
             using (Zamawiacz okresy = Otworz(new Zamawiacz(false) { WidokOkresy = true }))
             {
@@ -56,7 +54,7 @@ namespace telnoRen.Tests
             using (Dialogi dialogi = new Dialogi())
             using (Zamawiacz okno = Otworz(new Zamawiacz(false)))
             {
-                DataGridView grid = (DataGridView)Kontrolka(okno, "dataGridViewZamowienia");
+                DataGridView grid = (DataGridView)Okna.Kontrolka(okno, "dataGridViewZamowienia");
                 Assert.Equal(new[] { "Zamówienie A", "Zamówienie B" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["opis"].Value.ToString()).OrderBy(o => o));
 
                 Zaznacz(grid, "IdDok", id2);
@@ -66,10 +64,14 @@ namespace telnoRen.Tests
                 Assert.Equal(new[] { "Zamówienie A" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["opis"].Value.ToString()));
 
                 Zaznacz(grid, "IdDok", id1);
-                dialogi.Opis = "Kopia A";
+                dialogi.Obsluga = f =>
+                {
+                    ((GeneratorZamownienINC)f).textBox1.Text = "Kopia A";
+                    ((Button)f.Controls["buttonUtworz"]).PerformClick();
+                };
                 Menu(okno, "contextMenuStrip1", "toolStripMenuItem1");
                 int kopia = Convert.ToInt32(grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["opis"].Value.ToString() == "Kopia A").Cells["IdDok"].Value);
-                Assert.Equal(new[] { "ean1", "ean2" }, Lista("SELECT ean FROM pozycje WHERE IdDok=" + kopia + " ORDER BY Id"));
+                Assert.Equal(new[] { "ean1", "ean2" }, Start.Lista("SELECT ean FROM pozycje WHERE IdDok=" + kopia + " ORDER BY Id"));
             }
         }
 
@@ -85,21 +87,21 @@ namespace telnoRen.Tests
 
             using (Zamawiacz okno = Otworz(new Zamawiacz(false) { WidokOkresy = true }))
             {
-                Assert.Equal("1", Kontrolka(okno, "label4").Text);
-                Assert.Equal("1", Kontrolka(okno, "label9").Text);
-                LinkLabel przetworz = (LinkLabel)Kontrolka(okno, "linkLabelProcessNewFiles");
+                Assert.Equal("1", Okna.Kontrolka(okno, "label4").Text);
+                Assert.Equal("1", Okna.Kontrolka(okno, "label9").Text);
+                LinkLabel przetworz = (LinkLabel)Okna.Kontrolka(okno, "linkLabelProcessNewFiles");
                 Assert.True(przetworz.Visible);
-                Klik(okno, "linkLabelProcessNewFiles_Click");
+                Okna.Kliknij(okno, "linkLabelProcessNewFiles_Click");
 
-                DataGridView tyg = (DataGridView)Kontrolka(okno, "dataGridView2");
-                DataGridView dzien = (DataGridView)Kontrolka(okno, "dataGridView3");
+                DataGridView tyg = (DataGridView)Okna.Kontrolka(okno, "dataGridView2");
+                DataGridView dzien = (DataGridView)Okna.Kontrolka(okno, "dataGridView3");
                 Assert.Equal(new DateTime(2024, 3, 4), Convert.ToDateTime(tyg.Rows[0].Cells["Od"].Value));
                 Assert.Equal(new DateTime(2024, 3, 10), Convert.ToDateTime(tyg.Rows[0].Cells["Do"].Value));
                 Assert.Equal(new DateTime(2024, 3, 5), Convert.ToDateTime(dzien.Rows[0].Cells["Od"].Value));
                 Assert.False(przetworz.Visible);
             }
-            Assert.Equal(new[] { "5900000000017;11111111;12;45.5" }, Lista("SELECT ean||';'||itm8||';'||ilosc||';'||cena FROM pozycje_okresy", Program.SqlConnOkresyTygodniowe));
-            Assert.Equal(new[] { "5900000000017;11111111", "5900000000024;" }, Lista("SELECT ean||';'||itm8 FROM pozycje_okresy ORDER BY ean", Program.SqlConnOkresyDzienne));
+            Assert.Equal(new[] { "5900000000017;11111111;12;45.5" }, Start.Lista("SELECT ean||';'||itm8||';'||ilosc||';'||cena FROM pozycje_okresy", Program.SqlConnOkresyTygodniowe));
+            Assert.Equal(new[] { "5900000000017;11111111", "5900000000024;" }, Start.Lista("SELECT ean||';'||itm8 FROM pozycje_okresy ORDER BY ean", Program.SqlConnOkresyDzienne));
         }
 
         [Fact]
@@ -112,16 +114,24 @@ namespace telnoRen.Tests
             using (Dialogi dialogi = new Dialogi())
             using (Zamawiacz okno = Otworz(new Zamawiacz(false) { WidokOkresy = true }))
             {
-                Klik(okno, "linkLabelProcessNewFiles_Click");
-                Assert.True(Kontrolka(okno, "linkLabelCheckOkresyDzienne").Visible);
+                Okna.Kliknij(okno, "linkLabelProcessNewFiles_Click");
+                Assert.True(Okna.Kontrolka(okno, "linkLabelCheckOkresyDzienne").Visible);
                 Towar("5900000000031", "33333333");
-                dialogi.Kontrola = true;
-                dialogi.PrzedDrugim = () => Towar("5900000000017", "11111111");
-                Klik(okno, "linkLabelCheckOkresyDzienne_Click");
-                Assert.Contains("Pozycje poprawione przez optymalizację: 1", dialogi.Raport);
+                string raport = "";
+                dialogi.Obsluga = f =>
+                {
+                    Button uruchom = (Button)f.Controls["buttonOptymalizacja"];
+                    uruchom.PerformClick();
+                    Towar("5900000000017", "11111111");
+                    uruchom.PerformClick();
+                    raport = f.Controls["labelReport"].Text;
+                    ((Button)f.Controls["buttonOK"]).PerformClick();
+                };
+                Okna.Kliknij(okno, "linkLabelCheckOkresyDzienne_Click");
+                Assert.Contains("Pozycje poprawione przez optymalizację: 1", raport);
             }
-            Assert.Equal(new[] { "11111111", "33333333" }, Lista("SELECT itm8 FROM pozycje_okresy ORDER BY itm8", Program.SqlConnOkresyDzienne));
-            Assert.Equal(new[] { "11111111;7;14", "33333333;4;8" }, Lista("SELECT itm8||';'||ilosc||';'||cena FROM pozycje_okresy ORDER BY itm8", Program.SqlConnOkresyTygodniowe));
+            Assert.Equal(new[] { "11111111", "33333333" }, Start.Lista("SELECT itm8 FROM pozycje_okresy ORDER BY itm8", Program.SqlConnOkresyDzienne));
+            Assert.Equal(new[] { "11111111;7;14", "33333333;4;8" }, Start.Lista("SELECT itm8||';'||ilosc||';'||cena FROM pozycje_okresy ORDER BY itm8", Program.SqlConnOkresyTygodniowe));
         }
 
         [Fact]
@@ -131,13 +141,13 @@ namespace telnoRen.Tests
             Arkusz(Path.Combine(Parametry.ZamawiaczDirectory, "tydzien_2024-03-04.xlsx"), new object[] { "5900000000017", "11111111", 5, 10 });
             string lista = Path.Combine(Program.StartupPath, "lista.xlsx"), pozycje = Path.Combine(Program.StartupPath, "pozycje.xlsx");
 
-            using (telnoRen.Tests.Dialogi dialogi = new telnoRen.Tests.Dialogi())
+            using (Dialogi dialogi = new Dialogi())
             using (Zamawiacz okno = Otworz(new Zamawiacz(false) { WidokOkresy = true }))
             {
-                Klik(okno, "linkLabelProcessNewFiles_Click");
+                Okna.Kliknij(okno, "linkLabelProcessNewFiles_Click");
                 dialogi.Pliki.Enqueue(lista);
                 dialogi.Pliki.Enqueue(pozycje);
-                Klik(okno, "linkLabelEksportOkresyTygodniowe_Click");
+                Okna.Kliknij(okno, "linkLabelEksportOkresyTygodniowe_Click");
                 Menu(okno, "contextMenuStrip2", "toolStripMenuTygodnioweAll");
             }
             foreach (string plik in new[] { lista, pozycje })
@@ -160,14 +170,14 @@ namespace telnoRen.Tests
 
             using (Zamawiacz okno = Otworz(new Zamawiacz(false) { WidokOkresy = true }))
             {
-                Klik(okno, "linkLabelProcessNewFiles_Click");
-                LinkLabel automat = (LinkLabel)Kontrolka(okno, "linkLabelAutomatTygodniowe");
+                Okna.Kliknij(okno, "linkLabelProcessNewFiles_Click");
+                LinkLabel automat = (LinkLabel)Okna.Kontrolka(okno, "linkLabelAutomatTygodniowe");
                 Assert.True(automat.Visible);
-                Klik(okno, "linkLabelAutomatTygodniowe_Click");
+                Okna.Kliknij(okno, "linkLabelAutomatTygodniowe_Click");
                 Assert.False(automat.Visible);
             }
-            Assert.Equal(new[] { pon.AddDays(-7).ToString("yyyy-MM-dd") + ";" + pon.AddDays(-1).ToString("yyyy-MM-dd") }, Lista("SELECT date(okres_start)||';'||date(okres_end) FROM pliki", Program.SqlConnOkresyTygodniowe));
-            Assert.Equal(new[] { "11111111;5;10" }, Lista("SELECT itm8||';'||ilosc||';'||cena FROM pozycje_okresy", Program.SqlConnOkresyTygodniowe));
+            Assert.Equal(new[] { pon.AddDays(-7).ToString("yyyy-MM-dd") + ";" + pon.AddDays(-1).ToString("yyyy-MM-dd") }, Start.Lista("SELECT date(okres_start)||';'||date(okres_end) FROM pliki", Program.SqlConnOkresyTygodniowe));
+            Assert.Equal(new[] { "11111111;5;10" }, Start.Lista("SELECT itm8||';'||ilosc||';'||cena FROM pozycje_okresy", Program.SqlConnOkresyTygodniowe));
         }
 
         [Fact]
@@ -188,15 +198,15 @@ namespace telnoRen.Tests
             using (Dialogi dialogi = new Dialogi())
             using (Zamawiacz okno = Otworz(new Zamawiacz(false) { WidokOkresy = true }))
             {
-                Assert.Equal("2", Kontrolka(okno, "label8").Text);
-                Assert.Equal("1", Kontrolka(okno, "label9").Text);
-                Klik(okno, "linkLabelProcessNewFiles_Click");
+                Assert.Equal("2", Okna.Kontrolka(okno, "label8").Text);
+                Assert.Equal("1", Okna.Kontrolka(okno, "label9").Text);
+                Okna.Kliknij(okno, "linkLabelProcessNewFiles_Click");
                 Assert.Contains(dialogi.Komunikaty, k => k.Contains("d_2024-04-02.xlsx"));
                 Assert.False(File.Exists(tydzien));
                 Assert.True(File.Exists(bezNaglowka));
-                Assert.Equal("2024-04-07", Lista("SELECT date(okres_end) FROM pliki", Program.SqlConnOkresyTygodniowe).Single());
+                Assert.Equal("2024-04-07", Start.Lista("SELECT date(okres_end) FROM pliki", Program.SqlConnOkresyTygodniowe).Single());
 
-                DataGridView tyg = (DataGridView)Kontrolka(okno, "dataGridView2");
+                DataGridView tyg = (DataGridView)Okna.Kontrolka(okno, "dataGridView2");
                 Zaznacz(tyg, "id", Convert.ToInt32(tyg.Rows[0].Cells["id"].Value));
                 Menu(okno, "contextMenuStrip2", "usunZaznaczonyOkresToolStripMenuItem");
                 Assert.Equal(0, tyg.Rows.Count);
@@ -204,7 +214,7 @@ namespace telnoRen.Tests
             Arkusz(tydzien, new object[] { "5900000000017", "11111111", 1, 1 });
             using (Zamawiacz okno = Otworz(new Zamawiacz(false) { WidokOkresy = true }))
             {
-                Assert.Equal("0", Kontrolka(okno, "label4").Text);
+                Assert.Equal("0", Okna.Kontrolka(okno, "label4").Text);
             }
         }
 
@@ -245,22 +255,12 @@ namespace telnoRen.Tests
 
         static string[] Zakladki(Zamawiacz okno)
         {
-            return ((TabControl)Kontrolka(okno, "tabControl1")).TabPages.Cast<TabPage>().Select(t => t.Name).ToArray();
-        }
-
-        static Control Kontrolka(Control okno, string nazwa)
-        {
-            return okno.Controls.Find(nazwa, true).Single();
-        }
-
-        static void Klik(Zamawiacz okno, string metoda)
-        {
-            typeof(Zamawiacz).GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(okno, new object[] { null, EventArgs.Empty });
+            return ((TabControl)Okna.Kontrolka(okno, "tabControl1")).TabPages.Cast<TabPage>().Select(t => t.Name).ToArray();
         }
 
         static void Menu(Zamawiacz okno, string menu, string pozycja)
         {
-            ((ContextMenuStrip)typeof(Zamawiacz).GetField(menu, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno)).Items[pozycja].PerformClick();
+            Okna.Pole<ContextMenuStrip>(okno, menu).Items[pozycja].PerformClick();
         }
 
         static void Zaznacz(DataGridView grid, string kolumna, int id)
@@ -289,15 +289,6 @@ namespace telnoRen.Tests
             return Convert.ToInt32(new SQLiteCommand(sql, Program.SqlConnZamawiacz).ExecuteScalar());
         }
 
-        static List<string> Lista(string sql, SQLiteConnection c = null)
-        {
-            List<string> lista = new List<string>();
-            using (SQLiteDataReader r = new SQLiteCommand(sql, c ?? Program.SqlConnZamawiacz).ExecuteReader())
-                while (r.Read())
-                    lista.Add(Convert.ToString(r.GetValue(0), System.Globalization.CultureInfo.InvariantCulture));
-            return lista;
-        }
-
         /// <summary>Plik okresu: nagłówek EAN, ITM8, Ilość, Wartość i wiersze.</summary>
         static void Arkusz(string plik, params object[][] wiersze)
         {
@@ -312,66 +303,6 @@ namespace telnoRen.Tests
                     for (int k = 0; k < 4; k++)
                         ws.Cells[4 + w, k + 1].Value = wiersze[w][k];
                 p.SaveAs(new FileInfo(plik));
-            }
-        }
-
-        /// <summary>
-        /// Odpowiada na okna modalne: MessageBox2 - TAK/OK (treść do Komunikaty), GeneratorZamownienINC - opis i Utwórz,
-        /// KontrolaOkresowDziennych - uruchomienie (gdy Kontrola; z PrzedDrugim po nim drugie w tym samym oknie), raport do Raport, Powrót.
-        /// </summary>
-        sealed class Dialogi : IDisposable
-        {
-            public readonly List<string> Komunikaty = new List<string>();
-            public string Opis = "";
-            public bool Kontrola;
-            public Action PrzedDrugim;
-            public string Raport = "";
-            readonly Timer timer = new Timer { Interval = 200 };
-
-            public Dialogi()
-            {
-                timer.Tick += Tick;
-                timer.Start();
-            }
-
-            void Tick(object sender, EventArgs e)
-            {
-                timer.Stop();
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-                {
-                    if (f is MessageBox2)
-                    {
-                        Komunikaty.Add(f.Controls["label1"].Text);
-                        Button b = (Button)(f.Controls["btnYes"].Visible ? f.Controls["btnYes"] : f.Controls["btnOK"]);
-                        b.PerformClick();
-                    }
-                    else if (f is GeneratorZamownienINC)
-                    {
-                        ((GeneratorZamownienINC)f).textBox1.Text = Opis;
-                        ((Button)f.Controls["buttonUtworz"]).PerformClick();
-                    }
-                    else if (f is PriceChecker.Okna.MeaReappro.KontrolaOkresowDziennych)
-                    {
-                        if (Kontrola)
-                        {
-                            Kontrola = false;
-                            ((Button)f.Controls["buttonOptymalizacja"]).PerformClick();
-                            if (PrzedDrugim != null)
-                            {
-                                PrzedDrugim();
-                                ((Button)f.Controls["buttonOptymalizacja"]).PerformClick();
-                            }
-                            Raport = f.Controls["labelReport"].Text;
-                        }
-                        ((Button)f.Controls["buttonOK"]).PerformClick();
-                    }
-                }
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
             }
         }
     }

@@ -4,10 +4,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using PriceChecker;
-using PriceChecker.Okna;
 using Transmisja;
 using Xunit;
 
@@ -87,11 +84,6 @@ namespace telnoRen.Tests
             Application.DoEvents();
         }
 
-        void Wywolaj(string handler)
-        {
-            typeof(Zamowienia).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { okno, EventArgs.Empty });
-        }
-
         T Pole<T>(string nazwa)
         {
             return Okna.Pole<T>(okno, nazwa);
@@ -117,7 +109,7 @@ namespace telnoRen.Tests
         /// </summary>
         List<string> Odpowiadaj(string handler, Action<Form> obsluga = null)
         {
-            return Okna.Odpowiadaj(() => Wywolaj(handler), obsluga);
+            return Okna.Odpowiadaj(() => Okna.Wywolaj(okno, handler, okno, EventArgs.Empty), obsluga);
         }
 
         [Fact]
