@@ -188,6 +188,17 @@ namespace PriceChecker
         /// deadline, 5 is category, 6 is number search, and 0 means none yet.
         /// </summary>
         int filtrowanie = 0;
+
+        /// <summary>
+        /// When the server sent no form list (a refused request or a connection error), the status bar
+        /// shows its message instead of the "Formularze: 0" the display has just written.
+        /// </summary>
+        private void PokazKomunikatPobrania(classListaZalvero result)
+        {
+            if (result.lista.Form == null)
+                toolStripStatusLabel1.Text = result.statusMessage;
+        }
+
         private void WyswietlListeFormularzy(List<subclassimcForm> _lista)
         {
             // This stores the list as received, before sorting. OrderBy builds a new list, so
@@ -582,8 +593,7 @@ namespace PriceChecker
             // Filter 1 keeps only forms whose status_zamowienia id is "26". Filter 2 uses "36" and
             // filter 3 uses "27".
             WyswietlListeFormularzy(result.lista.FormList.Where(x => x.status_zamowienia.id == "26" ).ToList());
-            if (result.lista.Form == null)
-                toolStripStatusLabel1.Text = result.statusMessage;
+            PokazKomunikatPobrania(result);
             Cursor.Current = Cursors.Default;
         }
 
@@ -610,8 +620,7 @@ namespace PriceChecker
             this.filtrowanie = 2;
             classListaZalvero result = this.ZALVERO.GetListaZalvero(Transmisja.Parametry.ImcshopId, true);
             WyswietlListeFormularzy(result.lista.FormList.Where(x => x.status_zamowienia.id == "36" ).ToList());
-            if (result.lista.Form == null)
-                toolStripStatusLabel1.Text = result.statusMessage;
+            PokazKomunikatPobrania(result);
             Cursor.Current = Cursors.Default;
         }
 
@@ -638,8 +647,7 @@ namespace PriceChecker
             this.filtrowanie = 3;
             classListaZalvero result = this.ZALVERO.GetListaZalvero(Transmisja.Parametry.ImcshopId, true);
             WyswietlListeFormularzy(result.lista.FormList.Where(x => x.status_zamowienia.id == "27" ).ToList());
-            if (result.lista.Form == null)
-                toolStripStatusLabel1.Text = result.statusMessage;
+            PokazKomunikatPobrania(result);
             Cursor.Current = Cursors.Default;
         }
         
@@ -681,8 +689,7 @@ namespace PriceChecker
             // Filter 4 keeps forms whose stop time is still in the future at the moment of
             // filtering.
             WyswietlListeFormularzy(result.lista.FormList.Where(x => x.stop > DateTime.Now).ToList());
-            if (result.lista.Form == null)
-                toolStripStatusLabel1.Text = result.statusMessage;
+            PokazKomunikatPobrania(result);
             Cursor.Current = Cursors.Default;
         }
 
@@ -943,8 +950,7 @@ namespace PriceChecker
             classListaZalvero result = this.ZALVERO.GetListaZalvero(Transmisja.Parametry.ImcshopId, false);
             // The text is parsed again for each form. The check above guarantees it parses.
             WyswietlListeFormularzyNoFilter(result.lista.FormList.Where(x => x.id == int.Parse(textBoxNr.Text)).ToList()) ;
-            if (result.lista.Form == null)
-                toolStripStatusLabel1.Text = result.statusMessage;
+            PokazKomunikatPobrania(result);
             Cursor.Current = Cursors.Default;
         }
 
@@ -996,8 +1002,7 @@ namespace PriceChecker
             // The whole fetched list is passed on. Category filtering happens during display, not
             // here.
             WyswietlListeFormularzy(result.lista.FormList);
-            if (result.lista.Form == null)
-                toolStripStatusLabel1.Text = result.statusMessage;
+            PokazKomunikatPobrania(result);
             Cursor.Current = Cursors.Default;
         }
 

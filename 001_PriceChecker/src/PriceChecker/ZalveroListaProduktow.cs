@@ -16,7 +16,6 @@ namespace PriceChecker
     public class ZalveroListaProduktow : Form
     {
         private subclassimcForm formularz;
-        private classListaProduktowAPIIMC dane;
         private ClassZalvero ZALVERO = new ClassZalvero();
         private List<string> rozrzuty;
         private bool readOnly = false;
@@ -43,7 +42,6 @@ namespace PriceChecker
         {
             InitializeComponent();
             formularz = forma;
-            dane = lista;
             Text = "ZALVERO " + forma.id + " - " + forma.nazwa + " (" + forma.start + " - " + forma.stop.ToString("yyyy-MM-dd HH:mm") + ")";
             rozrzuty = forma.rozrzut.Count > 0 ? forma.rozrzut.Values.ToList() : new List<string> { "" };
 

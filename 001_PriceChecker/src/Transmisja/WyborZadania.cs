@@ -784,11 +784,10 @@ namespace Transmisja
         /// <summary>
         /// Numer stanowiska z kodu licencji (0-4, -1 bez kodu), pokazany na pasku stanu.
         /// </summary>
-        private int CheckInstance()
+        private void CheckInstance()
         {
             int nr = new Common().CheckInstance();
             toolStripStatusLabelTryb.Text = nr == -1 ? "" : "ST" + nr;
-            return nr;
         }
 
         private bool IsOSx64()
@@ -932,9 +931,11 @@ namespace Transmisja
             Close();
         }
 
-        private void buttonZamowienia_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Okno modułu otwarte z menu; błąd okna pokazuje komunikat.
+        /// </summary>
+        private void PokazOkno(Form form)
         {
-            Zamowienia form = new Zamowienia();
             try
             {
                 form.ShowDialog();
@@ -942,48 +943,29 @@ namespace Transmisja
             catch (Exception ex) { MessageBox2.Show(ex.Message); }
             form.Dispose();
         }
+
+        private void buttonZamowienia_Click(object sender, EventArgs e)
+        {
+            PokazOkno(new Zamowienia());
+        }
         private void button1_Click(object sender, EventArgs e)
         {
-            PriceChecker.Okna.Zamawiacz form = new PriceChecker.Okna.Zamawiacz(false);
-            try
-            {
-                form.ShowDialog();
-            }
-            catch (Exception ex) { MessageBox2.Show(ex.Message); }
-            form.Dispose();
+            PokazOkno(new PriceChecker.Okna.Zamawiacz(false));
         }
 
         private void buttonREAPRO_Click(object sender, EventArgs e)
         {
-            PriceChecker.Okna.Zamawiacz form = new PriceChecker.Okna.Zamawiacz(true);
-            try
-            {
-                form.ShowDialog();
-            }
-            catch (Exception ex) { MessageBox2.Show(ex.Message); }
-            form.Dispose();
+            PokazOkno(new PriceChecker.Okna.Zamawiacz(true));
         }
 
         private void buttonOkresy_Click(object sender, EventArgs e)
         {
-            PriceChecker.Okna.Zamawiacz form = new PriceChecker.Okna.Zamawiacz(false) { WidokOkresy = true };
-            try
-            {
-                form.ShowDialog();
-            }
-            catch (Exception ex) { MessageBox2.Show(ex.Message); }
-            form.Dispose();
+            PokazOkno(new PriceChecker.Okna.Zamawiacz(false) { WidokOkresy = true });
         }
 
         private void buttonWyszukiwarka_Click(object sender, EventArgs e)
         {
-            PriceChecker.Okna.SearchByName form = new PriceChecker.Okna.SearchByName();
-            try
-            {
-                form.ShowDialog();
-            }
-            catch (Exception ex) { MessageBox2.Show(ex.Message); }
-            form.Dispose();
+            PokazOkno(new PriceChecker.Okna.SearchByName());
         }
         private void buttonZALVERO_Click(object sender, EventArgs e)
         {

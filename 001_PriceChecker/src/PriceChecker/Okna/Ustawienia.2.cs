@@ -815,7 +815,7 @@ namespace PriceChecker.Okna
         }
 
         /// <summary>
-        /// Zapisuje kod jako ZamawiaczKod i sprawdza go jak buttonAlternativeLicenceCode4_Click: wersję
+        /// Zapisuje kod jako ZamawiaczKod i sprawdza go jak AlternatywnyKod: wersję
         /// zarejestrowaną daje tylko kod zgodny z identyfikatorem klienta, inny kod jest odrzucany.
         /// </summary>
         private void ZarejestrujKod(string kod)
@@ -833,16 +833,8 @@ namespace PriceChecker.Okna
             {
                 Program.DemoZamawiacz = false;
 
-                linkLabel1.Visible = false;
+                PokazWersjeZarejestrowana();
                 linkLabelGetActiveCode.Visible = false;
-
-                labelInfoWersja.Text = "Zarejestrowana wersja modułu Zamawiacz + MEA";
-                labelInfoWersja.BackColor = Color.Transparent;
-                labelInfoWersja.ForeColor = Parametry.UseSkin ? Color.White : Color.Black;
-
-                textBoxIdentyfikatorKlienta.Enabled = false;
-                textBoxKodAktywacyjny.Enabled = false;
-                textBoxDaneFirmy.Enabled = false;
 
                 MessageBox2.Show("Moduł Zamawiacz + MEA został zarejestrowany.");
             }
@@ -884,27 +876,25 @@ namespace PriceChecker.Okna
                     if (kod.Replace("-", "").Replace(" ", "") == new Transmisja.Common().getMd5Hash(textBoxIdentyfikatorKlienta.Text.Replace("-", "").Replace(" ", "") + "ZAMAWIACZ"))
                         Program.DemoZamawiacz = false;
 
-                    linkLabel1.Visible = false;
-
-                    labelInfoWersja.Text = "Zarejestrowana wersja modułu Zamawiacz + MEA";
-                    labelInfoWersja.BackColor = Color.Transparent;
-                    labelInfoWersja.ForeColor = Color.Black;
-                    if (Parametry.UseSkin)
-                    {
-                        labelInfoWersja.ForeColor = Color.White;
-                        labelInfoWersja.ForeColor = Color.White;
-                    }
-                    else
-                    {
-                        labelInfoWersja.ForeColor = Color.Black;
-                        labelInfoWersja.ForeColor = Color.Black;
-                    }
-
-                    textBoxIdentyfikatorKlienta.Enabled = false;
-                    textBoxKodAktywacyjny.Enabled = false;
-                    textBoxDaneFirmy.Enabled = false;
+                    PokazWersjeZarejestrowana();
                 }
             }
+        }
+
+        /// <summary>
+        /// Napis wersji zarejestrowanej; dane licencji nie dają się już zmienić.
+        /// </summary>
+        private void PokazWersjeZarejestrowana()
+        {
+            linkLabel1.Visible = false;
+
+            labelInfoWersja.Text = "Zarejestrowana wersja modułu Zamawiacz + MEA";
+            labelInfoWersja.BackColor = Color.Transparent;
+            labelInfoWersja.ForeColor = Parametry.UseSkin ? Color.White : Color.Black;
+
+            textBoxIdentyfikatorKlienta.Enabled = false;
+            textBoxKodAktywacyjny.Enabled = false;
+            textBoxDaneFirmy.Enabled = false;
         }
 
         /// <summary>

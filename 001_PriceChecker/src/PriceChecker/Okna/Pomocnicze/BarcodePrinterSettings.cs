@@ -22,33 +22,6 @@ namespace PriceChecker.Okna.Pomocnicze
 
         private static string PlikUstawien { get { return Program.StartupPath + "\\drukarka_etykiet.txt"; } }
 
-        /// <summary>
-        /// Zapisana nazwa drukarki etykiet; "" gdy nie ustawiono.
-        /// </summary>
-        public static string Drukarka
-        {
-            get
-            {
-                string[] linie = File.Exists(PlikUstawien) ? File.ReadAllLines(PlikUstawien) : new string[0];
-                return linie.Length > 0 ? linie[0] : "";
-            }
-        }
-
-        /// <summary>
-        /// Zapisany rozmiar etykiety; domyślnie pierwszy z listy.
-        /// </summary>
-        public static enumRozmiarEtykiety Rozmiar
-        {
-            get
-            {
-                string[] linie = File.Exists(PlikUstawien) ? File.ReadAllLines(PlikUstawien) : new string[0];
-                enumRozmiarEtykiety r = enumRozmiarEtykiety.E52x38;
-                if (linie.Length > 1)
-                    Enum.TryParse(linie[1], out r);
-                return r;
-            }
-        }
-
         public BarcodePrinterSettings()
         {
             InitializeComponent();
