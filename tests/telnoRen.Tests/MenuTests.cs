@@ -57,6 +57,13 @@ namespace telnoRen.Tests
                 Assert.True(File.Exists(Path.Combine(katalog, "zmiany.txt.ok")));
                 ZatrzymajMonitor();
             }
+            MonitorZmian.Uruchom(katalog); // jak po ponownym starcie programu
+            using (WyborZadania menu = new WyborZadania())
+            {
+                Okna.Wywolaj(menu, "UstawStatusMonitoraZmian");
+                Assert.Contains("Ostatnia aktualizacja cen: " + File.GetLastWriteTime(Path.Combine(katalog, "zmiany.txt.ok")).ToString("yyyy-MM-dd HH:mm") + " (0 dni)", Okna.Pole<ToolStripStatusLabel>(menu, "toolStripStatusMonitorZmian").ToolTipText);
+            }
+            ZatrzymajMonitor();
         }
 
         [Fact]
@@ -85,6 +92,7 @@ namespace telnoRen.Tests
             MonitorZmian.watcher.Dispose();
             MonitorZmian.watcher = null;
             MonitorZmian.LicznikPlikow = 0;
+            MonitorZmian.OstatniaAktualizacjaZmianyCen = DateTime.MinValue;
         }
 
         [Fact]
@@ -160,7 +168,7 @@ namespace telnoRen.Tests
         }
 
         [Fact]
-        public void IlosciDodatkoweWpisaneWSiatce_ZapisanePoprawionePoPonownymOtwarciu()
+        public void IlosciDodatkoweWpisaneWSiatce_ZapisanePoprawionePoPonownymOtwarciu_ZlaLiczbaWstrzymujeZapis()
         {
             Start.Polacz();
             using (DodatkoweForm okno = new DodatkoweForm())
@@ -169,7 +177,10 @@ namespace telnoRen.Tests
                 Przycisk(okno, "Dodaj").PerformClick();
                 Wpisz(okno, 0, "ean", "5900001");
                 Wpisz(okno, 0, "nazwa", "A");
-                Wpisz(okno, 0, "ilosc_max", "10");
+                Wpisz(okno, 0, "ilosc_max", "2x");
+                Assert.Contains("Nieprawidłowa wartość w kolumnie ilosc_max: popraw ją i zapisz ponownie.", Okna.Odpowiadaj(() => Przycisk(okno, "Zapisz").PerformClick()));
+                Assert.Equal(0, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM dodatkowe", Program.SqlConnZamowienia));
+                Okna.Pole<DataGridView>(okno, "dataGridView1").EditingControl.Text = "10";
                 Assert.Empty(Okna.Odpowiadaj(() => Przycisk(okno, "Zapisz").PerformClick()));
             }
             using (DodatkoweForm okno = new DodatkoweForm())

@@ -332,11 +332,13 @@ namespace telnoRen.Tests
         }
 
         [Fact]
-        public void SzukajIWyszukiwarkaPrzechodzaNaStroneTowaru_TowarSpozaDokumentuDodaje()
+        public void SzukajIWyszukiwarkaPrzechodzaNaStroneTowaru_TowarSpozaDokumentuPoMultikodzieDodaje()
         {
             Przygotuj();
             Parametry.ReaproPageSize = 4;
-            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, itm8, nazwa, czakupu, stan) VALUES ('5900000000099', '10000099', 'Spoza', 1.00, 8), ('" + Ean(7) + "', '10000007', 'Towar 7', 2.00, 0), ('5900000000777', '10000007', 'Towar 7', 2.00, 0)");
+            Start.Sql(Program.SqlConnTowary, "INSERT INTO kodyean (ean, itm8) VALUES ('5900000000088', '10000099')");
+            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, itm8, nazwa, czakupu, stan, rotacja, nom) VALUES ('5900000000099', '10000099', 'Spoza', 1.00, 8, 3, '703010')");
+            Start.Sql(Program.SqlConnTowary, "INSERT INTO towary (ean, itm8, nazwa, czakupu, stan) VALUES ('" + Ean(7) + "', '10000007', 'Towar 7', 2.00, 0), ('5900000000777', '10000007', 'Towar 7', 2.00, 0)");
             ClassDokREAPRO dm = Zamawiacz.AnalizujReapproTekst(Tekst(9));
             using (Dialogi d = new Dialogi())
             using (ReproPage p = Strona(dm))
@@ -352,13 +354,13 @@ namespace telnoRen.Tests
                 Okna.Kliknij(p, "button_search_Click");
                 Assert.Equal("ITM8: 10000007  multikod: 5900000000777", Okna.Pole<Label>(p, "labelITM").Text);
 
-                Okna.Pole<TextBox>(p, "textBox1").Text = "5900000000099";
+                Okna.Pole<TextBox>(p, "textBox1").Text = "5900000000088";
                 Okna.Kliknij(p, "button_search_Click");
                 Assert.True(Okna.Pole<Button>(p, "buttonDodaj").Visible);
                 Okna.Kliknij(p, "buttonDodaj_Click");
                 Assert.Equal("3/3", Okna.Pole<Label>(p, "label_page").Text);
                 Assert.Equal(new[] { "9", "10" }, Wiersze(p).Select(w => w.labelLP.Text));
-                Assert.Equal("Spoza 8 1", dm.pozycje.Last().nazwa + " " + dm.pozycje.Last().stanTeo.ToString("0.##") + " " + dm.pozycje.Last().CenaZKNMEA.ToString("0.##"));
+                Assert.Equal("5900000000099 Spoza 8 1 3 703010", dm.pozycje.Last().ean + " " + dm.pozycje.Last().nazwa + " " + dm.pozycje.Last().stanTeo.ToString("0.##") + " " + dm.pozycje.Last().CenaZKNMEA.ToString("0.##") + " " + dm.pozycje.Last().rotacjad.ToString("0.##") + " " + dm.pozycje.Last().nomenklatura);
 
                 Okna.Pole<TextBox>(p, "textBox1").Text = "5900000000099";
                 Okna.Kliknij(p, "button_search_Click");

@@ -41,11 +41,12 @@ namespace Transmisja
             cw.Stan2 = Dec(r["stan2"]);
             cw.Roznica = Dec(r["roznica"]);
             cw.vat = (int)Dec(r["vat"]);
+            cw.nom = r["nom"].ToString();
             cw.Found = true;
             return cw;
         }
 
-        const string Kolumny = "SELECT ean,nazwa,csprzedazy,stan,rotacja,coli,marka,czakupu,itm8,stan2,roznica,vat FROM towary ";
+        const string Kolumny = "SELECT ean,nazwa,csprzedazy,stan,rotacja,coli,marka,czakupu,itm8,stan2,roznica,vat,nom FROM towary ";
 
         /// <summary>
         /// Towar po ITM8 (zera wiodące pomijane, jak w MaxCOLI_SearchITM8).
@@ -64,11 +65,11 @@ namespace Transmisja
         }
 
         /// <summary>
-        /// Towar po EAN, a gdy go nie ma - po ITM8.
+        /// Towar po EAN (także po multikodzie z tabeli kodyean), a gdy go nie ma - po ITM8.
         /// </summary>
         public static ClassItemZamawiacz SearchEANITM8(string ean, string itm8)
         {
-            SQLiteCommand comm = new SQLiteCommand(Kolumny + "WHERE ean=@ean", Program.SqlConnTowary);
+            SQLiteCommand comm = new SQLiteCommand(Kolumny + "WHERE ean=@ean OR itm8 IN (SELECT itm8 FROM kodyean WHERE ean=@ean) ORDER BY ean<>@ean", Program.SqlConnTowary);
             comm.Parameters.AddWithValue("@ean", ean);
             ClassItemZamawiacz cw = Szukaj(comm);
             if (!cw.Found && itm8 != "")

@@ -2,6 +2,7 @@ using System;
 using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
+using Jalvezo;
 
 namespace Transmisja
 {
@@ -9,7 +10,8 @@ namespace Transmisja
     /// Monitor zmian cen: pilnuje katalogu plików TraceArt (zmiany cen z dnia) i każdy nowy plik
     /// wczytuje do tabel traceart / pozycje_traceart bazy towarów. Plik: wiersz na towar
     /// "ean;cena przekreślona;cena promocyjna;data od;data do" (daty yyyy-MM-dd). Wczytany plik
-    /// dostaje końcówkę ".ok". Przebieg zapisuje do mz.txt, gdy Parametry.MZLog.
+    /// dostaje końcówkę ".ok". Przebieg zapisuje do mz.txt, gdy Parametry.MZLog. Ostatnia aktualizacja cen po starcie:
+    /// data ostatniego pliku w traceart.
     /// </summary>
     static class MonitorZmian
     {
@@ -30,6 +32,7 @@ namespace Transmisja
             try
             {
                 Katalog = katalog;
+                OstatniaAktualizacjaZmianyCen = new JalvezoSQLite().GetDateTime("SELECT MAX(creationtime) FROM traceart", Program.SqlConnTowary);
                 watcher = new FileSystemWatcher(katalog, "*.txt");
                 watcher.Created += (s, e) => Sprawdz();
                 watcher.EnableRaisingEvents = true;

@@ -68,7 +68,7 @@ namespace PriceChecker
 
         /// <summary>
         /// Szuka towaru w bazie towarów (po EAN, potem po ITM8): zidentyfikowany, brakujące ITM8 / nazwa / marka / VAT / COLI /
-        /// stan / ceny i różnica ceny zakupu z dokumentu względem ceny zakupu z kartoteki towaru [%].
+        /// stan / rotacja / nomenklatura / ceny i różnica ceny zakupu z dokumentu względem ceny zakupu z kartoteki towaru [%].
         /// </summary>
         public void UzupelnijZBazy()
         {
@@ -84,6 +84,8 @@ namespace PriceChecker
             if (sztCOLI == 0) int.TryParse(towar.COLI, out sztCOLI);
             if (CenaSPBMEA == 0) CenaSPBMEA = towar.CenaSprzedazy;
             if (stanTeo == 0) stanTeo = towar.StanMag;
+            if (rotacjad == 0) rotacjad = towar.Rotacja;
+            if (nomenklatura == "") nomenklatura = towar.nom;
             if (CenaZKNMEA == 0) CenaZKNMEA = towar.CenaZakupu;
             if (towar.CenaZakupu > 0 && CenaZKNMEA > 0)
                 RoznicaCenZakupuProcent = Math.Round((CenaZKNMEA - towar.CenaZakupu) * 100 / towar.CenaZakupu, 2);

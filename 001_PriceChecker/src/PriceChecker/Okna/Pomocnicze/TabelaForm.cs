@@ -8,7 +8,8 @@ namespace PriceChecker.Okna.Pomocnicze
 {
     /// <summary>
     /// Okno z tabelą bazy danych do przeglądania i edycji: wiersz dodaje przycisk "Dodaj", zmiany zapisuje
-    /// przycisk "Zapisz" (po zapisie tabela jest czytana od nowa, z Id nowych wierszy).
+    /// przycisk "Zapisz" (po zapisie tabela jest czytana od nowa, z Id nowych wierszy; nieprawidłowa wartość w edytowanej
+    /// komórce wstrzymuje zapis).
     /// Wspólna podstawa okien StratyForm i DodatkoweForm.
     /// </summary>
     public class TabelaForm : Form
@@ -47,7 +48,12 @@ namespace PriceChecker.Okna.Pomocnicze
             try
             {
                 dataGridView1.Focus(); // Mono: edycja kończona z przycisku bez fokusu siatki odcina ją od klawiatury
-                dataGridView1.EndEdit();
+                if (!dataGridView1.EndEdit())
+                {
+                    // Nieprawidłowa wartość komórki: nic nie jest zapisywane, dopóki jej nie poprawi użytkownik.
+                    MessageBox2.Show("Nieprawidłowa wartość w kolumnie " + dataGridView1.CurrentCell.OwningColumn.HeaderText + ": popraw ją i zapisz ponownie.");
+                    return;
+                }
                 BindingContext[tabela].EndCurrentEdit();
                 adapter.Update(tabela);
                 tabela.Clear();
