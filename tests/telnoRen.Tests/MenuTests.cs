@@ -85,6 +85,24 @@ namespace telnoRen.Tests
             }
         }
 
+        [Fact]
+        public void PlikZmianCenZapisywanyWCzesciach_WczytanyPoZapisie()
+        {
+            string katalog = Directory.CreateDirectory(Path.Combine(Start.Polacz(), "traceart")).FullName;
+            MonitorZmian.Uruchom(katalog);
+            using (StreamWriter plik = new StreamWriter(Path.Combine(katalog, "wolny.txt")))
+            {
+                System.Threading.Thread.Sleep(1000);
+                plik.Write("5900001;9,99;7,49;2026-12-01;2026-12-31\n");
+                plik.Flush();
+                System.Threading.Thread.Sleep(2000);
+                plik.Write("5900002;5.00;4.00;2026-12-01;2026-12-14\n");
+            }
+            Okna.Czekaj(() => MonitorZmian.LicznikPlikow == 1);
+            ZatrzymajMonitor();
+            Assert.Equal(2, new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje_traceart", Program.SqlConnTowary));
+        }
+
         static void ZatrzymajMonitor()
         {
             Parametry.DziennaAktualizacjaCen = false;

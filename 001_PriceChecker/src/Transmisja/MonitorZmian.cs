@@ -2,6 +2,7 @@ using System;
 using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
+using System.Threading;
 using Jalvezo;
 
 namespace Transmisja
@@ -10,8 +11,9 @@ namespace Transmisja
     /// Monitor zmian cen: pilnuje katalogu plików TraceArt (zmiany cen z dnia) i każdy nowy plik
     /// wczytuje do tabel traceart / pozycje_traceart bazy towarów. Plik: wiersz na towar
     /// "ean;cena przekreślona;cena promocyjna;data od;data do" (daty yyyy-MM-dd). Wczytany plik
-    /// dostaje końcówkę ".ok". Przebieg zapisuje do mz.txt, gdy Parametry.MZLog. Ostatnia aktualizacja cen po starcie:
-    /// data ostatniego pliku w traceart.
+    /// dostaje końcówkę ".ok". Plik jest wczytywany dopiero, gdy od jego ostatniego zapisu minął CzasZapisu
+    /// (kopia przez sieć zapisuje go w częściach); wcześniej monitor sprawdza go ponownie co sekundę. Przebieg
+    /// zapisuje do mz.txt, gdy Parametry.MZLog. Ostatnia aktualizacja cen po starcie: data ostatniego pliku w traceart.
     /// </summary>
     static class MonitorZmian
     {
@@ -23,6 +25,8 @@ namespace Transmisja
         public static DateTime OstatniaAktualizacjaMultikody = DateTime.Parse("0001-01-01");
         public static int LicznikPlikow = 0;
         public static event EventHandler wykrytoNowyTraceArt;
+        static readonly TimeSpan CzasZapisu = TimeSpan.FromSeconds(3);
+        static readonly Timer ponowneSprawdzenie = new Timer(s => Sprawdz());
 
         /// <summary>
         /// Zakłada obserwację katalogu; błąd zostaje w watcherError.
@@ -52,10 +56,16 @@ namespace Transmisja
         {
             if (!Aktywny || watcher == null)
                 return;
+            bool zapisywany = false;
             lock (watcher)
             {
                 foreach (string plik in Directory.GetFiles(Katalog, "*.txt"))
                 {
+                    if (File.GetLastWriteTime(plik) > DateTime.Now - CzasZapisu)
+                    {
+                        zapisywany = true;
+                        continue;
+                    }
                     try
                     {
                         Wczytaj(plik);
@@ -70,6 +80,8 @@ namespace Transmisja
                     }
                 }
             }
+            if (zapisywany)
+                ponowneSprawdzenie.Change(1000, Timeout.Infinite);
             wykrytoNowyTraceArt?.Invoke(null, EventArgs.Empty);
         }
 
