@@ -16,8 +16,9 @@ namespace PdfParser
             // NumberOfPages inclusive.
             for (int page = 1; page <= reader.NumberOfPages; page++)
             {
-                // The strategy instance is created once and passed for every page rather than per
-                // page.
+                // A fresh strategy instance is created for every page, since the simple strategy
+                // accumulates text.
+                strategy = new SimpleTextExtractionStrategy();
                 text += iTextSharp.text.pdf.parser.PdfTextExtractor.GetTextFromPage(reader, page, strategy);
             }
 
