@@ -40,6 +40,8 @@ namespace PriceChecker
 
         private bool found = false;
 
+        private static ToolTip toolTipNC;
+
         public bool FoundByCAD = false;
         public decimal IloscMin = 0;
         public decimal IloscMax = 0;
@@ -176,7 +178,11 @@ namespace PriceChecker
             // The label keeps com.TabelaTraceartow in Tag and shows the date of the lowest price
             // as its tooltip.
             label.Tag = com.TabelaTraceartow;
-            ToolTip toolTip = new ToolTip();
+            if (toolTipNC == null)
+            {
+                toolTipNC = new ToolTip();
+            }
+            ToolTip toolTip = toolTipNC;
             toolTip.SetToolTip(label, "");
             toolTip.SetToolTip(label, com.NajnizszaCena.data.ToString("yyyy-MM-dd HH:mm:ss"));
             return "NC 30 dni: " + com.NajnizszaCena.cena.ToString("0.00");
