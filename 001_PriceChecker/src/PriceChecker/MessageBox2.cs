@@ -7,8 +7,8 @@ namespace PriceChecker;
 public class MessageBox2 : Form
 {
 	/// <summary>
-	/// Shared by every instance and never reset by Show, so a dialog closed without a button click
-	/// returns whatever the previous dialog left here.
+	/// Shared by every instance and reset by the constructor, so a dialog closed without a button
+	/// click returns No.
 	/// </summary>
 	private static DialogResult result = DialogResult.No;
 
@@ -37,6 +37,7 @@ public class MessageBox2 : Form
 	{
 		this.InitializeComponent();
 		base.StartPosition = FormStartPosition.CenterParent;
+		result = DialogResult.No;
 	}
 
 	private void InitializeComponent()
