@@ -20,6 +20,7 @@ namespace PriceChecker.Okna.EksportImport
         private PictureBox pictureBoxClose;
 
         List<classCennik> cenniki = new List<classCennik>();
+        bool bladOdczytu = false;
 
         public Cenniki()
         {
@@ -42,7 +43,11 @@ namespace PriceChecker.Okna.EksportImport
 
             SQLiteDataReader reader = null;
             try { reader = cm1.ExecuteReader(); }
-            catch { }
+            catch (Exception ex)
+            {
+                bladOdczytu = true;
+                MessageBox2.Show("Nie można odczytać listy cenników: " + ex.Message);
+            }
             try
             {
                 while (reader.Read())
@@ -75,6 +80,7 @@ namespace PriceChecker.Okna.EksportImport
         /// </summary>
         private bool ZapiszCennikiDoBazy()
         {
+            if (bladOdczytu) return false;
             for (int i = 0; i < panelPozycje.Controls.Count; i++)
             {
                 ucCennik uc = (ucCennik)(panelPozycje.Controls[i]);
@@ -147,6 +153,13 @@ namespace PriceChecker.Okna.EksportImport
 
         void uc_cennikDeleted(int idCennika)
         {
+            for (int i = 0; i < panelPozycje.Controls.Count; i++)
+            {
+                ucCennik uc = (ucCennik)(panelPozycje.Controls[i]);
+                uc.cennik.nazwa = uc.textBoxNazwa.Text;
+                uc.cennik.kolumna_ean = uc.textBoxEAN.Text;
+                uc.cennik.kolumna_cena = uc.textBoxCENA.Text;
+            }
             for (int i = 0; i < cenniki.Count; i++)
             {
                 if (cenniki[i].id == idCennika)
