@@ -43,6 +43,7 @@ namespace PriceChecker.Okna
       this.label1.Text = label;
       this.textBox1.Text = tekst;
       this.Text = "";
+      this.textBox1.UseSystemPasswordChar = password;
       this.AllowEmpty = true;
       this.IntegerValidation = false;
       this.DecimalValidation = false;
@@ -91,7 +92,7 @@ namespace PriceChecker.Okna
       this.DecimalValidation = decvalidation;
       this.Nieujemne = nieujemne;
       this.textBox1.Focus();
-      this.UpperCase = true;
+      this.UpperCase = uppercase;
     }
 
     private void InputBoxSimple_Load(object sender, EventArgs e)
