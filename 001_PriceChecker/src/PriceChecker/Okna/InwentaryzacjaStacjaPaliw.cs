@@ -541,10 +541,13 @@ namespace PriceChecker.Okna
                 }
                 catch
                 {
+                    throw;
                     
                 }
 
                 sw.Close();
+
+                iResult = 1;
             }
             catch
             {
@@ -558,9 +561,9 @@ namespace PriceChecker.Okna
 
            
 
-            // Reached whenever a file name was set; exceptions from writing are caught above and
-            // do not change the result.
-            return 1;
+            // Reached whenever a file name was set; the result is 1 only when the file was written
+            // and closed without an exception.
+            return iResult;
         }
 
         private void eksportNadwyzkitoolStripMenuItem_Click(object sender, EventArgs e)
