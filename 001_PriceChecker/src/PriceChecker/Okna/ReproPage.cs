@@ -134,9 +134,8 @@ namespace PriceChecker.Okna
                                 catch (Exception ex)
                                 {
                                     string x = ex.Message;
-                                    // A quantity that fails to parse ends the whole copy at this
-                                    // point. Rows after this one keep their old stored values.
-                                    return;
+                                    // A quantity that fails to parse leaves this item's stored
+                                    // value as it was. The copy goes on with the next rows.
                                 }
                             }
                         }
@@ -167,8 +166,7 @@ namespace PriceChecker.Okna
                                 catch (Exception ex)
                                 {
                                     string x = ex.Message;
-                                    // Same early exit as above, for the filtered list.
-                                    return;
+                                    // Same handling as above, for the filtered list.
                                 }
                             }
                         }
@@ -452,7 +450,7 @@ namespace PriceChecker.Okna
                     if (FiltrTowarow.Aktywny)
                     {
                         // Rows removed by the filter are hidden. The visible rows are packed
-                        // upward and numbered 1, 2, 3… in screen order, not by list position.
+                        // upward and keep their list position as the row number.
                         if (UkryjPoFiltrowaniu(DokumentPDF.pozycje[i]) == true)
                         {
                             ucit.Visible = false;
@@ -462,7 +460,7 @@ namespace PriceChecker.Okna
                             // Each visible row is placed at yy times (Height + 3). With Height 40,
                             // the third visible row (yy 2) sits at 86.
                             ucit.Location = new Point(0, yy + (yy * ucit.Height) + (yy * 2));
-                            ucit.labelLP.Text = (yy + 1).ToString();
+                            ucit.labelLP.Text = (i + 1).ToString();
                             yy++;
                         }
                     }
