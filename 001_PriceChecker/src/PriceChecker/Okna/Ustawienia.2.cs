@@ -139,6 +139,13 @@ namespace PriceChecker.Okna
         {
             this.BeginInvoke((MethodInvoker)delegate ()
             {
+                if (e.Error != null || e.Cancelled)
+                {
+                    label25.Visible = label24.Visible = progressBar1.Visible = false;
+                    label24.Text = label25.Text = "";
+                    MessageBox2.Show(e.Error != null ? e.Error.Message : "Pobieranie aktualizacji zostało przerwane.");
+                    return;
+                }
                 label25.Text = "Completed";
                 string Parametr = "TARGETDIR=\"" + Program.StartupPath + "\"";
                 Parametr += "|" + (NowaWersja ?? "");
