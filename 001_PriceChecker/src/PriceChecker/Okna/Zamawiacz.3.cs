@@ -116,7 +116,7 @@ namespace PriceChecker.Okna
 				dm.ReadOnly = true;
 			}
 			else {
-				dm.ReadOnly = false;
+				dm.ReadOnly = (status != 0);
 			}
 
 			if (dm.Count == 0) {
