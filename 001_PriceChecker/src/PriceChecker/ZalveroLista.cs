@@ -273,7 +273,7 @@ namespace PriceChecker
             if (_lista.Count == 0)
             {
                 toolStripStatusLabel1.Text = "Formularze: " + 0.ToString();
-                panelPozycje.Controls.Clear();
+                WyczyscPozycje();
                 return;
             }
 
@@ -368,7 +368,7 @@ namespace PriceChecker
             }
             // The old rows are cleared only after all new ones exist, so the previous list stays
             // visible during the build.
-            panelPozycje.Controls.Clear();
+            WyczyscPozycje();
             try
             {
                 panelPozycje.Controls.AddRange(temp_uci);
@@ -452,7 +452,7 @@ namespace PriceChecker
             if (_lista.Count == 0)
             {
                 toolStripStatusLabel1.Text = "Formularze: " + 0.ToString();
-                panelPozycje.Controls.Clear();
+                WyczyscPozycje();
                 return;
             }
 
@@ -515,7 +515,7 @@ namespace PriceChecker
                     continue;
                 }
             }
-            panelPozycje.Controls.Clear();
+            WyczyscPozycje();
             try
             {
                 panelPozycje.Controls.AddRange(temp_uci);
@@ -1045,6 +1045,22 @@ namespace PriceChecker
         }
 
         // painting thing end
+
+        private void WyczyscPozycje()
+        {
+            Control[] stare = new Control[panelPozycje.Controls.Count];
+            panelPozycje.Controls.CopyTo(stare, 0);
+            panelPozycje.Controls.Clear();
+            // A row can refresh the list from its own click, so the old rows are disposed after that
+            // click has ended.
+            BeginInvoke(new MethodInvoker(() =>
+            {
+                foreach (Control stary in stare)
+                {
+                    stary.Dispose();
+                }
+            }));
+        }
 
 
         private void ZalveroLista_FormClosing(object sender, FormClosingEventArgs e)
