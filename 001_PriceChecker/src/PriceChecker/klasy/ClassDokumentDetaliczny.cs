@@ -300,7 +300,7 @@ namespace PriceChecker.klasy
             {
                 cmd.ExecuteNonQuery();
                 // The field is assigned only after the update runs without an exception.
-                flaga = wartosc;
+                flaga = flaga | wartosc;
             }
             catch
             { }
