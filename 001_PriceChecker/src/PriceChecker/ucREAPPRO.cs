@@ -228,6 +228,7 @@ namespace PriceChecker
             if (inputBox.ShowDialog() == DialogResult.OK)
             {
                 label.Text = inputBox.textBox1.Text;
+                Item.infod = inputBox.textBox1.Text;
             }
             UserControl1_Enter(sender, e);
         }
