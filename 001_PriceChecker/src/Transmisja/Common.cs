@@ -63,7 +63,7 @@ UNION
 SELECT 03,'Dyskont Cena',
 (Select COUNT (*) FROM  cieszycenka c JOIN towary t ON t.ean=c.ean OR t.itm8=c.itm8 WHERE stan>0 AND aktywny='Tak' and priorytet=1) as [Dostępne],
 (Select COUNT (*) FROM cieszycenka c LEFT JOIN towary t ON t.ean=c.ean OR t.itm8=c.itm8) as [Wszystkie],
-(SELECT round ((cast((Select COUNT (*) FROM  cieszycenka c JOIN towary t ON t.ean=c.ean AND t.itm8=c.itm8 WHERE stan>0 AND aktywny='Tak' and priorytet=1) as float)/cast((Select COUNT (*) FROM cieszycenka c JOIN towary t ON t.ean=c.ean AND t.itm8=c.itm8) as float))*100,2)) as '% dostepności'";
+(SELECT round ((cast((Select COUNT (*) FROM  cieszycenka c JOIN towary t ON t.ean=c.ean OR t.itm8=c.itm8 WHERE stan>0 AND aktywny='Tak' and priorytet=1) as float)/cast((Select COUNT (*) FROM cieszycenka c LEFT JOIN towary t ON t.ean=c.ean OR t.itm8=c.itm8) as float))*100,2)) as '% dostepności'";
             DataTable dtRaportSQL = new DataTable();
 
             try
