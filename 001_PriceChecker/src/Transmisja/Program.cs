@@ -2295,7 +2295,7 @@ namespace Transmisja
             AddFontMemResourceEx(data, (uint)fontdata.Length, IntPtr.Zero, ref cFonts); // We HAVE to do this to register the font to the system (workaround)
             private_fonts.AddMemoryFont(data, (int)fontStream.Length);
             fontStream.Close();
-            Marshal.FreeCoTaskMem(data);
+            System.Windows.Forms.Application.ApplicationExit += (s, e) => Marshal.FreeCoTaskMem(data);
         }
         /// <summary>
         /// Default helper executable name. OldMain replaces it with any non-empty value from the
