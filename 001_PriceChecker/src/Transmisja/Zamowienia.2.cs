@@ -195,6 +195,7 @@ namespace Transmisja
 
             // Documents are matched on date, type and description, so a PDF with an unrecognised
             // description imports under an empty description.
+            ClassDokumentSp doZastapienia = null;
             if (new Common().DokumentIstniejeNowySP(data, enumTypZamowienia.Standardowe, nazwa))
                 if (MessageBox2.Show(
                         nazwa +
@@ -203,9 +204,9 @@ namespace Transmisja
                 {
                     var zam = new ClassDokumentSp();
                     zam.Wczytaj(data, enumTypZamowienia.Standardowe, nazwa);
-                    // The existing document is deleted before the stock file is chosen, so
-                    // cancelling the later prompts leaves neither the old nor the new document.
-                    new Common().UsunDokumentSp(zam.IdDok);
+                    // The existing document is deleted only after the later prompts are
+                    // confirmed, just before the new document is created.
+                    doZastapienia = zam;
                 }
                 else
                 {
@@ -240,6 +241,9 @@ namespace Transmisja
                         MessageBoxDefaultButton.Button1) != DialogResult.Yes)
                     return;
             }
+
+            if (doZastapienia != null)
+                new Common().UsunDokumentSp(doZastapienia.IdDok);
 
             // The document is created before any position is added, so it exists even if every
             // position fails.
