@@ -377,7 +377,8 @@ namespace Transmisja
                 dataGridViewStandardowe.SuspendLayout();
                 dataGridViewStandardowe.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
                 var temp = dataGridViewStandardowe.SelectedRows;
-                Clipboard.SetDataObject(dataGridViewStandardowe.GetClipboardContent().GetData(DataFormats.UnicodeText));
+                var content = dataGridViewStandardowe.GetClipboardContent();
+                if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewStandardowe.ResumeLayout();
             }
             if (tc.SelectedIndex == 2)
@@ -386,7 +387,8 @@ namespace Transmisja
                 dataGridViewPromocyjne.SuspendLayout();
                 dataGridViewPromocyjne.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
                 var temp = dataGridViewPromocyjne.SelectedRows;
-                Clipboard.SetDataObject(dataGridViewPromocyjne.GetClipboardContent().GetData(DataFormats.UnicodeText));
+                var content = dataGridViewPromocyjne.GetClipboardContent();
+                if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewPromocyjne.ResumeLayout();
             }
             if (tc.SelectedIndex == 3)
@@ -395,7 +397,8 @@ namespace Transmisja
                 dataGridViewInwentura.SuspendLayout();
                 dataGridViewInwentura.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
                 var temp = dataGridViewInwentura.SelectedRows;
-                Clipboard.SetDataObject(dataGridViewInwentura.GetClipboardContent().GetData(DataFormats.UnicodeText));
+                var content = dataGridViewInwentura.GetClipboardContent();
+                if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewInwentura.ResumeLayout();
             }
             if (tc.SelectedIndex == 4 && Parametry.StacjaPaliw)
@@ -404,7 +407,8 @@ namespace Transmisja
                 dataGridViewStacjaPaliw.SuspendLayout();
                 dataGridViewStacjaPaliw.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
                 var temp = dataGridViewStacjaPaliw.SelectedRows;
-                Clipboard.SetDataObject(dataGridViewStacjaPaliw.GetClipboardContent().GetData(DataFormats.UnicodeText));
+                var content = dataGridViewStacjaPaliw.GetClipboardContent();
+                if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewStacjaPaliw.ResumeLayout();
             }
             if (tc.SelectedIndex == 4 && !Parametry.StacjaPaliw)
@@ -413,7 +417,8 @@ namespace Transmisja
                 dataGridViewDetaliczne.SuspendLayout();
                 dataGridViewDetaliczne.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
                 var temp = dataGridViewDetaliczne.SelectedRows;
-                Clipboard.SetDataObject(dataGridViewDetaliczne.GetClipboardContent().GetData(DataFormats.UnicodeText));
+                var content = dataGridViewDetaliczne.GetClipboardContent();
+                if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewDetaliczne.ResumeLayout();
             }
             if (tc.SelectedIndex == 5)
@@ -422,7 +427,8 @@ namespace Transmisja
                 dataGridViewDetaliczne.SuspendLayout();
                 dataGridViewDetaliczne.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
                 var temp = dataGridViewDetaliczne.SelectedRows;
-                Clipboard.SetDataObject(dataGridViewDetaliczne.GetClipboardContent().GetData(DataFormats.UnicodeText));
+                var content = dataGridViewDetaliczne.GetClipboardContent();
+                if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewDetaliczne.ResumeLayout();
             }
             if (tc.SelectedIndex == 0)
@@ -431,7 +437,8 @@ namespace Transmisja
                 dataGridViewWszystkie.SuspendLayout();
                 dataGridViewWszystkie.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
                 var temp = dataGridViewWszystkie.SelectedRows;
-                Clipboard.SetDataObject(dataGridViewWszystkie.GetClipboardContent().GetData(DataFormats.UnicodeText));
+                var content = dataGridViewWszystkie.GetClipboardContent();
+                if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewWszystkie.ResumeLayout();
             }
 
