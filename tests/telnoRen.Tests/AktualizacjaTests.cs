@@ -24,12 +24,13 @@ namespace telnoRen.Tests
             string folder = Start.NowyFolder();
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TelnoRenUpdater.exe"), Path.Combine(folder, "TelnoRenUpdater.exe"));
             S.Plik("pricechecker/wersja.txt", "1.0.26.1214\r\n");
+            string paczka = Path.Combine(S.Dane, "pricechecker", "telnoren.zip");
             using (ZipFile zip = new ZipFile())
             {
                 zip.AddEntry("nowy.txt", "nowa wersja");
                 zip.AddFile(Path.Combine(folder, "telnoRen.exe"), "");
                 zip.AddFile(Path.Combine(folder, "DotNetZip.dll"), "");
-                zip.Save(Path.Combine(S.Dane, "pricechecker", "telnoren.zip"));
+                zip.Save(paczka);
             }
             Program.StartupPath = folder;
             Parametry.SaveParameters();
@@ -41,6 +42,14 @@ namespace telnoRen.Tests
                     Start.Polecenie("xdotool", "search --onlyvisible --name ^Ustawienia$ mousemove --window %1 20 20 click 1");
                     Thread.Sleep(4000);
                     Start.Polecenie("xdotool", "key ctrl+Tab ctrl+Tab ctrl+Tab ctrl+Tab ctrl+Tab");
+                    Thread.Sleep(1000);
+                    // Without the package on the server the download fails: the program says so and goes on.
+                    File.Move(paczka, paczka + ".x");
+                    Start.Polecenie("xdotool", "search --onlyvisible --name \"^Napraw instal\" mousemove --window %1 20 8 click 1");
+                    Thread.Sleep(5000);
+                    Assert.False(stary.HasExited);
+                    Start.Polecenie("xdotool", "key Return");
+                    File.Move(paczka + ".x", paczka);
                     Thread.Sleep(1000);
                     Start.Polecenie("xdotool", "search --onlyvisible --name \"^Napraw instal\" mousemove --window %1 20 8 click 1");
                     Assert.True(stary.WaitForExit(60000));

@@ -94,6 +94,8 @@ namespace telnoRen.Tests
         public readonly List<string> Komunikaty = new List<string>();
         public readonly Queue<string> Pliki = new Queue<string>();
         public Action<Form> Obsluga;
+        /// <summary>A MessageBox2 whose text holds this is closed without a button, as with the title bar's X.</summary>
+        public string Zamknij;
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 
         public Dialogi()
@@ -108,7 +110,10 @@ namespace telnoRen.Tests
                     if (f is MessageBox2)
                     {
                         Komunikaty.Add(f.Controls.OfType<Label>().First().Text);
-                        f.Controls.OfType<Button>().First(b => b.Visible && (b.Text == "TAK" || b.Text == "OK")).PerformClick();
+                        if (Zamknij != null && Komunikaty.Last().Contains(Zamknij))
+                            f.Close();
+                        else
+                            f.Controls.OfType<Button>().First(b => b.Visible && (b.Text == "TAK" || b.Text == "OK")).PerformClick();
                     }
                     else if (f.GetType().Name == "DialogForm" && Okna.Pole<object>(f, "owner") is FileDialog)
                     {

@@ -174,10 +174,11 @@ namespace telnoRen.Tests
                 Okna.Kliknij(okno, "pictureBoxAdd_Click");
                 Wypelnij(Wiersze(okno)[2], "Cennik 3", "AB", "AC");
                 Okna.Kliknij(okno, "pictureBoxExit_Click");
+                Wypelnij(Wiersze(okno)[0], "Cennik 1", "A", "D");
                 ((Button)Wiersze(okno)[1].Controls["buttonUsun"]).PerformClick();
                 Okna.Kliknij(okno, "pictureBoxExit_Click");
             }
-            Assert.Equal(new[] { "1|Cennik 1|A|B", "2|Cennik 3|AB|AC" }, CennikiWBazie());
+            Assert.Equal(new[] { "1|Cennik 1|A|D", "2|Cennik 3|AB|AC" }, CennikiWBazie());
         }
 
         // ---------- InwentaryzacjaStacjaPaliw ----------

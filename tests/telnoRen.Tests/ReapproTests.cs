@@ -563,7 +563,7 @@ namespace telnoRen.Tests
         }
 
         /// <summary>Ten sam tekst jako PDF (Helvetica, linia pod linią).</summary>
-        static void Pdf(string plik, string tekst)
+        internal static void Pdf(string plik, string tekst)
         {
             PdfDocumentBuilder b = new PdfDocumentBuilder();
             PdfDocumentBuilder.AddedFont font = b.AddStandard14Font(Standard14Font.Helvetica);

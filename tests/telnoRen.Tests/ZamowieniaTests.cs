@@ -269,6 +269,29 @@ namespace telnoRen.Tests
             Assert.Equal(4L, Sql(Program.SqlConnZamowienia, "SELECT COUNT(*) FROM pozycje"));
         }
 
+        /// <summary>
+        /// PZ stacji z PDF-a, gdy dokument już jest: bez zgody na dalszy import (okno zamknięte) stary dokument zostaje.
+        /// Tak samo, gdy pytanie o zastąpienie zamknięto bez odpowiedzi po wcześniejszym "TAK".
+        /// </summary>
+        [Fact]
+        public void ImportPZStacjiZPdf_PrzerwaneZastapienieZostawiaDokument()
+        {
+            string pdf = Path.Combine(folder, "pz.pdf");
+            ReapproTests.Pdf(pdf, "PZ 1\nKOD SUBS\nDostawa 7\n12345678 6 Towar 4");
+            new Common().UtworzDokumntSp(DateTime.Today, DateTime.Today, enumTypZamowienia.Standardowe, "Dostawa 7", 0).DodajPozycje(new ClassItem { EAN = "5901234123457" }, 2, 1, "", "", 3, 4, 23);
+            Otworz();
+            foreach (string zamknij in new[] { "Czy kontynuować", "Czy zastąpić" })
+            {
+                Okna.Odpowiadaj(() => PriceChecker.MessageBox2.Show("Pytanie", "", MessageBoxButtons.YesNo));
+                using (Dialogi d = new Dialogi { Zamknij = zamknij })
+                {
+                    d.Pliki.Enqueue(pdf);
+                    Okna.Kliknij(okno, "toolStripMenuItemImportPZSPzPDF_Click");
+                }
+                Assert.Equal("Dostawa 7:5901234123457", Sql(Program.SqlConnZamowienia, "SELECT group_concat(d.opis||':'||p.ean) FROM dokumentysp d JOIN pozycjesp p ON p.IdDok=d.IdDok"));
+            }
+        }
+
         [Fact]
         public void PrzeterminowaneZamowienia_LiczoneAlboUsuwanePrzyOtwarciu_ZakladkiWgStacjiPaliw()
         {
