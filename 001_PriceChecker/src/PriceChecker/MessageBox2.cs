@@ -133,9 +133,8 @@ public class MessageBox2 : Form
 	private void ResizeToBigWindow()
 	{
 		label1.Height = 100;
-		// The chained assignment gives all four buttons the same new Top. The local variable only
-		// holds that value.
-		int num = (btnCancel.Top = (btnNo.Top = (btnOK.Top = (btnYes.Top -= 100))));
+		// The chained assignment gives all four buttons the same new Top.
+		btnCancel.Top = (btnNo.Top = (btnOK.Top = (btnYes.Top -= 100)));
 		pictureBox1.Top -= 40;
 		base.Height -= 100;
 	}
@@ -146,7 +145,7 @@ public class MessageBox2 : Form
 	private static void ResizeToBigWindow2()
 	{
 		MsgBox.label1.Height = 100;
-		int num = (MsgBox.btnCancel.Top = (MsgBox.btnNo.Top = (MsgBox.btnOK.Top = (MsgBox.btnYes.Top -= 100))));
+		MsgBox.btnCancel.Top = (MsgBox.btnNo.Top = (MsgBox.btnOK.Top = (MsgBox.btnYes.Top -= 100)));
 		MsgBox.pictureBox1.Top -= 40;
 		MsgBox.Height -= 100;
 	}
@@ -267,34 +266,34 @@ public class MessageBox2 : Form
 		{
 			MsgBox.btnOK.Visible = (MsgBox.btnCancel.Visible = true);
 		}
-		// num counts the visible buttons in Controls order, and num2 is the 1-based position of
-		// the default button.
-		int num = 1;
-		int num2 = 1;
+		// przycisk counts the visible buttons in Controls order, and domyslny is the 1-based
+		// position of the default button.
+		int przycisk = 1;
+		int domyslny = 1;
 		if (defbt == MessageBoxDefaultButton.Button1)
 		{
-			num2 = 1;
+			domyslny = 1;
 		}
 		if (defbt == MessageBoxDefaultButton.Button2)
 		{
-			num2 = 2;
+			domyslny = 2;
 		}
 		if (defbt == MessageBoxDefaultButton.Button3)
 		{
-			num2 = 3;
+			domyslny = 3;
 		}
 		// Controls holds the buttons in the order they were added: Cancel, OK, No, Yes. So Button1
 		// for YesNo focuses No, not Yes.
 		foreach (Control control in MsgBox.Controls)
 		{
-			if (!(control.GetType() != typeof(Button)) && control.Visible)
+			if (control.GetType() == typeof(Button) && control.Visible)
 			{
-				if (num == num2)
+				if (przycisk == domyslny)
 				{
 					control.Focus();
 					break;
 				}
-				num++;
+				przycisk++;
 			}
 		}
 		MsgBox.label1.Text = tekst;
@@ -452,15 +451,14 @@ public class MessageBox2 : Form
 	/// </summary>
 	public static int IleLini(string str)
 	{
-		int num = 1;
-		char[] array = str.ToCharArray();
-		foreach (char c in array)
+		int linie = 1;
+		foreach (char c in str)
 		{
 			if (c == '\r')
 			{
-				num++;
+				linie++;
 			}
 		}
-		return num;
+		return linie;
 	}
 }

@@ -128,7 +128,7 @@ namespace PriceChecker.Okna
       // reselects the text and keeps the dialog open.
       if (!this.AllowEmpty && this.textBox1.Text == "")
       {
-        int num = (int) MessageBox2.Show("Nie można podać pustej wartości");
+        MessageBox2.Show("Nie można podać pustej wartości");
         this.textBox1.SelectAll();
         this.textBox1.Focus();
       }
@@ -142,7 +142,7 @@ namespace PriceChecker.Okna
           }
           catch
           {
-            int num = (int) MessageBox2.Show("Nieprawidłowa wartość liczbowa");
+            MessageBox2.Show("Nieprawidłowa wartość liczbowa");
             this.textBox1.SelectAll();
             this.textBox1.Focus();
             return;
@@ -164,7 +164,7 @@ namespace PriceChecker.Okna
             }
             catch
             {
-              int num = (int) MessageBox2.Show("Nieprawidłowa wartość liczbowa");
+              MessageBox2.Show("Nieprawidłowa wartość liczbowa");
               this.textBox1.SelectAll();
               this.textBox1.Focus();
               return;
@@ -182,7 +182,7 @@ namespace PriceChecker.Okna
           }
           catch
           {
-            int num = (int) MessageBox2.Show("Wartość musi być nieujemna");
+            MessageBox2.Show("Wartość musi być nieujemna");
             this.textBox1.SelectAll();
             this.textBox1.Focus();
             return;
