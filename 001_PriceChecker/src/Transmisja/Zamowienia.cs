@@ -421,8 +421,8 @@ namespace Transmisja
 				MessageBox2.Show("Nieprawidłowa liczba kolumn w pliku EXCEL ", "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, false, "", null);
 				return;
 			}
-			int num = -1;
-			int num2 = -1;
+			int kolumnaEan = -1;
+			int kolumnaIlosc = -1;
 			// Scans rows until it finds cells containing "ean" and "ilość", so a header may sit
 			// below title rows. A row matching both words in one column points both indexes at the
 			// same column.
@@ -433,27 +433,27 @@ namespace Transmisja
 					DataRow dataRow = enumerator.Current;
 					if (dataRow[0].ToString().ToLower().Contains("ean"))
 					{
-						num = 0;
+						kolumnaEan = 0;
 					}
 					if (dataRow[1].ToString().ToLower().Contains("ean"))
 					{
-						num = 1;
+						kolumnaEan = 1;
 					}
 					if (dataRow[0].ToString().ToLower().Contains("ilość"))
 					{
-						num2 = 0;
+						kolumnaIlosc = 0;
 					}
 					if (dataRow[1].ToString().ToLower().Contains("ilość"))
 					{
-						num2 = 1;
+						kolumnaIlosc = 1;
 					}
-					if (num > -1 && num2 > -1)
+					if (kolumnaEan > -1 && kolumnaIlosc > -1)
 					{
 						break;
 					}
 				}
 			}
-			if (num <= -1 || num2 <= -1)
+			if (kolumnaEan <= -1 || kolumnaIlosc <= -1)
 			{
 				MessageBox2.Show("Nie znaleziono w pliku EXCEL kolumn zawierających EAN i ilość", "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, false, "", null);
 				return;
@@ -461,8 +461,8 @@ namespace Transmisja
 			DataTable dataTable2 = new DataTable();
 			dataTable2.Columns.Add("ean", typeof(string));
 			dataTable2.Columns.Add("ilosc", typeof(decimal));
-			int num3 = 0;
-			decimal num4 = 0m;
+			int bledneWiersze = 0;
+			decimal sumaIlosci = 0m;
 			foreach (DataRow dataRow2 in dataTable.Rows.Cast<DataRow>())
 			{
 				try
@@ -470,26 +470,26 @@ namespace Transmisja
 					// The parse is used only as a test: an EAN that is not a whole number, such as
 					// a header or text, throws and the row is skipped. The EAN itself is stored as
 					// the original string, so leading zeros are kept.
-					Convert.ToInt64(dataRow2[num]);
+					Convert.ToInt64(dataRow2[kolumnaEan]);
 					DataRow dataRow3 = dataTable2.NewRow();
-					dataRow3["ilosc"] = Convert.ToDecimal(dataRow2[num2]);
-					dataRow3["ean"] = dataRow2[num].ToString();
-					num4 += Convert.ToDecimal(dataRow2[num2]);
+					dataRow3["ilosc"] = Convert.ToDecimal(dataRow2[kolumnaIlosc]);
+					dataRow3["ean"] = dataRow2[kolumnaEan].ToString();
+					sumaIlosci += Convert.ToDecimal(dataRow2[kolumnaIlosc]);
 					dataTable2.Rows.Add(dataRow3);
 				}
 				catch
 				{
 					// Skipped rows with a non-empty EAN cell are counted. Rows with an empty EAN
 					// are ignored.
-					if (dataRow2[num].ToString() != "")
+					if (dataRow2[kolumnaEan].ToString() != "")
 					{
-						num3++;
+						bledneWiersze++;
 					}
 					else
 					{
 						try
 						{
-							Convert.ToDecimal(dataRow2[num2]);
+							Convert.ToDecimal(dataRow2[kolumnaIlosc]);
 						}
 						catch
 						{
@@ -499,7 +499,7 @@ namespace Transmisja
 			}
 			// The threshold is above 1, so a single unreadable row, normally the header, is
 			// tolerated. Two or more abort the whole import.
-			if (num3 > 1)
+			if (bledneWiersze > 1)
 			{
 				MessageBox2.Show("Nie udało się odczytać wszystkich wierszy z pliku EXCEL", "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, false, "", null);
 				return;
@@ -523,9 +523,9 @@ namespace Transmisja
 			});
 			// The total is shown only when it is non-zero; for example, rows of 3 and 2.5 give
 			// "Łączna ilość:5.5".
-			if (num4 != 0m)
+			if (sumaIlosci != 0m)
 			{
-				text2 = text2 + "Łączna ilość:" + num4.ToString() + "\r\n";
+				text2 = text2 + "Łączna ilość:" + sumaIlosci.ToString() + "\r\n";
 			}
 			text2 += "\r\n";
 			text2 += "Czy wysłać te dane do Mercalysa jako inwentaryzację?";
@@ -681,8 +681,7 @@ namespace Transmisja
 				MessageBox2.Show(ex2.Message);
 				return;
 			}
-			int num = 0;
-			int num2 = 1;
+			int numer = 1;
 			try
 			{
 				Cursor.Current = Cursors.WaitCursor;
@@ -707,15 +706,15 @@ namespace Transmisja
 				Cursor.Current = Cursors.WaitCursor;
 				string bledy = "";
 				this.dataGridViewWszystkie.SuspendLayout();
-				foreach (int num3 in list)
+				foreach (int idDok in list)
 				{
-					this.labelProgress.Text = "Przetwarzanie " + num2.ToString() + "/" + list.Count.ToString();
+					this.labelProgress.Text = "Przetwarzanie " + numer.ToString() + "/" + list.Count.ToString();
 					this.labelProgress.Refresh();
 					Application.DoEvents();
-					num2++;
+					numer++;
 					ClassDokument classDokument = new ClassDokument();
 					ClassDokument classDokument2 = new ClassDokument();
-					classDokument.Wczytaj(num3, sqliteConnection2);
+					classDokument.Wczytaj(idDok, sqliteConnection2);
 					// Documents with no lines are skipped and are not counted as imported.
 					if (new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje WHERE IdDok=" + classDokument.IdDok.ToString(), sqliteConnection2) != 0)
 					{
@@ -739,26 +738,26 @@ namespace Transmisja
 								classItem.EAN = dataTable.Rows[i]["ean"].ToString();
 								classItem.Nazwa = dataTable.Rows[i]["nazwa"].ToString();
 								classItem.ITM8 = dataTable.Rows[i]["itmdostawy"].ToString();
-								decimal num4 = 0m;
-								decimal num5 = 0m;
-								int num6 = 0;
+								decimal cn = 0m;
+								decimal cb = 0m;
+								int dvl = 0;
 								try
 								{
-									num6 = Convert.ToInt32(dataTable.Rows[i]["dvl"]);
+									dvl = Convert.ToInt32(dataTable.Rows[i]["dvl"]);
 								}
 								catch
 								{
 								}
 								try
 								{
-									num5 = Convert.ToDecimal(dataTable.Rows[i]["cb"]);
+									cb = Convert.ToDecimal(dataTable.Rows[i]["cb"]);
 								}
 								catch
 								{
 								}
 								try
 								{
-									num4 = Convert.ToDecimal(dataTable.Rows[i]["cn"]);
+									cn = Convert.ToDecimal(dataTable.Rows[i]["cn"]);
 								}
 								catch
 								{
@@ -776,9 +775,9 @@ namespace Transmisja
 								sqliteCommand2.Parameters.AddWithValue("@ilosc", Convert.ToInt32(dataTable.Rows[i]["ilecoli"]) * Convert.ToInt32(dataTable.Rows[i]["ilewcoli"]));
 								sqliteCommand2.Parameters.AddWithValue("@minilosc", 1);
 								sqliteCommand2.Parameters.AddWithValue("@itmdostawy", dataTable.Rows[i]["itmdostawy"].ToString());
-								sqliteCommand2.Parameters.AddWithValue("@cn", num4);
-								sqliteCommand2.Parameters.AddWithValue("@cb", num5);
-								sqliteCommand2.Parameters.AddWithValue("@dvl", num6);
+								sqliteCommand2.Parameters.AddWithValue("@cn", cn);
+								sqliteCommand2.Parameters.AddWithValue("@cb", cb);
+								sqliteCommand2.Parameters.AddWithValue("@dvl", dvl);
 								sqliteCommand2.Parameters.AddWithValue("@infod", classItem.infod);
 								sqliteCommand2.ExecuteNonQuery();
 							}
@@ -787,7 +786,6 @@ namespace Transmisja
 								bledy = bledy + classDokument.DataUtworzenia.ToString() + " " + classDokument.Opis + "\r\n";
 							}
 						}
-						num++;
 						try
 						{
 							sqliteCommand2.CommandText = "COMMIT";
