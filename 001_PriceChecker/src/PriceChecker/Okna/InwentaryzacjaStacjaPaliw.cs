@@ -265,21 +265,21 @@ namespace PriceChecker.Okna
         private string Podsumowanie()
         {
 
-            string str1 = "";
+            string opis = "";
             
-            decimal num1 = 0;
+            decimal nadwyzki = 0;
             
-            decimal num2 = 0;
+            decimal braki = 0;
             
-            int num3 = 0;
+            int ileNadwyzek = 0;
             
-            int num4 = 0;
+            int ileBrakow = 0;
             
-            int num5 = 0;
+            int ileZgodnosci = 0;
             
             // This counts grid rows, so it must run after the grid's DataSource is set for the
             // view.
-            str1 = "  Ilosć pozycji: " + dataGridView1.Rows.Count.ToString();
+            opis = "  Ilosć pozycji: " + dataGridView1.Rows.Count.ToString();
             
             // Totals always run over every row of dt, whatever view is shown; only the item count
             // above follows the filtered grid. Rows are classed by the sign of wartosc, not
@@ -287,62 +287,62 @@ namespace PriceChecker.Okna
             for (int index = 0; index < dt.Rows.Count; ++index)
             
             {
-                decimal num6 = Convert.ToDecimal(dt.Rows[index]["wartosc"]);
+                decimal wartosc = Convert.ToDecimal(dt.Rows[index]["wartosc"]);
                 
-                if (num6 < 0M)
-                
-                {
-                    num2 = num2 + num6;
-                    
-                    ++num4;
-                }
-                
-                if (num6 > 0M)
+                if (wartosc < 0M)
                 
                 {
-                    num1 = num1 + num6;
+                    braki = braki + wartosc;
                     
-                    ++num3;
+                    ++ileBrakow;
                 }
                 
-                if (num6 == 0M)
+                if (wartosc > 0M)
                 
-                    ++num5;
+                {
+                    nadwyzki = nadwyzki + wartosc;
+                    
+                    ++ileNadwyzek;
+                }
+                
+                if (wartosc == 0M)
+                
+                    ++ileZgodnosci;
             }
             
             // This is the net of surpluses and shortages. Example: values 5.00, -3.00 and 0 give
             // Nadwyżki 5.00 (1), Braki -3.00 (1), Zgodności (1) and Kompensacja 2.00.
-            decimal num7 = num1 + num2;
+            decimal kompensacja = nadwyzki + braki;
             
             // These strings must match exactly those set in radioButton_CheckedChanged, or no
             // totals are added to the line.
             if (CurrentView == "Wszystkie")
             
             {
-                str1 = str1 + "    Nadwyżki: " + num1.ToString("0.00") + " (" + num3.ToString() + ")";
+                opis = opis + "    Nadwyżki: " + nadwyzki.ToString("0.00") + " (" + ileNadwyzek.ToString() + ")";
                 
-                str1 = str1 + "    Braki: " + num2.ToString("0.00") + " (" + num4.ToString() + ")";
+                opis = opis + "    Braki: " + braki.ToString("0.00") + " (" + ileBrakow.ToString() + ")";
                 
-                if (num5 > 0)
+                if (ileZgodnosci > 0)
                 
-                    str1 = str1 + "    Zgodności: (" + num5.ToString() + ")";
+                    opis = opis + "    Zgodności: (" + ileZgodnosci.ToString() + ")";
                 
-                str1 = str1 + "    Kompensacja: " + num7.ToString("0.00");
+                opis = opis + "    Kompensacja: " + kompensacja.ToString("0.00");
             }
             
             if (CurrentView == "Braki" || CurrentView == "Braki (tylko zeskanowane)")
             
-                str1 = str1 + "    Braki: " + num2.ToString("0.00") + " (" + num4.ToString() + ")";
+                opis = opis + "    Braki: " + braki.ToString("0.00") + " (" + ileBrakow.ToString() + ")";
             
             if (CurrentView == "Nadwyżki")
             
-                str1 = str1 + "    Nadwyżki: " + num1.ToString("0.00") + " (" + num3.ToString() + ")";
+                opis = opis + "    Nadwyżki: " + nadwyzki.ToString("0.00") + " (" + ileNadwyzek.ToString() + ")";
             
             if (CurrentView == "Zgodności")
             
-                str1 = str1 + "    Zgodności: (" + num5.ToString() + ")";
+                opis = opis + "    Zgodności: (" + ileZgodnosci.ToString() + ")";
             
-            return str1;
+            return opis;
         }
 
         private void DodajKolumneEAN()
@@ -886,20 +886,20 @@ namespace PriceChecker.Okna
 
                         top = Convert.ToInt32(e.MarginBounds.Top);
                         
-                        int num2 = 0;
+                        int kolumnaNaglowka = 0;
                         
                         foreach (DataGridViewColumn dgvGridCol in this.dataGridView1.Columns)
                         
                             if (dgvGridCol.Visible && dgvGridCol.Name != "ean")
                             
                             {
-                                e.Graphics.FillRectangle((Brush)new SolidBrush(Color.LightGray), new Rectangle((int)this.m_columnLefts[num2], top, (int)this.m_columnWidths[num2], this.m_pageHeight));
+                                e.Graphics.FillRectangle((Brush)new SolidBrush(Color.LightGray), new Rectangle((int)this.m_columnLefts[kolumnaNaglowka], top, (int)this.m_columnWidths[kolumnaNaglowka], this.m_pageHeight));
                                 
-                                e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)this.m_columnLefts[num2], top, (int)this.m_columnWidths[num2], this.m_pageHeight));
+                                e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)this.m_columnLefts[kolumnaNaglowka], top, (int)this.m_columnWidths[kolumnaNaglowka], this.m_pageHeight));
                                 
-                                e.Graphics.DrawString(dgvGridCol.HeaderText, dgvGridCol.InheritedStyle.Font, (Brush)new SolidBrush(dgvGridCol.InheritedStyle.ForeColor), new RectangleF((float)(int)this.m_columnLefts[num2], (float)top, (float)(int)this.m_columnWidths[num2], (float)m_pageHeight), this.m_stringFormat);
+                                e.Graphics.DrawString(dgvGridCol.HeaderText, dgvGridCol.InheritedStyle.Font, (Brush)new SolidBrush(dgvGridCol.InheritedStyle.ForeColor), new RectangleF((float)(int)this.m_columnLefts[kolumnaNaglowka], (float)top, (float)(int)this.m_columnWidths[kolumnaNaglowka], (float)m_pageHeight), this.m_stringFormat);
                                 
-                                ++num2;
+                                ++kolumnaNaglowka;
                             }
                         
                         this.m_newPage = false;
@@ -909,7 +909,7 @@ namespace PriceChecker.Okna
                     // same height.
                     top += m_pageHeight;
 
-                    int num4 = 0;
+                    int kolumna = 0;
                     
                     //rysowanie komorek
                     foreach (DataGridViewCell gridViewCell in GridRow.Cells)
@@ -930,15 +930,15 @@ namespace PriceChecker.Okna
                                     if (GridRow.Cells[0].Value.ToString().Length == 8)
                                     {
                                         //img
-                                        e.Graphics.DrawImage((Image)gridViewCell.Value, new RectangleF((float)((int)this.m_columnLefts[num4] + 12), (float)top + 8, (float)((int)this.m_columnWidths[num4]), (float)(this.m_pageHeight - 16)));
+                                        e.Graphics.DrawImage((Image)gridViewCell.Value, new RectangleF((float)((int)this.m_columnLefts[kolumna] + 12), (float)top + 8, (float)((int)this.m_columnWidths[kolumna]), (float)(this.m_pageHeight - 16)));
                                     }
                                     else
                                     {
                                         //img
-                                        e.Graphics.DrawImage((Image)gridViewCell.Value, new RectangleF((float)((int)this.m_columnLefts[num4] + 8), (float)top + 8, (float)((int)this.m_columnWidths[num4] - 16), (float)(this.m_pageHeight - 5)));
+                                        e.Graphics.DrawImage((Image)gridViewCell.Value, new RectangleF((float)((int)this.m_columnLefts[kolumna] + 8), (float)top + 8, (float)((int)this.m_columnWidths[kolumna] - 16), (float)(this.m_pageHeight - 5)));
                                     }
                                     
-                                    ++num4;
+                                    ++kolumna;
                                     continue;
                                 }
                                 else
@@ -949,15 +949,15 @@ namespace PriceChecker.Okna
 
                             // The grey background is kept only for cells styled LightGray.
                             if (gridViewCell.Style.BackColor == Color.LightGray)
-                                e.Graphics.FillRectangle((Brush) new SolidBrush(Color.LightGray), new Rectangle((int)this.m_columnLefts[num4], top, (int)this.m_columnWidths[num4], m_pageHeight));
+                                e.Graphics.FillRectangle((Brush) new SolidBrush(Color.LightGray), new Rectangle((int)this.m_columnLefts[kolumna], top, (int)this.m_columnWidths[kolumna], m_pageHeight));
                             
                             //tekst
-                            e.Graphics.DrawString(str, gridViewCell.InheritedStyle.Font, (Brush)new SolidBrush(gridViewCell.InheritedStyle.ForeColor), new RectangleF((float)((int)this.m_columnLefts[num4] + 4), (float)top + 2, (float)(int)this.m_columnWidths[num4], (float)m_pageHeight)
+                            e.Graphics.DrawString(str, gridViewCell.InheritedStyle.Font, (Brush)new SolidBrush(gridViewCell.InheritedStyle.ForeColor), new RectangleF((float)((int)this.m_columnLefts[kolumna] + 4), (float)top + 2, (float)(int)this.m_columnWidths[kolumna], (float)m_pageHeight)
                                                                                                                                                            , this.m_stringFormat);
                             //wypelnianie lini wierszem
-                            e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)this.m_columnLefts[num4], top, (int)this.m_columnWidths[num4], m_pageHeight));
+                            e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)this.m_columnLefts[kolumna], top, (int)this.m_columnWidths[kolumna], m_pageHeight));
                             
-                            ++num4;
+                            ++kolumna;
                         }
 
                     ++this.m_rowPos;
