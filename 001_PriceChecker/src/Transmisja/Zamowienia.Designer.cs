@@ -376,7 +376,6 @@ namespace Transmisja
                 if (dataGridViewStandardowe.Rows.Count == 0) return;
                 dataGridViewStandardowe.SuspendLayout();
                 dataGridViewStandardowe.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
-                var temp = dataGridViewStandardowe.SelectedRows;
                 var content = dataGridViewStandardowe.GetClipboardContent();
                 if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewStandardowe.ResumeLayout();
@@ -386,7 +385,6 @@ namespace Transmisja
                 if (dataGridViewPromocyjne.Rows.Count == 0) return;
                 dataGridViewPromocyjne.SuspendLayout();
                 dataGridViewPromocyjne.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
-                var temp = dataGridViewPromocyjne.SelectedRows;
                 var content = dataGridViewPromocyjne.GetClipboardContent();
                 if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewPromocyjne.ResumeLayout();
@@ -396,7 +394,6 @@ namespace Transmisja
                 if (dataGridViewInwentura.Rows.Count == 0) return;
                 dataGridViewInwentura.SuspendLayout();
                 dataGridViewInwentura.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
-                var temp = dataGridViewInwentura.SelectedRows;
                 var content = dataGridViewInwentura.GetClipboardContent();
                 if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewInwentura.ResumeLayout();
@@ -406,7 +403,6 @@ namespace Transmisja
                 if (dataGridViewStacjaPaliw.Rows.Count == 0) return;
                 dataGridViewStacjaPaliw.SuspendLayout();
                 dataGridViewStacjaPaliw.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
-                var temp = dataGridViewStacjaPaliw.SelectedRows;
                 var content = dataGridViewStacjaPaliw.GetClipboardContent();
                 if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewStacjaPaliw.ResumeLayout();
@@ -416,7 +412,6 @@ namespace Transmisja
                 if (dataGridViewDetaliczne.Rows.Count == 0) return;
                 dataGridViewDetaliczne.SuspendLayout();
                 dataGridViewDetaliczne.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
-                var temp = dataGridViewDetaliczne.SelectedRows;
                 var content = dataGridViewDetaliczne.GetClipboardContent();
                 if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewDetaliczne.ResumeLayout();
@@ -426,7 +421,6 @@ namespace Transmisja
                 if (dataGridViewDetaliczne.Rows.Count == 0) return;
                 dataGridViewDetaliczne.SuspendLayout();
                 dataGridViewDetaliczne.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
-                var temp = dataGridViewDetaliczne.SelectedRows;
                 var content = dataGridViewDetaliczne.GetClipboardContent();
                 if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewDetaliczne.ResumeLayout();
@@ -436,7 +430,6 @@ namespace Transmisja
                 if (dataGridViewWszystkie.Rows.Count == 0) return;
                 dataGridViewWszystkie.SuspendLayout();
                 dataGridViewWszystkie.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
-                var temp = dataGridViewWszystkie.SelectedRows;
                 var content = dataGridViewWszystkie.GetClipboardContent();
                 if (content != null) Clipboard.SetDataObject(content.GetData(DataFormats.UnicodeText));
                 dataGridViewWszystkie.ResumeLayout();
