@@ -211,6 +211,11 @@ namespace telnoRen.Tests
                 Assert.Equal(new[] { "8", "6", "4", "2" }, Wiersze(p).Select(x => x.labelLP.Text));
                 Okna.Kliknij(p, "linkLabelOdkryj_Click");
                 Assert.Equal(new[] { 8, 6, 4, 2, 10 }, Filtrowane(p));
+                // A quantity that is not a number leaves the copy going: the next row's hide box still counts.
+                Wiersze(p)[0].textBox1.Text = "x";
+                Wiersze(p)[1].checkBoxUkryty.Checked = true;
+                Okna.Kliknij(p, "linkLabel1_Click");
+                Assert.Equal(new[] { "8", "4", "2", "10" }, Wiersze(p).Select(x => x.labelLP.Text));
                 Okna.Kliknij(p, "linkLabel2_Click");
                 Assert.Equal("1/3", Okna.Pole<Label>(p, "label_page").Text);
 
