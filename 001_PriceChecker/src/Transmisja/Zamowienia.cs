@@ -351,7 +351,7 @@ namespace Transmisja
 		/// </summary>
 		private void toolStripMenuItemKonwertujXlsNaInwenture_Click(object sender, EventArgs e)
 		{
-			string text = "";
+			string plikExcel = "";
 			OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.Filter = "Plik EXCEL|*.xls;*.xlsx";
 			openFileDialog.FilterIndex = 1;
@@ -369,28 +369,28 @@ namespace Transmisja
 			}
 			if (openFileDialog.ShowDialog() == DialogResult.OK && openFileDialog.FileName != "")
 			{
-				text = openFileDialog.FileName;
+				plikExcel = openFileDialog.FileName;
 			}
-			if (text == "")
+			if (plikExcel == "")
 			{
 				return;
 			}
-			if (text != Parametry.LastInweturaExcel)
+			if (plikExcel != Parametry.LastInweturaExcel)
 			{
-				Parametry.LastInweturaExcel = text;
+				Parametry.LastInweturaExcel = plikExcel;
 				Parametry.SaveParameters();
 			}
 			Cursor.Current = Cursors.WaitCursor;
 			FileStream fileStream = null;
-			DataTable dataTable = new DataTable();
+			DataTable arkusz = new DataTable();
 			try
 			{
-				new FileInfo(text);
-				fileStream = File.Open(text, FileMode.Open, FileAccess.Read);
+				new FileInfo(plikExcel);
+				fileStream = File.Open(plikExcel, FileMode.Open, FileAccess.Read);
 				// Only the first sheet is read. A read failure leaves an empty table, which is
 				// then reported below as having no data.
 				IExcelDataReader excelDataReader = ExcelReaderFactory.CreateReader(fileStream, new ExcelReaderConfiguration());
-				dataTable = excelDataReader.AsDataSet(new ExcelDataSetConfiguration()).Tables[0];
+				arkusz = excelDataReader.AsDataSet(new ExcelDataSetConfiguration()).Tables[0];
 				excelDataReader.Close();
 				fileStream.Close();
 			}
@@ -407,16 +407,16 @@ namespace Transmisja
 				{
 				}
 			}
-			if (dataTable == null)
+			if (arkusz == null)
 			{
 				return;
 			}
-			if (dataTable.Rows.Count == 0)
+			if (arkusz.Rows.Count == 0)
 			{
 				MessageBox2.Show("Plik EXCEL nie zawiera danych", "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, false, "", null);
 				return;
 			}
-			if (dataTable.Columns.Count != 2)
+			if (arkusz.Columns.Count != 2)
 			{
 				MessageBox2.Show("Nieprawidłowa liczba kolumn w pliku EXCEL ", "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, false, "", null);
 				return;
@@ -426,24 +426,24 @@ namespace Transmisja
 			// Scans rows until it finds cells containing "ean" and "ilość", so a header may sit
 			// below title rows. A row matching both words in one column points both indexes at the
 			// same column.
-			using (IEnumerator<DataRow> enumerator = dataTable.Rows.Cast<DataRow>().GetEnumerator())
+			using (IEnumerator<DataRow> enumerator = arkusz.Rows.Cast<DataRow>().GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
-					DataRow dataRow = enumerator.Current;
-					if (dataRow[0].ToString().ToLower().Contains("ean"))
+					DataRow wiersz = enumerator.Current;
+					if (wiersz[0].ToString().ToLower().Contains("ean"))
 					{
 						kolumnaEan = 0;
 					}
-					if (dataRow[1].ToString().ToLower().Contains("ean"))
+					if (wiersz[1].ToString().ToLower().Contains("ean"))
 					{
 						kolumnaEan = 1;
 					}
-					if (dataRow[0].ToString().ToLower().Contains("ilość"))
+					if (wiersz[0].ToString().ToLower().Contains("ilość"))
 					{
 						kolumnaIlosc = 0;
 					}
-					if (dataRow[1].ToString().ToLower().Contains("ilość"))
+					if (wiersz[1].ToString().ToLower().Contains("ilość"))
 					{
 						kolumnaIlosc = 1;
 					}
@@ -458,30 +458,30 @@ namespace Transmisja
 				MessageBox2.Show("Nie znaleziono w pliku EXCEL kolumn zawierających EAN i ilość", "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, false, "", null);
 				return;
 			}
-			DataTable dataTable2 = new DataTable();
-			dataTable2.Columns.Add("ean", typeof(string));
-			dataTable2.Columns.Add("ilosc", typeof(decimal));
+			DataTable pozycjeInwentury = new DataTable();
+			pozycjeInwentury.Columns.Add("ean", typeof(string));
+			pozycjeInwentury.Columns.Add("ilosc", typeof(decimal));
 			int bledneWiersze = 0;
 			decimal sumaIlosci = 0m;
-			foreach (DataRow dataRow2 in dataTable.Rows.Cast<DataRow>())
+			foreach (DataRow wiersz in arkusz.Rows.Cast<DataRow>())
 			{
 				try
 				{
 					// The parse is used only as a test: an EAN that is not a whole number, such as
 					// a header or text, throws and the row is skipped. The EAN itself is stored as
 					// the original string, so leading zeros are kept.
-					Convert.ToInt64(dataRow2[kolumnaEan]);
-					DataRow dataRow3 = dataTable2.NewRow();
-					dataRow3["ilosc"] = Convert.ToDecimal(dataRow2[kolumnaIlosc]);
-					dataRow3["ean"] = dataRow2[kolumnaEan].ToString();
-					sumaIlosci += Convert.ToDecimal(dataRow2[kolumnaIlosc]);
-					dataTable2.Rows.Add(dataRow3);
+					Convert.ToInt64(wiersz[kolumnaEan]);
+					DataRow pozycja = pozycjeInwentury.NewRow();
+					pozycja["ilosc"] = Convert.ToDecimal(wiersz[kolumnaIlosc]);
+					pozycja["ean"] = wiersz[kolumnaEan].ToString();
+					sumaIlosci += Convert.ToDecimal(wiersz[kolumnaIlosc]);
+					pozycjeInwentury.Rows.Add(pozycja);
 				}
 				catch
 				{
 					// Skipped rows with a non-empty EAN cell are counted. Rows with an empty EAN
 					// are ignored.
-					if (dataRow2[kolumnaEan].ToString() != "")
+					if (wiersz[kolumnaEan].ToString() != "")
 					{
 						bledneWiersze++;
 					}
@@ -489,7 +489,7 @@ namespace Transmisja
 					{
 						try
 						{
-							Convert.ToDecimal(dataRow2[kolumnaIlosc]);
+							Convert.ToDecimal(wiersz[kolumnaIlosc]);
 						}
 						catch
 						{
@@ -506,36 +506,33 @@ namespace Transmisja
 			}
 			try
 			{
-				Convert.ToDecimal(dataTable2.Compute("SUM(ilosc)", ""));
+				Convert.ToDecimal(pozycjeInwentury.Compute("SUM(ilosc)", ""));
 			}
 			catch
 			{
 			}
-			string text2 = "";
-			string text3 = text2;
-			text2 = string.Concat(new string[]
+			string komunikat = string.Concat(new string[]
 			{
-				text3,
 				"Odczytany plik EXCEL zawiera:\r\n",
 				"Pozycje:",
-				dataTable2.Rows.Count.ToString(),
+				pozycjeInwentury.Rows.Count.ToString(),
 				"\r\n"
 			});
 			// The total is shown only when it is non-zero; for example, rows of 3 and 2.5 give
 			// "Łączna ilość:5.5".
 			if (sumaIlosci != 0m)
 			{
-				text2 = text2 + "Łączna ilość:" + sumaIlosci.ToString() + "\r\n";
+				komunikat = komunikat + "Łączna ilość:" + sumaIlosci.ToString() + "\r\n";
 			}
-			text2 += "\r\n";
-			text2 += "Czy wysłać te dane do Mercalysa jako inwentaryzację?";
-			if (MessageBox2.Show(text2, "Komunikat", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false, "", null) != DialogResult.Yes)
+			komunikat += "\r\n";
+			komunikat += "Czy wysłać te dane do Mercalysa jako inwentaryzację?";
+			if (MessageBox2.Show(komunikat, "Komunikat", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false, "", null) != DialogResult.Yes)
 			{
 				return;
 			}
 			try
 			{
-				new Common().EksportMercalysInwentaryzacja(dataTable2, true);
+				new Common().EksportMercalysInwentaryzacja(pozycjeInwentury, true);
 			}
 			catch
 			{
