@@ -634,48 +634,48 @@ namespace Transmisja
 			this.dataGridViewDetaliczne.UseWaitCursor = false;
 			base.Refresh();
 			Application.DoEvents();
-			DateTime dateTime = DateTime.Today;
+			DateTime najstarszy = DateTime.Today;
 			try
 			{
-				dateTime = new JalvezoSQLite().GetDateTime("SELECT data_start from dokumenty WHERE typ=1 ORDER BY data_start ASC", Program.SqlConnZamowienia);
+				najstarszy = new JalvezoSQLite().GetDateTime("SELECT data_start from dokumenty WHERE typ=1 ORDER BY data_start ASC", Program.SqlConnZamowienia);
 			}
 			catch
 			{
 			}
 			// An empty local database yields the default date, which is replaced by today so that
 			// every sample document counts as older.
-			if (dateTime.ToString("yyyy-MM-dd") == "0001-01-01")
+			if (najstarszy.ToString("yyyy-MM-dd") == "0001-01-01")
 			{
-				dateTime = DateTime.Today;
+				najstarszy = DateTime.Today;
 			}
-			string text = Program.StartupPath + "\\history_sample.db";
+			string plikBazy = Program.StartupPath + "\\history_sample.db";
 			// If the download or the extraction failed, the user picks a database by hand.
 			// Cancelling ends the import.
-			if (!File.Exists(text))
+			if (!File.Exists(plikBazy))
 			{
 				OpenFileDialog openFileDialog = new OpenFileDialog();
 				openFileDialog.Filter = "Plik SQL Lite|*.db|Dowolny plik (*.*)|*.*";
 				if (openFileDialog.ShowDialog() == DialogResult.OK)
 				{
-					text = openFileDialog.FileName;
+					plikBazy = openFileDialog.FileName;
 				}
 				else
 				{
 					return;
 				}
 			}
-			if (text == "")
+			if (plikBazy == "")
 			{
 				return;
 			}
-			SQLiteConnection sqliteConnection2 = new SQLiteConnection("Data Source=\"" + text + "\";");
+			SQLiteConnection bazaPrzykladowa = new SQLiteConnection("Data Source=\"" + plikBazy + "\";");
 			try
 			{
-				sqliteConnection2.Open();
+				bazaPrzykladowa.Open();
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				MessageBox2.Show(ex2.Message);
+				MessageBox2.Show(ex.Message);
 				return;
 			}
 			int numer = 1;
@@ -683,110 +683,110 @@ namespace Transmisja
 			{
 				Cursor.Current = Cursors.WaitCursor;
 				this.labelProgress.Visible = true;
-				SQLiteCommand sqliteCommand = new SQLiteCommand("select IdDok FROM dokumenty WHERE data_start<@najstarsze", sqliteConnection2);
-				sqliteCommand.Parameters.AddWithValue("@najstarsze", dateTime);
-				List<int> list = new JalvezoSQLite().FillListOfInt32(sqliteCommand, 0, true);
-				if (list.Count == 0)
+				SQLiteCommand sqliteCommand = new SQLiteCommand("select IdDok FROM dokumenty WHERE data_start<@najstarsze", bazaPrzykladowa);
+				sqliteCommand.Parameters.AddWithValue("@najstarsze", najstarszy);
+				List<int> idDokumentow = new JalvezoSQLite().FillListOfInt32(sqliteCommand, 0, true);
+				if (idDokumentow.Count == 0)
 				{
 					MessageBox2.Show("Nie znaleziono dokumentów do importu");
-					sqliteConnection2.Close();
-					sqliteConnection2.Dispose();
+					bazaPrzykladowa.Close();
+					bazaPrzykladowa.Dispose();
 					return;
 				}
-				if (MessageBox2.Show("Dokumenty do importu: " + list.Count.ToString() + "\r\nCzy rozpocząć import dokumentów?", "Import dokumentów", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, false, "", null) != DialogResult.Yes)
+				if (MessageBox2.Show("Dokumenty do importu: " + idDokumentow.Count.ToString() + "\r\nCzy rozpocząć import dokumentów?", "Import dokumentów", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, false, "", null) != DialogResult.Yes)
 				{
-					sqliteConnection2.Close();
-					sqliteConnection2.Dispose();
+					bazaPrzykladowa.Close();
+					bazaPrzykladowa.Dispose();
 					return;
 				}
-				SQLiteCommand sqliteCommand2 = new SQLiteCommand("", Program.SqlConnZamowienia);
+				SQLiteCommand polecenie = new SQLiteCommand("", Program.SqlConnZamowienia);
 				Cursor.Current = Cursors.WaitCursor;
 				string bledy = "";
 				this.dataGridViewWszystkie.SuspendLayout();
-				foreach (int idDok in list)
+				foreach (int idDok in idDokumentow)
 				{
-					this.labelProgress.Text = "Przetwarzanie " + numer.ToString() + "/" + list.Count.ToString();
+					this.labelProgress.Text = "Przetwarzanie " + numer.ToString() + "/" + idDokumentow.Count.ToString();
 					this.labelProgress.Refresh();
 					Application.DoEvents();
 					numer++;
-					ClassDokument classDokument = new ClassDokument();
-					ClassDokument classDokument2 = new ClassDokument();
-					classDokument.Wczytaj(idDok, sqliteConnection2);
+					ClassDokument dokumentZrodlowy = new ClassDokument();
+					ClassDokument dokument = new ClassDokument();
+					dokumentZrodlowy.Wczytaj(idDok, bazaPrzykladowa);
 					// Documents with no lines are skipped and are not counted as imported.
-					if (new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje WHERE IdDok=" + classDokument.IdDok.ToString(), sqliteConnection2) != 0)
+					if (new JalvezoSQLite().GetInt("SELECT COUNT(*) FROM pozycje WHERE IdDok=" + dokumentZrodlowy.IdDok.ToString(), bazaPrzykladowa) != 0)
 					{
-						classDokument2 = new Common().UtworzDokumnt(classDokument.DataUtworzenia, classDokument.DataRealizacji, (enumTypZamowienia)classDokument.Typ, classDokument.Opis, classDokument.Flaga, "");
+						dokument = new Common().UtworzDokumnt(dokumentZrodlowy.DataUtworzenia, dokumentZrodlowy.DataRealizacji, (enumTypZamowienia)dokumentZrodlowy.Typ, dokumentZrodlowy.Opis, dokumentZrodlowy.Flaga, "");
 						// Flag 0 clears any sent or collected marks copied from the source
 						// document.
-						classDokument2.SetFlaga(0);
-						DataTable dataTable = classDokument.WszystkiePozycje(sqliteConnection2, -1, -1);
+						dokument.SetFlaga(0);
+						DataTable pozycje = dokumentZrodlowy.WszystkiePozycje(bazaPrzykladowa, -1, -1);
 						// Each document's lines are inserted in one explicit transaction,
 						// committed after the loop. A failing line is only listed in "bledy", so
 						// the rest of the document is still committed.
-						sqliteCommand2.CommandText = "BEGIN";
-						sqliteCommand2.ExecuteNonQuery();
-						sqliteCommand2.CommandText = "INSERT INTO pozycje(IdDok,ean,nazwa,ilosc,ilecoli,ilewcoli,minilosc,itmdostawy,cn,cb,dvl,infod) VALUES (@IdDok,@ean,@nazwa,@ilosc,@ilecoli,@ilewcoli,@minilosc,@itmdostawy,@cn,@cb,@dvl,@infod)";
+						polecenie.CommandText = "BEGIN";
+						polecenie.ExecuteNonQuery();
+						polecenie.CommandText = "INSERT INTO pozycje(IdDok,ean,nazwa,ilosc,ilecoli,ilewcoli,minilosc,itmdostawy,cn,cb,dvl,infod) VALUES (@IdDok,@ean,@nazwa,@ilosc,@ilecoli,@ilewcoli,@minilosc,@itmdostawy,@cn,@cb,@dvl,@infod)";
 						Cursor.Current = Cursors.WaitCursor;
-						for (int i = 0; i < dataTable.Rows.Count; i++)
+						for (int i = 0; i < pozycje.Rows.Count; i++)
 						{
-							ClassItem classItem = new ClassItem();
+							ClassItem towar = new ClassItem();
 							try
 							{
-								classItem.EAN = dataTable.Rows[i]["ean"].ToString();
-								classItem.Nazwa = dataTable.Rows[i]["nazwa"].ToString();
-								classItem.ITM8 = dataTable.Rows[i]["itmdostawy"].ToString();
+								towar.EAN = pozycje.Rows[i]["ean"].ToString();
+								towar.Nazwa = pozycje.Rows[i]["nazwa"].ToString();
+								towar.ITM8 = pozycje.Rows[i]["itmdostawy"].ToString();
 								decimal cn = 0m;
 								decimal cb = 0m;
 								int dvl = 0;
 								try
 								{
-									dvl = Convert.ToInt32(dataTable.Rows[i]["dvl"]);
+									dvl = Convert.ToInt32(pozycje.Rows[i]["dvl"]);
 								}
 								catch
 								{
 								}
 								try
 								{
-									cb = Convert.ToDecimal(dataTable.Rows[i]["cb"]);
+									cb = Convert.ToDecimal(pozycje.Rows[i]["cb"]);
 								}
 								catch
 								{
 								}
 								try
 								{
-									cn = Convert.ToDecimal(dataTable.Rows[i]["cn"]);
+									cn = Convert.ToDecimal(pozycje.Rows[i]["cn"]);
 								}
 								catch
 								{
 								}
-								classItem.infod = dataTable.Rows[i]["infod"].ToString();
-								sqliteCommand2.Parameters.Clear();
-								sqliteCommand2.Parameters.AddWithValue("@IdDok", classDokument2.IdDok);
-								sqliteCommand2.Parameters.AddWithValue("@ean", classItem.EAN);
-								sqliteCommand2.Parameters.AddWithValue("@nazwa", classItem.Nazwa);
-								sqliteCommand2.Parameters.AddWithValue("@ilecoli", Convert.ToInt32(dataTable.Rows[i]["ilecoli"]));
-								sqliteCommand2.Parameters.AddWithValue("@ilewcoli", Convert.ToInt32(dataTable.Rows[i]["ilewcoli"]));
+								towar.infod = pozycje.Rows[i]["infod"].ToString();
+								polecenie.Parameters.Clear();
+								polecenie.Parameters.AddWithValue("@IdDok", dokument.IdDok);
+								polecenie.Parameters.AddWithValue("@ean", towar.EAN);
+								polecenie.Parameters.AddWithValue("@nazwa", towar.Nazwa);
+								polecenie.Parameters.AddWithValue("@ilecoli", Convert.ToInt32(pozycje.Rows[i]["ilecoli"]));
+								polecenie.Parameters.AddWithValue("@ilewcoli", Convert.ToInt32(pozycje.Rows[i]["ilewcoli"]));
 								// The stored quantity is cartons times units per carton; for
 								// example, 3 and 12 give 36. A missing value in either throws, and
 								// the line is reported as an error.
-								sqliteCommand2.Parameters.AddWithValue("@ilosc", Convert.ToInt32(dataTable.Rows[i]["ilecoli"]) * Convert.ToInt32(dataTable.Rows[i]["ilewcoli"]));
-								sqliteCommand2.Parameters.AddWithValue("@minilosc", 1);
-								sqliteCommand2.Parameters.AddWithValue("@itmdostawy", dataTable.Rows[i]["itmdostawy"].ToString());
-								sqliteCommand2.Parameters.AddWithValue("@cn", cn);
-								sqliteCommand2.Parameters.AddWithValue("@cb", cb);
-								sqliteCommand2.Parameters.AddWithValue("@dvl", dvl);
-								sqliteCommand2.Parameters.AddWithValue("@infod", classItem.infod);
-								sqliteCommand2.ExecuteNonQuery();
+								polecenie.Parameters.AddWithValue("@ilosc", Convert.ToInt32(pozycje.Rows[i]["ilecoli"]) * Convert.ToInt32(pozycje.Rows[i]["ilewcoli"]));
+								polecenie.Parameters.AddWithValue("@minilosc", 1);
+								polecenie.Parameters.AddWithValue("@itmdostawy", pozycje.Rows[i]["itmdostawy"].ToString());
+								polecenie.Parameters.AddWithValue("@cn", cn);
+								polecenie.Parameters.AddWithValue("@cb", cb);
+								polecenie.Parameters.AddWithValue("@dvl", dvl);
+								polecenie.Parameters.AddWithValue("@infod", towar.infod);
+								polecenie.ExecuteNonQuery();
 							}
 							catch
 							{
-								bledy = bledy + classDokument.DataUtworzenia.ToString() + " " + classDokument.Opis + "\r\n";
+								bledy = bledy + dokumentZrodlowy.DataUtworzenia.ToString() + " " + dokumentZrodlowy.Opis + "\r\n";
 							}
 						}
 						try
 						{
-							sqliteCommand2.CommandText = "COMMIT";
-							sqliteCommand2.ExecuteNonQuery();
+							polecenie.CommandText = "COMMIT";
+							polecenie.ExecuteNonQuery();
 						}
 						catch
 						{
@@ -798,15 +798,15 @@ namespace Transmisja
 				{
 					MessageBox2.Show("W czasie importu wystapiły błędne pozycje w dokumentach:\r\n" + bledy);
 				}
-				sqliteCommand2.Dispose();
+				polecenie.Dispose();
 				Cursor.Current = Cursors.Default;
-				sqliteConnection2.Close();
-				sqliteConnection2.Dispose();
+				bazaPrzykladowa.Close();
+				bazaPrzykladowa.Dispose();
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
 				Cursor.Current = Cursors.Default;
-				MessageBox2.Show(ex3.Message);
+				MessageBox2.Show(ex.Message);
 			}
 			this.labelProgress.Visible = false;
 			this.WypelnijZamowienia("all");
