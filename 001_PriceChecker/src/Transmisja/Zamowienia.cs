@@ -51,18 +51,18 @@ namespace Transmisja
 							Dok.SetFlaga(32);
 							// Select on the bound table assumes exactly one row with this idDok;
 							// an empty result throws, and the catch below drops it silently.
-							DataRow dataRow = ((DataTable)this.dataGridViewStandardowe.DataSource).Select("idDok=" + Dok.IdDok.ToString(), "")[0];
+							DataRow wiersz = ((DataTable)this.dataGridViewStandardowe.DataSource).Select("idDok=" + Dok.IdDok.ToString(), "")[0];
 							// The cell moves from empty to "M", or from "K" to "KM". The two
 							// checks run in sequence, but after the first one sets "M" the second
 							// can no longer match, so no value is changed twice. "M" and "KM" stay
 							// as they are.
-							if (dataRow["Wysłane"].ToString() == "")
+							if (wiersz["Wysłane"].ToString() == "")
 							{
-								dataRow["Wysłane"] = "M";
+								wiersz["Wysłane"] = "M";
 							}
-							if (dataRow["Wysłane"].ToString() == "K")
+							if (wiersz["Wysłane"].ToString() == "K")
 							{
-								dataRow["Wysłane"] = "KM";
+								wiersz["Wysłane"] = "KM";
 							}
 						}
 						continue;
@@ -85,14 +85,14 @@ namespace Transmisja
 						if (new Common().EksportMercalysZamowienie(Dok.WszystkiePozycje2(), true) == "")
 						{
 							Dok.SetFlaga(32);
-							DataRow dataRow2 = ((DataTable)this.dataGridViewPromocyjne.DataSource).Select("idDok=" + Dok.IdDok.ToString(), "")[0];
-							if (dataRow2["Wysłane"].ToString() == "")
+							DataRow wiersz = ((DataTable)this.dataGridViewPromocyjne.DataSource).Select("idDok=" + Dok.IdDok.ToString(), "")[0];
+							if (wiersz["Wysłane"].ToString() == "")
 							{
-								dataRow2["Wysłane"] = "M";
+								wiersz["Wysłane"] = "M";
 							}
-							if (dataRow2["Wysłane"].ToString() == "K")
+							if (wiersz["Wysłane"].ToString() == "K")
 							{
-								dataRow2["Wysłane"] = "KM";
+								wiersz["Wysłane"] = "KM";
 							}
 						}
 						continue;
@@ -115,14 +115,14 @@ namespace Transmisja
 						if (new Common().EksportMercalysZamowienie(Dok.WszystkiePozycje2(), true) == "")
 						{
 							Dok.SetFlaga(32);
-							DataRow dataRow3 = ((DataTable)this.dataGridViewWszystkie.DataSource).Select("idDok=" + Dok.IdDok.ToString(), "")[0];
-							if (dataRow3["Wysłane"].ToString() == "")
+							DataRow wiersz = ((DataTable)this.dataGridViewWszystkie.DataSource).Select("idDok=" + Dok.IdDok.ToString(), "")[0];
+							if (wiersz["Wysłane"].ToString() == "")
 							{
-								dataRow3["Wysłane"] = "M";
+								wiersz["Wysłane"] = "M";
 							}
-							if (dataRow3["Wysłane"].ToString() == "K")
+							if (wiersz["Wysłane"].ToString() == "K")
 							{
-								dataRow3["Wysłane"] = "KM";
+								wiersz["Wysłane"] = "KM";
 							}
 						}
 						continue;
@@ -158,21 +158,21 @@ namespace Transmisja
 				classDokumentSp.Wczytaj(Convert.ToInt32(this.dataGridViewStacjaPaliw.SelectedRows[l].Cells[0].Value), null);
 				try
 				{
-					DataTable dataTable = classDokumentSp.WszystkiePozycje2();
+					DataTable pozycje = classDokumentSp.WszystkiePozycje2();
 					// Lines with the same EAN are merged and their quantities summed before the
 					// loss report is sent.
-					DataTable dataTable2 = new Common().ZbijEanIlosc(dataTable, "ean", "ilosc");
-					if (new Common().EksportMercalysStraty(dataTable2, true, result) == "")
+					DataTable pozycjeZbite = new Common().ZbijEanIlosc(pozycje, "ean", "ilosc");
+					if (new Common().EksportMercalysStraty(pozycjeZbite, true, result) == "")
 					{
 						classDokumentSp.SetFlaga(32);
-						DataRow dataRow4 = ((DataTable)this.dataGridViewStacjaPaliw.DataSource).Select("idDok=" + classDokumentSp.IdDok.ToString(), "")[0];
-						if (dataRow4["Wysłane"].ToString() == "")
+						DataRow wiersz = ((DataTable)this.dataGridViewStacjaPaliw.DataSource).Select("idDok=" + classDokumentSp.IdDok.ToString(), "")[0];
+						if (wiersz["Wysłane"].ToString() == "")
 						{
-							dataRow4["Wysłane"] = "M";
+							wiersz["Wysłane"] = "M";
 						}
-						if (dataRow4["Wysłane"].ToString() == "K")
+						if (wiersz["Wysłane"].ToString() == "K")
 						{
-							dataRow4["Wysłane"] = "KM";
+							wiersz["Wysłane"] = "KM";
 						}
 					}
 				}
@@ -232,27 +232,27 @@ namespace Transmisja
 						if (optionDialog.result == 0 && new Common().EksportMercalysInwentaryzacja(classDokumentInw.WszystkiePozycje2(), true) == "")
 						{
 							classDokumentInw.SetFlaga(32);
-							DataRow dataRow = ((DataTable)this.dataGridViewInwentura.DataSource).Select("idDok=" + classDokumentInw.IdDok.ToString(), "")[0];
-							if (dataRow["Wysłane"].ToString() == "")
+							DataRow wiersz = ((DataTable)this.dataGridViewInwentura.DataSource).Select("idDok=" + classDokumentInw.IdDok.ToString(), "")[0];
+							if (wiersz["Wysłane"].ToString() == "")
 							{
-								dataRow["Wysłane"] = "M";
+								wiersz["Wysłane"] = "M";
 							}
-							if (dataRow["Wysłane"].ToString() == "K")
+							if (wiersz["Wysłane"].ToString() == "K")
 							{
-								dataRow["Wysłane"] = "KM";
+								wiersz["Wysłane"] = "KM";
 							}
 						}
 						if (optionDialog.result == 1 && new Common().EksportMercalysInwentaryzacja(classDokumentInw.WszystkiePozycjeZgrupowane(), true) == "")
 						{
 							classDokumentInw.SetFlaga(32);
-							DataRow dataRow2 = ((DataTable)this.dataGridViewInwentura.DataSource).Select("idDok=" + classDokumentInw.IdDok.ToString(), "")[0];
-							if (dataRow2["Wysłane"].ToString() == "")
+							DataRow wiersz = ((DataTable)this.dataGridViewInwentura.DataSource).Select("idDok=" + classDokumentInw.IdDok.ToString(), "")[0];
+							if (wiersz["Wysłane"].ToString() == "")
 							{
-								dataRow2["Wysłane"] = "M";
+								wiersz["Wysłane"] = "M";
 							}
-							if (dataRow2["Wysłane"].ToString() == "K")
+							if (wiersz["Wysłane"].ToString() == "K")
 							{
-								dataRow2["Wysłane"] = "KM";
+								wiersz["Wysłane"] = "KM";
 							}
 						}
 						continue;
@@ -286,19 +286,19 @@ namespace Transmisja
 				classDokumentSp.Wczytaj(Convert.ToInt32(this.dataGridViewStacjaPaliw.SelectedRows[i].Cells[0].Value), null);
 				try
 				{
-					DataTable dataTable = classDokumentSp.WszystkiePozycje2();
-					DataTable dataTable2 = new Common().ZbijEanIlosc(dataTable, "ean", "ilosc");
-					if (new Common().EksportMercalysStraty(dataTable2, true, result) == "")
+					DataTable pozycje = classDokumentSp.WszystkiePozycje2();
+					DataTable pozycjeZbite = new Common().ZbijEanIlosc(pozycje, "ean", "ilosc");
+					if (new Common().EksportMercalysStraty(pozycjeZbite, true, result) == "")
 					{
 						classDokumentSp.SetFlaga(32);
-						DataRow dataRow = ((DataTable)this.dataGridViewStacjaPaliw.DataSource).Select("idDok=" + classDokumentSp.IdDok.ToString(), "")[0];
-						if (dataRow["Wysłane"].ToString() == "")
+						DataRow wiersz = ((DataTable)this.dataGridViewStacjaPaliw.DataSource).Select("idDok=" + classDokumentSp.IdDok.ToString(), "")[0];
+						if (wiersz["Wysłane"].ToString() == "")
 						{
-							dataRow["Wysłane"] = "M";
+							wiersz["Wysłane"] = "M";
 						}
-						if (dataRow["Wysłane"].ToString() == "K")
+						if (wiersz["Wysłane"].ToString() == "K")
 						{
-							dataRow["Wysłane"] = "KM";
+							wiersz["Wysłane"] = "KM";
 						}
 					}
 				}
