@@ -8,8 +8,6 @@ namespace PdfParser
     {
         public static string pdfText(string path)
         {
-            SimpleTextExtractionStrategy strategy = new SimpleTextExtractionStrategy();
-
             PdfReader reader = new PdfReader(path);
             string text = string.Empty;
             // PDF page numbers in iTextSharp start at 1, so the loop runs from 1 through
@@ -18,7 +16,7 @@ namespace PdfParser
             {
                 // A fresh strategy instance is created for every page, since the simple strategy
                 // accumulates text.
-                strategy = new SimpleTextExtractionStrategy();
+                SimpleTextExtractionStrategy strategy = new SimpleTextExtractionStrategy();
                 text += iTextSharp.text.pdf.parser.PdfTextExtractor.GetTextFromPage(reader, page, strategy);
             }
 

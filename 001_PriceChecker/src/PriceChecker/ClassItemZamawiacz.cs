@@ -182,9 +182,8 @@ namespace PriceChecker
             {
                 toolTipNC = new ToolTip();
             }
-            ToolTip toolTip = toolTipNC;
-            toolTip.SetToolTip(label, "");
-            toolTip.SetToolTip(label, com.NajnizszaCena.data.ToString("yyyy-MM-dd HH:mm:ss"));
+            toolTipNC.SetToolTip(label, "");
+            toolTipNC.SetToolTip(label, com.NajnizszaCena.data.ToString("yyyy-MM-dd HH:mm:ss"));
             return "NC 30 dni: " + com.NajnizszaCena.cena.ToString("0.00");
         }
 
