@@ -142,6 +142,16 @@ namespace telnoRen.Tests
             using (SkanowanieWithPDF okno = new SkanowanieWithPDF(dm))
             {
                 okno.Show();
+                // Zła cena przy Zapisz, potem Anuluj: pozycja zostaje bez zmian.
+                d.Obsluga = f => f.BeginInvoke(new Action(() =>
+                {
+                    Okna.Pole<TextBox>(f, "textBoxNazwa").Text = "Anulowana";
+                    Okna.Pole<TextBox>(f, "textBoxMEAzn").Text = "x";
+                    Okna.Pole<Button>(f, "buttonOK").PerformClick();
+                    Okna.Pole<Button>(f, "buttonCancel").PerformClick();
+                }));
+                Okna.Kliknij(okno, "buttonEdytuj_Click");
+                Assert.Equal("Mleko", dm.pozycje[0].nazwa);
                 d.Obsluga = f => { Okna.Pole<TextBox>(f, "textBoxNazwa").Text = "Mleko zmienione"; Okna.Pole<Button>(f, "buttonOK").PerformClick(); };
                 Okna.Kliknij(okno, "buttonEdytuj_Click");
                 d.Obsluga = f =>

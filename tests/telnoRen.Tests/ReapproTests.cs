@@ -56,6 +56,13 @@ namespace telnoRen.Tests
                 Okna.Kliknij(z, "buttonOpenReaproZTymczasowego");
                 Assert.Contains("W Wersji demonstracyjnej program odczytuje 10 pierwszych pozycji z dokumentu REAPPRO", d.Komunikaty);
                 Assert.Contains("Plik " + rpo + " został zapisany", d.Komunikaty);
+                // Plik .rpo z obiektem innego typu: binder go nie tworzy.
+                string obcy = Path.Combine(folder, "obcy.rpo");
+                using (FileStream s = File.Create(obcy))
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(s, new List<string> { "reappro" });
+                d.Pliki.Enqueue(obcy);
+                Okna.Kliknij(z, "buttonOpenReaproZTymczasowego");
+                Assert.StartsWith("Nieobsługiwany typ w pliku: System.Collections.Generic.List`1[[System.String", d.Komunikaty.Last());
             }
             Assert.Equal(10, wiersze);
             Assert.Equal("5", ilosc);

@@ -307,11 +307,13 @@ namespace telnoRen.Tests
             Assert.Equal(new[] { "Wysłano do drukarki etykiet: 3" }, Odpowiadaj(() => Kliknij(okno, "toolStripMenuItemCenowki_Click")));
             Assert.Equal(new[] { "Wysłano do drukarki etykiet: 3" }, Odpowiadaj(() => Kliknij(okno, "toolStripMenuItemPrzedrukEtykiet_Click")));
             Zaznacz(E2);
-            Odpowiadaj(() => Kliknij(okno, "toolStripMenuItemWydrukPrzecena_Click"), f =>
+            Odpowiadaj(() => Kliknij(okno, "toolStripMenuItemWydrukPrzecena_Click"), f => f.BeginInvoke(new Action(() =>
             {
-                ((InputBoxSimple)f).textBox1.Text = "1,99";
+                ((InputBoxSimple)f).textBox1.Text = "1.99";
                 ((InputBoxSimple)f).button2.PerformClick();
-            });
+                if (f.DialogResult != DialogResult.OK)
+                    f.Close();
+            })));
             List<string> etykiety = Directory.GetFiles(katalog).OrderBy(p => p).Select(p => File.ReadAllText(p).Replace("\r", "")).ToList();
             Assert.All(etykiety, e => Assert.StartsWith("Drukarka: Zebra; etykieta: E72x50\n", e));
             Assert.Equal(new[] { 3, 3, 1 }, etykiety.Select(e => e.Split(new[] { "--- " }, StringSplitOptions.None).Length - 1));

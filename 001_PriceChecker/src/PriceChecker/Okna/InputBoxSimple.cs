@@ -171,13 +171,13 @@ namespace PriceChecker.Okna
             }
           }
         }
-        // Requires a value above zero, so "0" and "-3" are both refused. There is no dot-to-comma
-        // retry here, and empty text fails even when AllowEmpty is set.
+        // Requires a value above zero, so "0" and "-3" are both refused. Dots are read as commas, as
+        // in the decimal check above, and empty text fails even when AllowEmpty is set.
         if (this.Nieujemne)
         {
           try
           {
-            if (decimal.Parse(this.textBox1.Text) <= 0M)
+            if (decimal.Parse(this.textBox1.Text.Replace(".", ",")) <= 0M)
               throw new Exception();
           }
           catch

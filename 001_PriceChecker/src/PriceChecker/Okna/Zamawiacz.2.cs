@@ -652,7 +652,7 @@ namespace PriceChecker.Okna
                     {
                         char index1 = 'a';
 
-                        if(iii!="") index1 = iii.Split(' ')[0][0];
+                        if(iii!="" && iii[0]!=' ') index1 = iii.Split(' ')[0][0];
 
                         if (!(char.IsLetterOrDigit(index1)))
                         {

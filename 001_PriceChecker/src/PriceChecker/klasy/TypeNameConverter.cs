@@ -6,7 +6,8 @@ namespace PriceChecker
 {
     /// <summary>
     /// Binder dla BinaryFormatter: typy programu (PriceChecker.*) zapisane w plikach .mea / .rpo i w mea.db pod inną nazwą
-    /// zestawu (np. starszej wersji) są szukane w bieżącym zestawie.
+    /// zestawu (np. starszej wersji) są szukane w bieżącym zestawie. Poza nimi pliki zawierają tylko listy pozycji
+    /// i zdjęcia pozycji; innego typu binder nie podaje, więc obcy plik nie tworzy żadnych innych obiektów.
     /// </summary>
     public class TypeNameConverter : SerializationBinder
     {
@@ -18,6 +19,8 @@ namespace PriceChecker
             {
                 return typeof(TypeNameConverter).Assembly.GetType(typeName);
             }
+            if (!Regex.IsMatch(typeName, @"^System\.(Collections\.Generic\.List`1\[\[(PriceChecker\.[\w\.]+|System\.Drawing\.Image), [^\]]+\]\]|Drawing\.(Image|Bitmap))$"))
+                throw new SerializationException("Nieobsługiwany typ w pliku: " + typeName);
             return Type.GetType(typeName + ", " + assemblyName);
         }
     }

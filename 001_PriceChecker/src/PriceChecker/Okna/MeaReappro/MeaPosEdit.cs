@@ -177,6 +177,20 @@ namespace PriceChecker.Okna.MeaReappro
 				MessageBox2.Show("Nieprawidłowa ilosc sztuk w COLI");
 				return;
 			}
+			// Every price is parsed before anything is written to the item, so a parse error shows its
+			// message and keeps the dialog open with the item unchanged.
+			try
+			{
+				foreach (TextBox cena in new[] { textBoxCADzn, textBoxCADsb, textBoxCADmarza, textBoxMEAzn, textBoxMEAsb, textBoxMEAmarza })
+				{
+					decimal.Parse(cena.Text);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox2.Show(ex.Message);
+				return;
+			}
 			try
 			{
 				Item.lp = (int)numericUpDown1.Value;
@@ -204,8 +218,7 @@ namespace PriceChecker.Okna.MeaReappro
 			{
 				Item.marka = textBoxMarka.Text;
 			}
-			// A parse error shows its message and keeps the dialog open. Prices parsed before it
-			// stay assigned. Parsing uses the current culture, matching the "0.00" display.
+			// Parsing uses the current culture, matching the "0.00" display.
 			try
 			{
 				Item.CenaZKNCAD = decimal.Parse(textBoxCADzn.Text);
